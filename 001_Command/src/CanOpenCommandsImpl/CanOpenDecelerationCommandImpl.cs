@@ -1,0 +1,45 @@
+using Command.BaseCommands;
+using Command.Interface;
+
+namespace Command.CanOpenCommandsImpl
+{
+	/// <summary>
+	/// CanOpen deceleration command.
+	/// </summary>
+	public class CanOpenDecelerationCommandImpl : BaseCanOpenCommand
+	{
+ 
+		/// <summary>
+		/// Initializes a new instance of the
+		/// <see cref="Command.CanOpenCommandsImpl.CanOpenDecelerationCommandImpl"/> class.
+		/// </summary>
+		/// <param name="motorAddress">Motor address.</param>
+		public CanOpenDecelerationCommandImpl(int motorAddress) : base(motorAddress)
+		{
+		}
+
+		/// <summary>
+		/// Read the CanOpen command by the specified serialPortSettings.
+		/// </summary>
+		/// <param name="serialPortSettings">Serial port settings.</param>
+		public override bool read(ISerialPortSetting serialPortSettings)
+		{
+			//AutoSet
+			dataPacket.setCommand(0x6084);
+			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
+			return executeRead(serialPortSettings);
+		}
+
+		/// <summary>
+		/// Write the CanOpen command by the specified serialPortSettings.
+		/// </summary>
+		/// <param name="serialPortSettings">Serial port settings.</param>
+		public override bool write(ISerialPortSetting serialPortSettings)
+		{
+			//AutoSet
+			dataPacket.setCommand(0x6084);
+			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
+			return executeWrite(serialPortSettings);
+		}
+	}
+}

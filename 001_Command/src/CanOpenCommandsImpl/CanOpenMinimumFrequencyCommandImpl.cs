@@ -1,0 +1,28 @@
+using Command.BaseCommands;
+using Command.Interface;
+using Command.Constants;
+
+namespace Command.CanOpenCommandsImpl
+{
+    public class CanOpenMinimumFrequencyCommandImpl : BaseCanOpenCommand
+    {
+        public CanOpenMinimumFrequencyCommandImpl(int motorAddress)
+            : base(motorAddress)
+        {
+        }
+
+        public override bool read(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommandConstants.PPMinimumFrequency);
+            this.dataPacket.CommandType = (byte)CanOpenConstants.TransferTypeCode.vZ4;
+            return this.executeRead(serialPortSettings);
+        }
+
+        public override bool write(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommandConstants.PPMinimumFrequency);
+            this.dataPacket.CommandType = (byte)CanOpenConstants.TransferTypeCode.vZ4;
+            return this.executeWrite(serialPortSettings);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace Command.CanOpenCommandsImpl
+{
+    using Command.BaseCommands;
+    using Command.Constants;
+    using Command.Interface;
+
+    public class CanOpenQuickStopDecelerationCommandImpl : BaseCanOpenCommand
+    {
+
+        public CanOpenQuickStopDecelerationCommandImpl(int motorAddress) : base(motorAddress)
+    	{
+
+        }
+
+        public override bool read(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommand.QuickStopDeceleration);
+            this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS32;
+            return this.executeRead(serialPortSettings);
+        }
+
+        public override bool write(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommand.QuickStopDeceleration);
+            this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS32;
+            return this.executeWrite(serialPortSettings);
+        }
+    }
+}

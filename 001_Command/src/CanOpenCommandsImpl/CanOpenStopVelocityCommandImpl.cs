@@ -1,0 +1,33 @@
+using Command.BaseCommands;
+using Command.Interface;
+using Command.Factory;
+using Command.Constants;
+
+namespace Command.CanOpenCommandsImpl
+{
+    public class CanOpenStopVelocityCommandImpl : BaseCanOpenCommand
+    {
+        public CanOpenStopVelocityCommandImpl(int motorAddress)
+            : base(motorAddress)
+        {
+        }
+
+        public override bool write(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommandConstants.ControlWordPointer);
+            this.dataPacket.CommandType = (byte)CanOpenConstants.TransferTypeCode.vZ2;
+            this.dataPacket.setData((uint)CanOpenConstants.ControlWordCode.ReMaximum);
+
+            bool executeSuccess = false;
+
+            if (executeSuccess = this.executeWrite(serialPortSettings))
+            {
+                this.dataPacket.setData((uint)CanOpenConstants.ControlWordCode.EnableWithVelocitySetpoint); ;
+                executeSuccess = this.executeWrite(serialPortSettings);
+            }
+
+            return executeSuccess;
+        }
+    }
+
+}

@@ -1,0 +1,62 @@
+using System;
+using Command.BaseCommands;
+using Command.Interface;
+
+namespace Command.CanOpenCommandsImpl
+{
+	/// <summary>
+	/// CanOpen velocity acceleration command.
+	/// </summary>
+	public class CanOpenVelocityAccelerationCommandImpl : BaseCanOpenCommand
+	{
+ 
+		/// <summary>
+		/// Initializes a new instance of the
+		/// <see cref="Command.CanOpenCommandsImpl.CanOpenVelocityAccelerationCommandImpl"/> class.
+		/// </summary>
+		/// <param name="motorAddress">Motor address.</param>
+		public CanOpenVelocityAccelerationCommandImpl(int motorAddress) : base(motorAddress)
+		{
+		}
+
+		/// <summary>
+		/// Read the CanOpen command by the specified serialPortSettings.
+		/// </summary>
+		/// <param name="serialPortSettings">Serial port settings.</param>
+		public override bool read(ISerialPortSetting serialPortSettings)
+		{
+			//AutoSet
+			dataPacket.setCommand(0x6048);
+			if (dataPacket.SubCommand == 0) {
+				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
+				return false;
+			}
+			if (dataPacket.SubCommand == 1) {
+				dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
+			} else if (dataPacket.SubCommand == 2) {
+				dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned16;
+			}
+			return executeRead(serialPortSettings);
+		}
+
+		/// <summary>
+		/// Write the CanOpen command by the specified serialPortSettings.
+		/// </summary>
+		/// <param name="serialPortSettings">Serial port settings.</param>
+		public override bool write(ISerialPortSetting serialPortSettings)
+		{
+			//AutoSet
+			dataPacket.setCommand(0x6048);
+			if (dataPacket.SubCommand == 0) {
+				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
+				return false;
+			}
+			if (dataPacket.SubCommand == 1) {
+				dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
+			} else if (dataPacket.SubCommand == 2) {
+				dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned16;
+			}
+			return executeWrite(serialPortSettings);
+		}
+	}
+}

@@ -1,0 +1,29 @@
+namespace Command.CanOpenCommandsImpl
+{
+    using Command.BaseCommands;
+    using Command.Constants;
+    using Command.Interface;
+
+    public class CanOpenVelocityDemandCommandImpl : BaseCanOpenCommand
+    {
+
+        public CanOpenVelocityDemandCommandImpl(int motorAddress) : base(motorAddress)
+    	{
+
+        }
+
+        public override bool read(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommand.VelocityDemand);
+            this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;            
+            return this.executeRead(serialPortSettings);
+        }
+
+        public override bool write(ISerialPortSetting serialPortSettings)
+        {
+            this.dataPacket.setCommand((ushort)CanOpenCommand.VelocityDemand);
+            this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;
+            return this.executeWrite(serialPortSettings);
+        }
+    }
+}

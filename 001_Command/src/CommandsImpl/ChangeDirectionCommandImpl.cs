@@ -1,0 +1,84 @@
+namespace Command.CommandsImpl
+{
+    using System;
+    using global::Command.BaseCommands;
+    using global::Command.Constants;
+    using global::Command.DataPaket;
+    using global::Command.Interface;
+    using global::Command.Interfaces;
+    public class ChangeDirectionCommandImpl : BaseCommand, IChangeDirectionCommand
+    {
+        bool changeDirection;
+
+        int memoryAddress;
+
+        public ChangeDirectionCommandImpl(int motorAddress) : base(motorAddress)
+        {
+        }
+
+        public bool ChangeDirection
+        {
+            get
+            {
+                return changeDirection;
+            }
+
+            set
+            {
+                changeDirection = value;
+            }
+        }
+
+        public int MemoryAddress
+        {
+            get
+            {
+                return memoryAddress;
+            }
+            set
+            {
+                memoryAddress = value;
+            }
+        }
+
+        public bool read(ISerialPortSettings serialPortSettings,int memory)
+        {
+            this.MemoryAddress = memory;
+
+            return read(serialPortSettings);
+
+        }
+
+        public override bool read(ISerialPortSettings serialPortSettings)
+        {
+            dataPacket.setCommand((byte)'Z');//read memory command old Software
+            dataPacket.Data = IntToMemoryAddress(this.OperationNumber);
+            
+            bool readIsTrue = Execute(serialPortSettings.GetSerialPort());
+            if (Response.Equals(OnOffBytes.On))
+                ChangeDirection = true;
+            else if (Response.Equals(OnOffBytes.Off))
+                ChangeDirection = false;
+            else                
+                throw new Exception("undefined change direction");
+            return readIsTrue;
+        }
+
+        public override bool write(ISerialPortSettings serialPortSettings)
+        {
+            byte[] bOnOff;
+            if (ChangeDirection)
+                bOnOff = OnOffBytes.On;
+            else
+                bOnOff = OnOffBytes.Off;
+            dataPacket.setCommand(CommandCodes.Move_t);//set change direction command old software
+            dataPacket.Data = bOnOff;
+            return Execute(serialPortSettings.GetSerialPort());
+        }
+
+        protected override DataPacket createDatePacket()
+        {
+            return new DataPacket();
+        }
+    }
+}

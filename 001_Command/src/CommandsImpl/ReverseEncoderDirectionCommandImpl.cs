@@ -1,0 +1,42 @@
+namespace Command.CommandsImpl
+{
+    using global::Command.BaseCommands;
+    using global::Command.Constants;
+    using global::Command.DataPaket;
+    using global::Command.Interface;
+    using global::Command.Interfaces;
+    public class ReverseEncoderDirectionCommandImpl : BaseCommand, IEncoderDirectionCommand
+    {
+        bool encoderDirection;
+
+        public ReverseEncoderDirectionCommandImpl(int motorAddress) : base(motorAddress) 
+        {                    
+        }
+
+        public bool EncoderDirection 
+        {
+            get {
+                return encoderDirection;
+            }
+            set {
+                encoderDirection = value;
+            }
+        }
+
+        public override bool write(ISerialPortSettings serialPortSettings)
+        {
+            if(encoderDirection)
+                this.dataPacket.Data = OnOffBytes.On;
+            else
+                this.dataPacket.Data = OnOffBytes.Off;
+            dataPacket.setCommand(CommandCodes.Stop_q);//set encoder direction command old Software
+            
+            return Execute(serialPortSettings.GetSerialPort());
+        }
+
+        protected override DataPacket createDatePacket()
+        {            
+            return new DataPacket();
+        }
+    }
+}

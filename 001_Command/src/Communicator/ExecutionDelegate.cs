@@ -1,0 +1,6 @@
+namespace Command.Communicator
+{
+    public unsafe delegate void ExecutionDelegate(byte* data);
+
+    
+}

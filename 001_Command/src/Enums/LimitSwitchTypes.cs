@@ -1,0 +1,6 @@
+namespace Command.Enums
+{
+	public enum LimitSwitchTypes
+	{ Opener, Closer
+	}
+}

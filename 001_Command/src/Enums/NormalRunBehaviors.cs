@@ -1,0 +1,7 @@
+namespace Command.Enums
+{
+	public enum NormalRunBehaviors
+	{
+		Disable, FreeBackwards, FreeForwards, Stop
+	}
+}

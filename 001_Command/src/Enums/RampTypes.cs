@@ -1,0 +1,7 @@
+namespace Command.Enums
+{
+	public enum RampTypes
+	{
+		TrapezRamp, SinusRamp
+	}
+}

@@ -1,0 +1,7 @@
+namespace Command.Enums
+{
+	public enum RotationIncrementTypes
+	{
+			Fuenfhundert, Hundertzweiundneunzig, Zweihundert, Vierhundert, Fuenfhundertzwoelf, Tausend, Tausendvierundzwanzig, Zweitausend, Zweitausendachtundvierzig
+	}
+}

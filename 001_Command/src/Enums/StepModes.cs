@@ -1,0 +1,7 @@
+namespace Command.Enums
+{
+	public enum StepModes
+	{
+			FullStep, HalfStep, QuarterStep, FifthStep, EighthStep, TenthStep, SixteenthStep, Thirty2ndthStep, Sixty4thStep, Adaptive
+	}
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IAddressCommand : ICommand
+    {
+        int NewMotorAdress { get; set; }
+
+    }
+}

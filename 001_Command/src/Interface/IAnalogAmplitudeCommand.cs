@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IAnalogAmplitudeCommand : ICommand
+    {
+        int Amplitude { get; set; }
+
+    }
+}

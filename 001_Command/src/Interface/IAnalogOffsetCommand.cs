@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IAnalogOffsetCommand : ICommand
+    {
+        int Offset { get; set; }
+
+    }
+}

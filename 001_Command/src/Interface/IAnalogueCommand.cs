@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IAnalogueCommand : ICommand
+    {
+        double AnalogueValue { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IAngelDeviationCommand : ICommand
+    {
+        int Deviation { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface IAutotuneCommand : ICommand
+    {
+        int autotuneValue { get; set; }
+    }
+}

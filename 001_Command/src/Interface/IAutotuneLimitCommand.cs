@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface IAutotuneLimitCommand : ICommand
+    {
+        int limitValue { get; set; }
+    }
+}

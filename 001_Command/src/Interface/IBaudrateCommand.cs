@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IBaudrateCommand : ICommand
+    {
+        int Baudrate { get; set; }
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace Command.Interface
+{
+    public interface IBootloaderCommand : ICommand
+    {
+        int DataLength { set; }
+        byte[] Value { set; }
+
+    }
+}

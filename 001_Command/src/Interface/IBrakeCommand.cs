@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IBrakeCommand : ICommand
+    {
+        uint Brake { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLControlParameterCommand : ICommand
+    {
+        int Value { get; set; }
+
+    }
+}

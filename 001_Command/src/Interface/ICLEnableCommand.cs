@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLEnableCommand : ICommand
+    {
+        int Enable { get; set; }
+
+    }
+}

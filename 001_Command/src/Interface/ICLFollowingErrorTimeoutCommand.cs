@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLFollowingErrorTimeoutCommand : ICommand
+    {
+        int FollowingErrorTimeout { get; set; }
+   
+    }
+}

@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLFollowingErrorWindowCommand : ICommand
+    {
+        int FollowingErrorWindow { get; set; }
+    }
+}

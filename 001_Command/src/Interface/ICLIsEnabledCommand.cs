@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLIsEnabledCommand : ICommand
+    {
+        bool Enable { get; set; }
+
+    }
+}

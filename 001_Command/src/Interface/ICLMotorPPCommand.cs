@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLMotorPPCommand : ICommand
+    {
+        int MotorPP { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLNodeDistanceCommand : ICommand 
+    {
+        int nodeDistance { get; set; }
+
+    }
+}

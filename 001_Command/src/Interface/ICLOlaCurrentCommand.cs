@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLOlaCurrentCommand : ICommand
+    {
+        int Current { get; set; }
+
+    }
+}

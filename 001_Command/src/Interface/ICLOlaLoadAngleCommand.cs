@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLOlaLoadAngleCommand : ICommand
+    {
+        int LoadAngle { get; set; }
+    }
+}

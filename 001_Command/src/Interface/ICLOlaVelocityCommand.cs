@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLOlaVelocityCommand : ICommand
+    {
+        int Velocity { get; set; }
+    }
+}

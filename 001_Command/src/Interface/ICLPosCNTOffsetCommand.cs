@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLPosCNTOffsetCommand : ICommand
+    {
+        int posCNTOffset { get; set; }
+
+    }
+}

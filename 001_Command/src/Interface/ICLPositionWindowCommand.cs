@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLPositionWindowCommand : ICommand
+    {
+        int PositionWindow { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLPositionWindowTimeCommand : ICommand
+    {
+        int PositionWindowTime { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLRotencIncCommand : ICommand
+    {
+        int RotencInc { get; set; }
+
+    }
+}

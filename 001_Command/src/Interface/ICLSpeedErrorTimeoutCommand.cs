@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICLSpeedErrorTimeoutCommand : ICommand
+    {
+        int SpeedErrorTimeout { get; set; }
+
+    }
+}

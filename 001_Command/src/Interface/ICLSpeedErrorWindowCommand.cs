@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLSpeedErrorWindowCommand : ICommand
+    {
+        int SpeedErrorWindow { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICaptureCommand : ICommand
+    {
+        int CaptureValue { get; set; }
+
+    }
+}

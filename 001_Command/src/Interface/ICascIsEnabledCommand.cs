@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICascIsEnabledCommand : ICommand
+    {
+        bool Enabled { get; set; }
+
+    }
+}

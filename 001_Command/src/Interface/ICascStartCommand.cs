@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICascStartCommand : ICommand
+    {
+        int Frequency { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICascStopCommand : ICommand
+    {
+        int Frequency { get; set; }
+
+    }
+}

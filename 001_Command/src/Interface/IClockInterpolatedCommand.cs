@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IClockInterpolatedCommand : ICommand
+    {
+        int Gradient { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICommandStringCommand : ICommand
+    {
+        string CommandString { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICounterCommand : ICommand
+    {
+        int Counter { get; set; }
+
+    }
+}

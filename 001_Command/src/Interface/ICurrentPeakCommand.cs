@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICurrentPeakCommand : ICommand
+    {
+        int CurrentPeak { get; set; }
+
+    }
+}

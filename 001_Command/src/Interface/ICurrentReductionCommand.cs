@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICurrentReductionCommand : ICommand
+    {
+        int CurrentReductions { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ICurrentTimeCommand : ICommand
+    {
+        int CurrentTime { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IDSPDriveCommand : ICommand
+    {
+        ushort DSPDriveValue { get; set; }
+
+    }
+}

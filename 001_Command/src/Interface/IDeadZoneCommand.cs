@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IDeadZoneCommand : ICommand
+    {
+        int DeadZone { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IDebounceTimeCommand : ICommand
+    {
+        int DebounceTime { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IEnableAutoCorrectionCommand : ICommand
+    {
+        string RecordNumber { get; set; }
+
+    }
+}

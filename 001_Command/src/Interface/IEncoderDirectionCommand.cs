@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IEncoderDirectionCommand : ICommand
+    {
+        bool EncoderDirection { get; set; }
+
+    }
+}

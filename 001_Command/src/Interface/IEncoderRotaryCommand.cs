@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IEncoderRotaryCommand : ICommand
+    {
+        int EncoderRotary { get; set; }
+
+    }
+}

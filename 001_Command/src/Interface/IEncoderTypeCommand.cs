@@ -1,0 +1,9 @@
+using Command.Constants;
+namespace Command.Interface
+{
+    public interface IEncoderTypeCommand : ICommand
+    {
+        EncoderType encoderType { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IErrorCommand : ICommand
+    {
+        int ErrorAddress { get; set; }
+
+    }
+}

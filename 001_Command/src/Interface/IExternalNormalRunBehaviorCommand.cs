@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IExternalNormalRunBehaviorCommand : ICommand
+    {
+        NormalRunBehaviors NormalRunBehavior { get; set; }
+
+    }
+}

@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IExternalReferenceRunBehaviorCommand : ICommand
+    {
+        ReferenceRunBehaviors ReferenceRunBehavior { get; set; }
+
+    }
+}

@@ -1,0 +1,10 @@
+using Command.Constants;
+
+
+namespace Command.Interface
+{
+    public interface IExternalSwitchTypeCommand : ICommand
+    {
+        LimitSwitchType LimitSwitchTypes { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IFeedConstDenumCommand : ICommand
+    {
+        int FeedConstDenum { get; set; }
+
+    }
+}

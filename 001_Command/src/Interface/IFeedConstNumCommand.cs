@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IFeedConstNumCommand : ICommand
+    {
+        int FeedConstNum { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IGearDenumCommand : ICommand
+    {
+        int GearDenum { get; set; }
+
+    }
+}

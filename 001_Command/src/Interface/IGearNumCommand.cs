@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IGearNumCommand : ICommand
+    {
+        int GearNum { get; set; }
+
+    }
+}

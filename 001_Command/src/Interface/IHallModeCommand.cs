@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface IHallModeCommand : ICommand
+    {
+        int hallMode { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IIOCommand : ICommand
+    {
+        int IO { get; set; }
+
+    }
+}

@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IInternalNormalRunBehaviorCommand : ICommand
+    {
+        NormalRunBehaviors NormalRunBehavior { get; set; }
+
+    }
+}

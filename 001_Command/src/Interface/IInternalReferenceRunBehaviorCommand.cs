@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IInternalReferenceRunBehaviorCommand : ICommand
+    {
+        ReferenceRunBehaviors ReferenceRunBehavior { get; set; }
+
+    }
+}

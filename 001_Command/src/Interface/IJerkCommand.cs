@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface IJerkCommand : ICommand
+    {
+        int Jerk { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ILimitSwitchBehaviorCommand : ICommand
+    {
+        int LimitSwitchBehavior { get; set; }
+
+    }
+}

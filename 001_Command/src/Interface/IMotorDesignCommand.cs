@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IMotorDesignCommand : ICommand
+    {
+        MotorDesign motorDesign { get; set; }
+
+    }
+}

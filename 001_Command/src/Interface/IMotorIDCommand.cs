@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IMotorIDCommand : ICommand
+    {
+        int MotorID { get; set; }
+
+    }
+}

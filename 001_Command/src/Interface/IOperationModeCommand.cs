@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface IOperationModeCommand : ICommand
+    {
+        byte[] OperationMode { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IOutput7SelectionCommand : ICommand
+    {
+        OutputSelection outputSelection { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IPhaseCurrentCommand : ICommand
+    {
+        int PhaseCurrent { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IPositionModeCommand : ICommand
+    {
+        byte[] PositionMode { get; set; }
+
+    }
+}

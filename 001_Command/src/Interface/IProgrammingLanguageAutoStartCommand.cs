@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IProgrammingLanguageAutoStartCommand : ICommand
+    {
+        bool AutoStart { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IProgrammingLanguageErrorCommand : ICommand
+    {
+        long Error { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IProgrammingLanguageInitializeCommand : ICommand
+    {
+        
+        long Initialize { get; set; }
+    }
+}

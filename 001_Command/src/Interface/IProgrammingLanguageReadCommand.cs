@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IProgrammingLanguageReadCommand : ICommand
+    {
+        long Read { get; set; }
+
+    }
+}

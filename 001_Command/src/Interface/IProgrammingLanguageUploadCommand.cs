@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IProgrammingLanguageUploadCommand : ICommand
+    {
+        long SendValue { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IRecordCommand : ICommand
+    {
+        int RecordNumber { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IRepeatCommand : ICommand
+    {
+        int Repeat { get; set; }
+
+    }
+}

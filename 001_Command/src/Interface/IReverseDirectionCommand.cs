@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IReverseDirectionCommand : ICommand
+    {
+        bool ReverseDirection { get; set; }
+
+    }
+}

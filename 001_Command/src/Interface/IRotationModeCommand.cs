@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IRotationModeCommand : ICommand
+    {
+        RotationDirectionMode RotationMode { get; set; }
+
+    }
+}

@@ -1,0 +1,17 @@
+using System.IO.Ports;
+
+namespace Command.Interface
+{
+    public interface ISerialPortSettings
+    {
+        int BaudRate { get; set; }
+
+        string PortName { get; set; }
+
+        int ReadTimeout { get; set; }
+
+        int WriteTimeout { get; set; }
+
+        SerialPort GetSerialPort();
+    }
+}

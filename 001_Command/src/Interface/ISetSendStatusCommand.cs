@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ISetSendStatusCommand : ICommand
+    {
+        bool SetSendStatus { get; set; }
+
+    }
+}

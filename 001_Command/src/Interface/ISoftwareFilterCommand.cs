@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ISoftwareFilterCommand : ICommand
+    {
+        int SoftwareFilter { get; set; }
+
+    }
+}

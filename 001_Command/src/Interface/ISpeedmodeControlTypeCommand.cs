@@ -1,0 +1,10 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface ISpeedmodeControlTypeCommand : ICommand
+    {
+        SpeedmodeControlType speedmodeControlType { get; set; }
+
+    }
+}

@@ -1,0 +1,9 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IStepAngleCommand : ICommand
+    {
+        StepAngle StepAngle { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using Command.Constants;
+
+namespace Command.Interface
+{
+    public interface IStepModeCommand : ICommand
+    {
+        StepMode StepModeType { get; set; }
+    }
+}

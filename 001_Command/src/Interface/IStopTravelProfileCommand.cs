@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IStopTravelProfileCommand : ICommand
+    {
+        int StopType { get; set; }
+
+    }
+}

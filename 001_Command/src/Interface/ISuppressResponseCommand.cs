@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ISuppressResponseCommand : ICommand
+    {
+        int Suppress { get; set; }
+
+    }
+}

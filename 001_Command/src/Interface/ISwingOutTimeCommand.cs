@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface ISwingOutTimeCommand : ICommand
+    {
+        int SwingOutTime { get; set; }
+
+    }
+}

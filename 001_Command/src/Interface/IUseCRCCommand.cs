@@ -1,0 +1,8 @@
+namespace Command.Interface
+{
+    public interface IUseCRCCommand : ICommand
+    {
+        bool UseCRC { get; set; }
+
+    }
+}

@@ -1,0 +1,71 @@
+namespace Command.NewSoftwareCommandsImpl
+{
+    using Command;
+    using Command.BaseCommands;
+    using Command.Constants;
+    using Command.Interface;
+    using System;
+
+    public class NewSoftwareEncoderDirectionCommandImpl : NewSoftwareCommand, IEncoderDirectionCommand
+    {
+        // data
+        private bool encoderDirection;
+
+        public NewSoftwareEncoderDirectionCommandImpl(int motorAddress)
+            : base(motorAddress)
+        {
+            // no action/execute
+        }
+
+        public bool EncoderDirection
+        {
+            get
+            {
+                return this.encoderDirection;
+            }
+
+            set
+            {
+                this.encoderDirection = value;
+            }
+        }
+
+
+        public override bool read(ISerialPortSettings serialPortSettings)
+        {
+            newCommunikation();
+            this.dataPacket.setCommand(0x71);
+            var returnValue = this.Execute(serialPortSettings.GetSerialPort());
+            if (this.GetResponseInt() == 1)
+            {
+                this.EncoderDirection = true;
+            }
+            else if (this.GetResponseInt() == 0)
+            {
+                this.EncoderDirection = false;
+            }
+            else
+            {
+                throw new Exception("undefined reverseDirection");
+            }
+
+            return returnValue;
+        }
+
+        public override bool write(ISerialPortSettings serialPortSettings)
+        {
+            if (this.encoderDirection)
+            {
+                this.dataPacket.Data = OnOffBytes.On;
+            }
+            else
+            {
+                this.dataPacket.Data = OnOffBytes.Off;
+            }
+
+            this.dataPacket.setCommand(0x71);
+
+            return this.Execute(serialPortSettings.GetSerialPort());
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Command.NewSoftwareCommandsImpl
+{
+    using global::Command.BaseCommands;
+    using global::Command.Constants;
+    using global::Command.Interface;
+    using global::Command.Interfaces;
+
+    public class NewSoftwareResetPositionErrorCommandImpl : NewSoftwareCommand, IResetPositionErrorCommand
+    {
+        public NewSoftwareResetPositionErrorCommandImpl(int motorAddress) : base(motorAddress)
+        {
+        }       
+
+        public override bool write(ISerialPortSettings serialPortSettings)
+        {
+            this.dataPacket.setCommand(NewCommandCodes.Resetposerr_D); //reset position error command new software
+           
+            return Execute(serialPortSettings.GetSerialPort());
+        }
+
+    }
+
+}

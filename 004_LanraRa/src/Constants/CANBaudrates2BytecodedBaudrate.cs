@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class CANBaudrates2BytecodedBaudrate : Command.Constants.CANBaudrates2BytecodedBaudrate
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class CurrentCoefficient : Command.Constants.CurrentCoefficient
+    {
+    }
+}

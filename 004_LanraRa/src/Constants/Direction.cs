@@ -1,0 +1,10 @@
+namespace LanraRa.Constants
+{
+    public class Direction : Command.Constants.Direction
+    {
+        public Direction()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class EnumDisplay : Command.Constants.EnumDisplay
+    {
+    }
+}

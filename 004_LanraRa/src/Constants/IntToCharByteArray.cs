@@ -1,0 +1,10 @@
+namespace LanraRa.Constants
+{
+    public class IntToCharByteArray : Command.Constants.IntToCharByteArray
+    {
+        public IntToCharByteArray()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class LimitSwitchBehaviour : Command.Constants.LimitSwitchBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class LimitSwitchType : Command.Constants.LimitSwitchType
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace LanraRa.Constants
+{
+    public class NewLimitBehavioursSwitch : Command.Constants.NewLimitBehavioursSwitch
+    {
+        public NewLimitBehavioursSwitch()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class NewStepAngles2Angles : Command.Constants.NewStepAngles2Angles
+    {
+    }
+}

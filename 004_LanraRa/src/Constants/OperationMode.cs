@@ -1,0 +1,10 @@
+namespace LanraRa.Constants
+{
+    public class OperationMode : Command.Constants.OperationMode
+    {
+        public OperationMode()
+            : base()
+        {
+        }
+    }
+}

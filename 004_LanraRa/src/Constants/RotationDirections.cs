@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class RotationDirections : Command.Constants.RotationDirections
+    {
+    }
+}

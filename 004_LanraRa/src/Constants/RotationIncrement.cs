@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class RotationIncrement : Command.Constants.RotationIncrement
+    {
+    }
+}

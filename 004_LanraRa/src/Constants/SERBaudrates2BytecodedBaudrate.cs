@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class SERBaudrates2BytecodedBaudrate : Command.Constants.SERBaudrates2BytecodedBaudrate
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class StepAngles2Angles : Command.Constants.StepAngles2Angles
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanraRa.Constants
+{
+    public class StepModes2Angles : Command.Constants.StepModes2Angles
+    {
+    }
+}

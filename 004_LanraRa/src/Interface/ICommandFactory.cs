@@ -1,0 +1,9 @@
+namespace LanraRa.Interface
+{
+    public interface ICommandFactory
+    {
+        IMotorCommands GetMotorCommand();
+
+        IBootloaderCommands GetBootloaderCommand();
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanraRa.RampType
+{
+    public class RelativeJerkFreeRampType : JerkFreeRampType
+	{
+        public RelativeJerkFreeRampType():base()
+		{
+		}
+    }
+}

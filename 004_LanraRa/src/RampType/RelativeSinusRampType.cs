@@ -1,0 +1,15 @@
+using LanraRa.Interface;
+using Command.Constants;
+using Command.Interface;
+using Command.Container;
+using LanraRa.TO;
+
+namespace LanraRa.RampType
+{
+    public class RelativeSinusRampType : SinusRampType
+    {
+        public RelativeSinusRampType() : base()
+        {
+        }
+    }
+}
