@@ -399,6 +399,18 @@ namespace Command {
             }
         }
         
+        internal static string errorGetLimitSwitchType {
+            get {
+                return ResourceManager.GetString("errorGetLimitSwitchType", resourceCulture);
+            }
+        }
+        
+        internal static string errorGetMotorStepAngel {
+            get {
+                return ResourceManager.GetString("errorGetMotorStepAngel", resourceCulture);
+            }
+        }
+        
         internal static string errorUndefinedDirection {
             get {
                 return ResourceManager.GetString("errorUndefinedDirection", resourceCulture);
@@ -444,6 +456,12 @@ namespace Command {
         internal static string errorUndefinedSpeedmodeControlType {
             get {
                 return ResourceManager.GetString("errorUndefinedSpeedmodeControlType", resourceCulture);
+            }
+        }
+        
+        internal static string errorUndefinedStepAngle {
+            get {
+                return ResourceManager.GetString("errorUndefinedStepAngle", resourceCulture);
             }
         }
         

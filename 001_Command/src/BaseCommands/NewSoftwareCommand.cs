@@ -8,7 +8,7 @@ namespace Command.BaseCommands
     {
         protected NewSoftwareCommand() : base() { }
         protected NewSoftwareCommand(int motorAddress) : base(motorAddress) { }
-        protected NewSoftwareCommand(int motorAddress, Interface.ISerialPortSettings serialPortSettings)
+        protected NewSoftwareCommand(int motorAddress, Interface.ISerialPortSetting serialPortSettings)
             : base(motorAddress, serialPortSettings) { }
 
         protected override void newCommunikation()

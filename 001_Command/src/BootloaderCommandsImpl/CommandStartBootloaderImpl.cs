@@ -3,7 +3,6 @@ using Command.Constants;
 using Command.Communicator;
 using Command.Interface;
 using Command.DataPaket;
-using Command.ErrorHandling;
 using System.IO.Ports;
 
 namespace Command.BootloaderCommandsImpl

@@ -1,6 +1,6 @@
 using System;
 using Command.Constants;
-using Command.DataPacket;
+using Command.DataPaket;
 using Command.Errors;
 using Command.Interface;
 using Command.BaseCommands;
@@ -51,7 +51,7 @@ namespace Command.CommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			newCommunikation();
-			dataPacket.setCommand((byte)(DataPacket.Command.DEVMAX));
+			dataPacket.setCommand((byte)(CommandAll.AngelDeviationMax));
 			Boolean result =Execute(serialPortSettings.GetSerialPort());
 			Deviation = GetResponseInt();
 			return result;
@@ -64,7 +64,7 @@ namespace Command.CommandsImpl
         /// <returns>true if writing is successful</returns>
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
-			dataPacket.setCommand((byte)(DataPacket.Command.DEVMAX));
+			dataPacket.setCommand((byte)(CommandAll.AngelDeviationMax));
 			dataPacket.Data  = IntToCharByteArray.Int32ToCharByteArray(Deviation);
 			return Execute(serialPortSettings.GetSerialPort());
 		}

@@ -5,7 +5,6 @@ namespace Command.CommandsImpl
     using global::Command.Constants;
     using global::Command.DataPaket;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class ChangeDirectionCommandImpl : BaseCommand, IChangeDirectionCommand
     {
         bool changeDirection;
@@ -68,9 +67,9 @@ namespace Command.CommandsImpl
         {
             byte[] bOnOff;
             if (ChangeDirection)
-                bOnOff = OnOffBytes.On;
+                bOnOff = OnOffBytes.On.ByteValue;
             else
-                bOnOff = OnOffBytes.Off;
+                bOnOff = OnOffBytes.Off.ByteValue;
             dataPacket.setCommand(CommandCodes.Move_t);//set change direction command old software
             dataPacket.Data = bOnOff;
             return Execute(serialPortSettings.GetSerialPort());

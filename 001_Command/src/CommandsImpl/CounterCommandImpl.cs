@@ -1,7 +1,6 @@
 using Command.BaseCommands;
 using Command.DataPaket;
 using Command.Interface;
-using Command.Interfaces;
 
 namespace Command.CommandsImpl
 {

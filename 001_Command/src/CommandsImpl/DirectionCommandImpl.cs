@@ -5,6 +5,7 @@ namespace Command.CommandsImpl {
 	using Command.Enums;
 	using Command.Interface;
 	using Command.DataPaket;
+	using DirectionMode = Command.Enums.DirectionMode;
 
 	public class DirectionCommandImpl : BaseCommand, IDirectionCommand {
 		#region Fields
@@ -29,6 +30,11 @@ namespace Command.CommandsImpl {
 		public DirectionMode DirectionType {
 			get { return direction; }
 			set { direction = value; }
+		}
+
+		Constants.DirectionMode IDirectionCommand.DirectionType {
+			get { return Constants.DirectionMode.getDirectionMode( direction.ToString() ); }
+			set { direction = (DirectionMode)System.Enum.Parse( typeof(DirectionMode), value.toString() ); }
 		}
 
 		public int MemoryAddress {

@@ -4,6 +4,7 @@ using Command.Constants;
 using Command.Enums;
 using Command.Interface;
 using Command.DataPaket;
+using NormalRunBehaviors = Command.Enums.NormalRunBehaviors;
 namespace Command.CommandsImpl
 {
     public class ExternalNormalRunBehaviorCommandImpl : BaseCommand, IExternalNormalRunBehaviorCommand
@@ -23,6 +24,11 @@ namespace Command.CommandsImpl
             {
                 normalRunBehavior = value;
             }
+        }
+        Constants.NormalRunBehaviors IExternalNormalRunBehaviorCommand.NormalRunBehavior
+        {
+            get { return ExternalNormalRunBehaviors.getNormalRunBehaviors(normalRunBehavior.ToString()); }
+            set { normalRunBehavior = (NormalRunBehaviors)Enum.Parse(typeof(NormalRunBehaviors), value.toString()); }
         }
         public override bool write(ISerialPortSettings serialPortSettings)
         {

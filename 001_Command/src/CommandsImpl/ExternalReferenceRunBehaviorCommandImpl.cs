@@ -5,6 +5,7 @@ namespace Command.CommandsImpl {
     using Command.Enums;
     using Command.Interface;
     using Command.DataPaket;
+    using ReferenceRunBehaviors = Command.Enums.ReferenceRunBehaviors;
 
     internal class ExternalReferenceRunBehaviorCommandImpl: BaseCommand, IExternalReferenceRunBehaviorCommand {
 		#region Fields
@@ -31,6 +32,11 @@ namespace Command.CommandsImpl {
 		public ReferenceRunBehaviors ReferenceRunBehavior {
 			get { return referenceRunBehavior; }
 			set { referenceRunBehavior = value; }
+		}
+
+		Constants.ReferenceRunBehaviors IExternalReferenceRunBehaviorCommand.ReferenceRunBehavior {
+			get { return ExternalReferenceRunBehaviors.getReferenceRunBehaviors( referenceRunBehavior.ToString() ); }
+			set { referenceRunBehavior = (ReferenceRunBehaviors)Enum.Parse( typeof(ReferenceRunBehaviors), value.toString() ); }
 		}
 
 		#endregion

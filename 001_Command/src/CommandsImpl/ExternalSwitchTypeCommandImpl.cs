@@ -1,6 +1,4 @@
 using Command.Constants;
-using Command.StepmotorException;
-using Command.Collector;
 using Command.Errors;
 using Command.BaseCommands;
 using Command.Communicator;

@@ -6,7 +6,7 @@ namespace Command.CommandsImpl
     using global::Command.DataPaket;
     using global::Command.Enums;
     using global::Command.Interface;
-    using global::Command.Interfaces;
+    using NormalRunBehaviors = global::Command.Enums.NormalRunBehaviors;
     
     public class InternalNormalRunBehaviorCommandImpl : BaseCommand, IInternalNormalRunBehaviorCommand
     {
@@ -24,6 +24,12 @@ namespace Command.CommandsImpl
             set {
                 normalRunBehavior = value;
             }
+        }
+
+        Constants.NormalRunBehaviors IInternalNormalRunBehaviorCommand.NormalRunBehavior
+        {
+            get { return InternalNormalRunBehaviors.getNormalRunBehaviors(normalRunBehavior.ToString()); }
+            set { normalRunBehavior = (NormalRunBehaviors)Enum.Parse(typeof(NormalRunBehaviors), value.toString()); }
         }
 
         public override bool write(ISerialPortSettings serialPortSettings)

@@ -6,6 +6,7 @@ namespace Command.CommandsImpl
     using Command.DataPaket;
     using Command.Enums;
     using Command.Interface;
+    using ReferenceRunBehaviors = Command.Enums.ReferenceRunBehaviors;
 
     internal class InternalReferenceRunBehaviorCommandImpl : BaseCommand, IInternalReferenceRunBehaviorCommand
     {
@@ -23,6 +24,12 @@ namespace Command.CommandsImpl
             {
                 this.referenceRunBehavior = value;
             }
+        }
+
+        Constants.ReferenceRunBehaviors IInternalReferenceRunBehaviorCommand.ReferenceRunBehavior
+        {
+            get { return InternalReferenceRunBehaviors.getReferenceRunBehaviors(this.referenceRunBehavior.ToString()); }
+            set { this.referenceRunBehavior = (ReferenceRunBehaviors)Enum.Parse(typeof(ReferenceRunBehaviors), value.toString()); }
         }
 
         public InternalReferenceRunBehaviorCommandImpl(int motorAddress)

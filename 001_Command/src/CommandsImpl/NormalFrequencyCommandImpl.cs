@@ -2,7 +2,6 @@ using Command.BaseCommands;
 using Command.Constants;
 using Command.DataPaket;
 using Command.Interface;
-using Command.Interfaces;
 
 namespace Command.CommandsImpl
 {

@@ -4,7 +4,6 @@ namespace Command.CommandsImpl
     using global::Command.Constants;
     using global::Command.DataPaket;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class NumberOfPassesCommandImpl : BaseCommand, INumberOfPassesCommand
     {
         int numberOfPasses;

@@ -1,6 +1,6 @@
 using System;
 using Command.Constants;
-using Command.DataPacket;
+using Command.DataPaket;
 using Command.Errors;
 using Command.Interface;
 using Command.BaseCommands;
@@ -43,7 +43,7 @@ namespace Command.CommandsImpl
         public override bool read(ISerialPortSetting serialPortSettings)
         {
             newCommunikation();
-            dataPacket.setCommand((byte)(DataPacket.Command.POSITIONMODE));
+            dataPacket.setCommand((byte)(CommandAll.PositionMode));
             dataPacket.Data = IntToCharByteArray.Int32ToCharByteArray(OperationNumber);
             Boolean result = Execute(serialPortSettings.GetSerialPort());
             position = GetResponseData();
@@ -58,7 +58,7 @@ namespace Command.CommandsImpl
         /// <returns>true if write is successful</returns>
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            dataPacket.setCommand((byte)(DataPacket.Command.POSITIONMODE));
+            dataPacket.setCommand((byte)(CommandAll.PositionMode));
             dataPacket.Data = position;
             return Execute(serialPortSettings.GetSerialPort());
         }

@@ -1,6 +1,6 @@
 using System;
 using Command.Constants;
-using Command.DataPacket;
+using Command.DataPaket;
 using Command.Errors;
 using Command.Interface;
 using Command.BaseCommands;
@@ -57,7 +57,7 @@ namespace Command.CommandsImpl
         public override bool read(ISerialPortSetting serialPortSettings)
         {
             newCommunikation();
-            dataPacket.setCommand((byte)DataPacket.Command.RAMPBRAKE);
+            dataPacket.setCommand((byte)CommandAll.RampBrake);
             dataPacket.Data = IntToCharByteArray.Int32ToCharByteArray(OperationNumber);
             Boolean result =Execute(serialPortSettings.GetSerialPort());
             Ramp = GetResponseInt();
@@ -71,7 +71,7 @@ namespace Command.CommandsImpl
         /// <returns>true if writing is successful</returns>
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            dataPacket.setCommand((byte)DataPacket.Command.RAMPBRAKE);
+            dataPacket.setCommand((byte)CommandAll.RampBrake);
             dataPacket.Data = IntToCharByteArray.Int32ToCharByteArray(Ramp);
             return Execute(serialPortSettings.GetSerialPort());   
         }

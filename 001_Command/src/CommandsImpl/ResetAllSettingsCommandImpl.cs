@@ -1,5 +1,5 @@
 using Command.Constants;
-using Command.DataPacket;
+using Command.DataPaket;
 using Command.Errors;
 using Command.Interface;
 using Command.BaseCommands;
@@ -24,12 +24,12 @@ namespace Command.CommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{	
 			newCommunikation();
-			dataPacket.setCommand((byte)DataPacket.Command.DEFAULT);
+			dataPacket.setCommand((byte)ControlCommands.ResetAllSettings);
 			return Execute(serialPortSettings.GetSerialPort());
 		}
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
-			dataPacket.setCommand((byte)DataPacket.Command.DEFAULT);
+			dataPacket.setCommand((byte)ControlCommands.ResetAllSettings);
 			return Execute(serialPortSettings.GetSerialPort());
 		}
 		#endregion

@@ -4,7 +4,6 @@ namespace Command.CommandsImpl
     using global::Command.Constants;
     using global::Command.DataPaket;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class ReverseEncoderDirectionCommandImpl : BaseCommand, IEncoderDirectionCommand
     {
         bool encoderDirection;
@@ -26,9 +25,9 @@ namespace Command.CommandsImpl
         public override bool write(ISerialPortSettings serialPortSettings)
         {
             if(encoderDirection)
-                this.dataPacket.Data = OnOffBytes.On;
+                this.dataPacket.Data = OnOffBytes.On.ByteValue;
             else
-                this.dataPacket.Data = OnOffBytes.Off;
+                this.dataPacket.Data = OnOffBytes.Off.ByteValue;
             dataPacket.setCommand(CommandCodes.Stop_q);//set encoder direction command old Software
             
             return Execute(serialPortSettings.GetSerialPort());

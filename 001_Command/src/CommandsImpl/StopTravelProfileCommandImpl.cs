@@ -1,6 +1,5 @@
 using Command.BaseCommands;
 using Command.Communicator;
-using Command.ErrorHandling;
 using Command.Constants;
 using Command.DataPaket;
 using Command.Interface;

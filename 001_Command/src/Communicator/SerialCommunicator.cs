@@ -37,7 +37,7 @@ namespace Command.Communicator
         /// <summary>
         /// error
         /// </summary>
-        Error error=null;
+        Error error = new Error();
 
         /// <summary>
         /// Constructor

@@ -30,6 +30,13 @@ namespace Command.Constants
         public const UInt16 ModusOfOperation = 24672; // 6060 h
         public const UInt16 ModusOfOperationDisplay = 24673; // 6061 h
         public const UInt16 Polarity = 24702; // 607E h
+
+        public const UInt16 controlWord = MotorControl;
+        public const UInt16 statusWord = MotorStatus;
+        public const UInt16 HomeAcceleration = HomeAccelleration;
+        public const UInt16 QuickStopDeceleration = StopDeceleration;
+        public const UInt16 SchrittmodusReadWrite = Schrittmodus;
+        public const byte NMTReset = 0x81;
     }
     public static class Schrittmodus
     {

@@ -68,5 +68,8 @@ namespace Command.Constants
         public static string CascStop = "cs";
         public static string CascIsEnabled = "ce";
 		public static string CL_rotenc_type = "CL_rotenc_type";
+		public static string CL_rotenc_rev = "CL_rotenc_rev";
+		public static string autotune = "autotune";
+		public static string autotune_limit = "autotune_limit";
     }
 }

@@ -125,6 +125,11 @@ namespace Command.Constants
         {
             return val;
         }
+
+        protected static byte[] stringToByteArray(String value)
+        {
+            return IntToCharByteArray.StringToCharByteArray(value);
+        }
         
         public static String[] GetNames(Type t)
         {

@@ -12,5 +12,6 @@ namespace Command.Constants
         public static string RecieveLong = "(Jl";
         public static string Upload = "(J";
         public static string Error = "(JE";
+        public static string Initialize = "(JI";
     }
 }

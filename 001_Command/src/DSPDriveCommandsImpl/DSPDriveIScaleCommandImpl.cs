@@ -1,6 +1,6 @@
 using System;
 using Command.Constants;
-using Command.DataPacket;
+using Command.DataPaket;
 using Command.Errors;
 using Command.Interface;
 using Command.BaseCommands;

@@ -13,6 +13,16 @@ namespace Command.DataPaket
 	public class DataPacket : BaseDataPacket
 	{
 		private int dataLength;//for programming language commands
+
+		/// <summary>
+		/// number of data bytes of a CANopen object
+		/// </summary>
+		public static class CommandTypes
+		{
+			public const byte unsigned8 = 1;
+			public const byte unsigned16 = 2;
+			public const byte unsigned32 = 4;
+		}
 		
 		/// <summary>
 		/// Constructor create a new dataPacket

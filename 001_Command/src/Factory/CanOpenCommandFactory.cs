@@ -5,7 +5,6 @@ namespace Command.Factory
     using Command.Communicator;
     using Command.Interface;
     using Command.ClosedLoopCommandsImpl;
-    using Command.QueryCommands;
 
     public class CanOpenCommandFactory
     {

@@ -3,7 +3,6 @@ using Command.CommandsImpl;
 using Command.Constants;
 using Command.ClosedLoopCommandsImpl;
 using Command.DSPDriveCommandsImpl;
-using Command.DSPDriveCommandsImpl.Constants;
 
 namespace Command.Factory
 {
@@ -50,7 +49,7 @@ namespace Command.Factory
         /// Erzeugt den {IBreakCommand}.
         /// </summary>
         /// <returns>{IBreakCommand}</returns>
-        public IBreakCommand getBreakCommand(int motorAdress)
+        public virtual IBreakCommand getBreakCommand(int motorAdress)
         {
             return new BreakCommandImpl(motorAdress);
         }
@@ -59,7 +58,7 @@ namespace Command.Factory
         /// Erzeugt den {IStatusCommand}.
         /// </summary>
         /// <returns>{IStatusCommand}</returns>
-        public IStatusCommand getStatusCommand(int motorAdress)
+        public virtual IStatusCommand getStatusCommand(int motorAdress)
         {
             return new StatusCommandImpl(motorAdress);
         }
@@ -68,7 +67,7 @@ namespace Command.Factory
         /// Erzeugt den {IVersionCommand}.
         /// </summary>
         /// <returns>{IVersionCommand}</returns>
-        public IVersionCommand getVersionCommand(int motorAdress)
+        public virtual IVersionCommand getVersionCommand(int motorAdress)
         {
             return new VersionCommandImpl(motorAdress);
         }
@@ -77,7 +76,7 @@ namespace Command.Factory
         /// Erzeugt den {ICommandStringCommand}.
         /// </summary>
         /// <returns>{ICommandStringCommand}</returns>
-        public ICommandStringCommand getCommandStringCommand(int motorAdress)
+        public virtual ICommandStringCommand getCommandStringCommand(int motorAdress)
         {
             return new CommandStringCommandImpl(motorAdress);
         }
@@ -86,7 +85,7 @@ namespace Command.Factory
         /// Erzeugt den {IErrorCommand}.
         /// </summary>
         /// <returns>{IErrorCommand}</returns>
-        public IErrorCommand getErrorCommand(int motorAdress)
+        public virtual IErrorCommand getErrorCommand(int motorAdress)
         {
             return new ErrorCommandImpl(motorAdress);
         }
@@ -95,7 +94,7 @@ namespace Command.Factory
         /// Erzeugt den {IPositionCommand}.
         /// </summary>
         /// <returns>{IPositionCommand}</returns>
-        public ICommand getPositionCommand(int motorAdress)
+        public virtual ICommand getPositionCommand(int motorAdress)
         {
             return new GetPositionCommandImpl(motorAdress);
         }
@@ -104,7 +103,7 @@ namespace Command.Factory
         /// Erzeugt den {IResetCounterCommand}.
         /// </summary>
         /// <returns>{IResetCounterCommand}</returns>
-        public ICommand getResetCounterCommand(int motorAdress)
+        public virtual ICommand getResetCounterCommand(int motorAdress)
         {
             return new ResetCounterCommandImpl(motorAdress);
         }
@@ -113,7 +112,7 @@ namespace Command.Factory
         /// Erzeugt den {IResetAllSettingsCommand}.
         /// </summary>
         /// <returns>{IResetAllSettingsCommand}</returns>
-        public ICommand getResetAllSettingsCommand(int motorAdress)
+        public virtual ICommand getResetAllSettingsCommand(int motorAdress)
         {
             return new ResetAllSettingsCommandImpl(motorAdress);
         }
@@ -122,7 +121,7 @@ namespace Command.Factory
         /// Erzeugt den {IStartTravelProfileCommand}.
         /// </summary>
         /// <returns>{IStartTravelProfileCommand}</returns>
-        public IStartTravelProfileCommand getStartTravelProfileCommand(int motorAdress)
+        public virtual IStartTravelProfileCommand getStartTravelProfileCommand(int motorAdress)
         {
             return new StartTravelProfileCommandImpl(motorAdress);
         }
@@ -131,7 +130,7 @@ namespace Command.Factory
         /// Erzeugt den {IStopTravelProfileCommand}.
         /// </summary>
         /// <returns>{IStopTravelProfileCommand}</returns>
-        public IStopTravelProfileCommand getStopTravelProfileCommand(int motorAdress)
+        public virtual IStopTravelProfileCommand getStopTravelProfileCommand(int motorAdress)
         {
             return new StopTravelProfileCommandImpl(motorAdress);
         }
@@ -140,7 +139,7 @@ namespace Command.Factory
         /// Erzeugt den {IRecordCommand}.
         /// </summary>
         /// <returns>{IRecordCommand}</returns>
-        public IRecordCommand getRecordCommand(int motorAdress)
+        public virtual IRecordCommand getRecordCommand(int motorAdress)
         {
             return new RecordCommandImpl(motorAdress);
         }
@@ -149,7 +148,7 @@ namespace Command.Factory
         /// Erzeugt den {IMaxFrequencyCommand}.
         /// </summary>
         /// <returns>{IMaxFrequencyCommand}</returns>
-        public IMaxFrequencyCommand getMaxFrequencyCommand(int motorAdress)
+        public virtual IMaxFrequencyCommand getMaxFrequencyCommand(int motorAdress)
         {
             return new MaxFrequencyCommandImpl(motorAdress);
         }
@@ -158,7 +157,7 @@ namespace Command.Factory
         /// Erzeugt den {IMaxFrequency2Command}.
         /// </summary>
         /// <returns>{IMaxFrequency2Command}</returns>
-        public IMaxFrequencyCommand getMaxFrequency2Command(int motorAdress)
+        public virtual IMaxFrequencyCommand getMaxFrequency2Command(int motorAdress)
         {
             return new MaxFrequency2CommandImpl(motorAdress);
         }
@@ -166,7 +165,7 @@ namespace Command.Factory
         /// Erzeugt den {IIncreaseFrequencyCommand}.
         /// </summary>
         /// <returns>{IIncreaseFrequencyCommand}</returns>
-        public IIncreaseFrequencyCommand getIncreaseFrequencyCommand(int motorAdress)
+        public virtual IIncreaseFrequencyCommand getIncreaseFrequencyCommand(int motorAdress)
         {
             return new IncreaseFrequencyCommandImpl(motorAdress);
         }
@@ -175,7 +174,7 @@ namespace Command.Factory
         /// Erzeugt den {IDecreaseFrequencyCommand}.
         /// </summary>
         /// <returns>{IDecreaseFrequencyCommand}</returns>
-        public IDecreaseFrequencyCommand getDecreaseFrequencyCommand(int motorAdress)
+        public virtual IDecreaseFrequencyCommand getDecreaseFrequencyCommand(int motorAdress)
         {
             return new DecreaseFrequencyCommandImpl(motorAdress);
         }
@@ -184,7 +183,7 @@ namespace Command.Factory
         /// Erzeugt den {ITriggerCommand}.
         /// </summary>
         /// <returns>{ITriggerCommand}</returns>
-        public ITriggerCommand getTriggerCommand(int motorAdress)
+        public virtual ITriggerCommand getTriggerCommand(int motorAdress)
         {
             return new TriggerCommandImpl(motorAdress);
         }
@@ -193,7 +192,7 @@ namespace Command.Factory
         /// Erzeugt den {IRepeatCommand}.
         /// </summary>
         /// <returns>{IRepeatCommand}</returns>
-        public IRepeatCommand getRepeatCommand(int motorAdress)
+        public virtual IRepeatCommand getRepeatCommand(int motorAdress)
         {
             return new RepeatCommandImpl(motorAdress);
         }
@@ -202,7 +201,7 @@ namespace Command.Factory
         /// Erzeugt den {IEncoderDirectionCommand}.
         /// </summary>
         /// <returns>{IEncoderDirectionCommand}</returns>
-        public IEncoderDirectionCommand getEncoderDirectionCommand(int motorAdress)
+        public virtual IEncoderDirectionCommand getEncoderDirectionCommand(int motorAdress)
         {
             return new EncoderDirectionCommandImpl(motorAdress);
         }
@@ -211,7 +210,7 @@ namespace Command.Factory
         /// Erzeugt den {IDirectionCommand}.
         /// </summary>
         /// <returns>{IDirectionCommand}</returns>
-        public IDirectionCommand getRotationDirectionCommand(int motorAdress)
+        public virtual IDirectionCommand getRotationDirectionCommand(int motorAdress)
         {
             return new RotationDirectionCommandImpl(motorAdress);
         }
@@ -220,7 +219,7 @@ namespace Command.Factory
         /// Erzeugt den {IReverseDirectionCommand}.
         /// </summary>
         /// <returns>{IReverseDirectionCommand}</returns>
-        public IReverseDirectionCommand getReverseRotationDirectionCommand(int motorAdress)
+        public virtual IReverseDirectionCommand getReverseRotationDirectionCommand(int motorAdress)
         {
             return new ReverseRotationDirectionCommandImpl(motorAdress);
         }
@@ -229,7 +228,7 @@ namespace Command.Factory
         /// Erzeugt den {IResetPositionErrorCommand}.
         /// </summary>
         /// <returns>{IResetPositionErrorCommand}</returns>
-        public IResetPositionErrorCommand getResetPositionErrorCommand(int motorAdress)
+        public virtual IResetPositionErrorCommand getResetPositionErrorCommand(int motorAdress)
         {
             return new ResetPositionErrorCommandImpl(motorAdress);
         }
@@ -238,7 +237,7 @@ namespace Command.Factory
         /// Erzeugt den {IPositionModeCommand}.
         /// </summary>
         /// <returns>{IPositionModeCommand}</returns>
-        public IPositionModeCommand getPositionModeCommand(int motorAdress)
+        public virtual IPositionModeCommand getPositionModeCommand(int motorAdress)
         {
             return new PositionModeCommandImpl(motorAdress);
         }
@@ -247,7 +246,7 @@ namespace Command.Factory
         /// Erzeugt den {IStepsCommand}.
         /// </summary>
         /// <returns>{IStepsCommand}</returns>
-        public IStepsCommand getStepsCommand(int motorAdress)
+        public virtual IStepsCommand getStepsCommand(int motorAdress)
         {
             return new StepsCommandImpl(motorAdress);
         }
@@ -256,7 +255,7 @@ namespace Command.Factory
         /// Erzeugt den {IStepModeCommand}.
         /// </summary>
         /// <returns>{IStepModeCommand}</returns>
-        public IStepModeCommand getStepModeCommand(int motorAdress)
+        public virtual IStepModeCommand getStepModeCommand(int motorAdress)
         {
             return new StepModeCommandImpl(motorAdress);
         }
@@ -265,7 +264,7 @@ namespace Command.Factory
         /// Erzeugt den {IFeedConstNumCommand}.
         /// </summary>
         /// <returns>{IFeedConstNumCommand}</returns>
-        public IFeedConstNumCommand getFeedConstNumCommand(int motorAdress)
+        public virtual IFeedConstNumCommand getFeedConstNumCommand(int motorAdress)
         {
             return new FeedConstNumCommandImpl(motorAdress);
         }
@@ -274,7 +273,7 @@ namespace Command.Factory
         /// Erzeugt den {IFeedConstDenumCommand}.
         /// </summary>
         /// <returns>{IFeedConstDenumCommand}</returns>
-        public IFeedConstDenumCommand getFeedConstDenumCommand(int motorAdress)
+        public virtual IFeedConstDenumCommand getFeedConstDenumCommand(int motorAdress)
         {
             return new FeedConstDenumCommandImpl(motorAdress);
         }
@@ -283,7 +282,7 @@ namespace Command.Factory
         /// Erzeugt den {IGearNumCommand}.
         /// </summary>
         /// <returns>{IGearNumCommand}</returns>
-        public IGearNumCommand getGearNumCommand(int motorAdress)
+        public virtual IGearNumCommand getGearNumCommand(int motorAdress)
         {
             return new GearNumCommandImpl(motorAdress);
         }
@@ -292,7 +291,7 @@ namespace Command.Factory
         /// Erzeugt den {IGearDenumCommand}.
         /// </summary>
         /// <returns>{IGearDenumCommand}</returns>
-        public IGearDenumCommand getGearDenumCommand(int motorAdress)
+        public virtual IGearDenumCommand getGearDenumCommand(int motorAdress)
         {
             return new GearDenumCommandImpl(motorAdress);
         }
@@ -301,7 +300,7 @@ namespace Command.Factory
         /// Erzeugt den {ICurrentPeakCommand}.
         /// </summary>
         /// <returns>{ICurrentPeakCommand}</returns>
-        public ICurrentPeakCommand getCurrentPeakCommand(int motorAdress)
+        public virtual ICurrentPeakCommand getCurrentPeakCommand(int motorAdress)
         {
             return new CurrentPeakCommandImpl(motorAdress);
         }
@@ -310,7 +309,7 @@ namespace Command.Factory
         /// Erzeugt den {ICurrentTimeCommand}.
         /// </summary>
         /// <returns>{ICurrentTimeCommand}</returns>
-        public ICurrentTimeCommand getCurrentTimeCommand(int motorAdress)
+        public virtual ICurrentTimeCommand getCurrentTimeCommand(int motorAdress)
         {
             return new CurrentTimeCommandImpl(motorAdress);
         }
@@ -319,7 +318,7 @@ namespace Command.Factory
         /// Erzeugt den {IAnalogOffsetCommand}.
         /// </summary>
         /// <returns>{IAnalogOffsetCommand}</returns>
-        public IAnalogOffsetCommand getAnalogOffsetCommand(int motorAdress)
+        public virtual IAnalogOffsetCommand getAnalogOffsetCommand(int motorAdress)
         {
             return new AnalogOffsetCommandImpl(motorAdress);
         }
@@ -328,7 +327,7 @@ namespace Command.Factory
         /// Erzeugt den {IAnalogAmplitudeCommand}.
         /// </summary>
         /// <returns>{IAnalogAmplitudeCommand}</returns>
-        public IAnalogAmplitudeCommand getAnalogAmplitudeCommand(int motorAdress)
+        public virtual IAnalogAmplitudeCommand getAnalogAmplitudeCommand(int motorAdress)
         {
             return new AnalogAmplitudeCommandImpl(motorAdress);
         }
@@ -337,7 +336,7 @@ namespace Command.Factory
         /// Erzeugt den {ISpeedmodeControlTypeCommand}.
         /// </summary>
         /// <returns>{ISpeedmodeControlTypeCommand}</returns>
-        public ISpeedmodeControlTypeCommand getSpeedmodeControlTypeCommand(int motorAdress)
+        public virtual ISpeedmodeControlTypeCommand getSpeedmodeControlTypeCommand(int motorAdress)
         {
             return new SpeedmodeControlTypeCommandImpl(motorAdress);
         }
@@ -346,7 +345,7 @@ namespace Command.Factory
         /// Erzeugt den {IEncoderTypeCommand}.
         /// </summary>
         /// <returns>{IEncoderTypeCommand}</returns>
-        public IEncoderTypeCommand getEncoderTypeCommand(int motorAdress)
+        public virtual IEncoderTypeCommand getEncoderTypeCommand(int motorAdress)
         {
             return new EncoderTypeCommandImpl(motorAdress);
         }
@@ -355,7 +354,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLNodeDistanceCommand}.
         /// </summary>
         /// <returns>{ICLNodeDistanceCommand}</returns>
-        public ICLNodeDistanceCommand getCLNodeDistanceCommand(int motorAdress)
+        public virtual ICLNodeDistanceCommand getCLNodeDistanceCommand(int motorAdress)
         {
             return new CLNodeDistanceCommandImpl(motorAdress);
         }
@@ -364,7 +363,7 @@ namespace Command.Factory
         /// Erzeugt den {ICascStartCommand}.
         /// </summary>
         /// <returns>{ICascStartCommand}</returns>
-        public ICascStartCommand getCascStartCommand(int motorAdress)
+        public virtual ICascStartCommand getCascStartCommand(int motorAdress)
         {
             return new CascStartCommandImpl(motorAdress);
         }
@@ -373,7 +372,7 @@ namespace Command.Factory
         /// Erzeugt den {ICascStopCommand}.
         /// </summary>
         /// <returns>{ICascStopCommand}</returns>
-        public ICascStopCommand getCascStopCommand(int motorAdress)
+        public virtual ICascStopCommand getCascStopCommand(int motorAdress)
         {
             return new CascStopCommandImpl(motorAdress);
         }
@@ -382,7 +381,7 @@ namespace Command.Factory
         /// Erzeugt den {ICascIsEnabledCommand}.
         /// </summary>
         /// <returns>{ICascIsEnabledCommand}</returns>
-        public ICascIsEnabledCommand getCascIsEnabledCommand(int motorAdress)
+        public virtual ICascIsEnabledCommand getCascIsEnabledCommand(int motorAdress)
         {
             return new CascIsEnabledCommandImpl(motorAdress);
         }
@@ -391,7 +390,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLPosCNTOffsetCommand}.
         /// </summary>
         /// <returns>{ICLPosCNTOffsetCommand}</returns>
-        public ICLPosCNTOffsetCommand getCLPosCNTOffsetCommand(int motorAdress)
+        public virtual ICLPosCNTOffsetCommand getCLPosCNTOffsetCommand(int motorAdress)
         {
             return new CLPosCNTOffsetCommandImpl(motorAdress);
         }
@@ -400,7 +399,7 @@ namespace Command.Factory
         /// Erzeugt den {IHallModeCommand}.
         /// </summary>
         /// <returns>{IHallModeCommand}</returns>
-        public IHallModeCommand getHallModeCommand(int motorAdress)
+        public virtual IHallModeCommand getHallModeCommand(int motorAdress)
         {
             return new HallModeCommandImpl(motorAdress);
         }
@@ -409,7 +408,7 @@ namespace Command.Factory
         /// Erzeugt den {IMotorIDCommand}.
         /// </summary>
         /// <returns>{IMotorIDCommand}</returns>
-        public IMotorIDCommand getMotorIDCommand(int motorAdress)
+        public virtual IMotorIDCommand getMotorIDCommand(int motorAdress)
         {
             return new MotorIDCommandImpl(motorAdress);
         }
@@ -418,7 +417,7 @@ namespace Command.Factory
         /// Erzeugt den {IClockInterpolatedCommand}.
         /// </summary>
         /// <returns>{IClockInterpolatedCommand}</returns>
-        public IClockInterpolatedCommand getClockInterpolatedCommand(int motorAdress) {
+        public virtual IClockInterpolatedCommand getClockInterpolatedCommand(int motorAdress) {
             return new ClockInterpolatedCommandImpl(motorAdress);
         }
 
@@ -426,7 +425,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput1SelectionCommand}.
         /// </summary>
         /// <returns>{IInput1SelectionCommand}</returns>
-        public IInput1SelectionCommand getInput1SelectionCommand(int motorAdress)
+        public virtual IInput1SelectionCommand getInput1SelectionCommand(int motorAdress)
         {
             return new Input1SelectionCommandImpl(motorAdress);
         }
@@ -435,7 +434,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput2SelectionCommand}.
         /// </summary>
         /// <returns>{IInput2SelectionCommand}</returns>
-        public IInput2SelectionCommand getInput2SelectionCommand(int motorAdress)
+        public virtual IInput2SelectionCommand getInput2SelectionCommand(int motorAdress)
         {
             return new Input2SelectionCommandImpl(motorAdress);
         }
@@ -444,7 +443,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput3SelectionCommand}.
         /// </summary>
         /// <returns>{IInput3SelectionCommand}</returns>
-        public IInput3SelectionCommand getInput3SelectionCommand(int motorAdress)
+        public virtual IInput3SelectionCommand getInput3SelectionCommand(int motorAdress)
         {
             return new Input3SelectionCommandImpl(motorAdress);
         }
@@ -453,7 +452,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput4SelectionCommand}.
         /// </summary>
         /// <returns>{IInput4SelectionCommand}</returns>
-        public IInput4SelectionCommand getInput4SelectionCommand(int motorAdress)
+        public virtual IInput4SelectionCommand getInput4SelectionCommand(int motorAdress)
         {
             return new Input4SelectionCommandImpl(motorAdress);
         }
@@ -462,7 +461,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput5SelectionCommand}.
         /// </summary>
         /// <returns>{IInput5SelectionCommand}</returns>
-        public IInput5SelectionCommand getInput5SelectionCommand(int motorAdress)
+        public virtual IInput5SelectionCommand getInput5SelectionCommand(int motorAdress)
         {
             return new Input5SelectionCommandImpl(motorAdress);
         }
@@ -471,7 +470,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput6SelectionCommand}.
         /// </summary>
         /// <returns>{IInput6SelectionCommand}</returns>
-        public IInput6SelectionCommand getInput6SelectionCommand(int motorAdress)
+        public virtual IInput6SelectionCommand getInput6SelectionCommand(int motorAdress)
         {
             return new Input6SelectionCommandImpl(motorAdress);
         }
@@ -480,7 +479,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput7SelectionCommand}.
         /// </summary>
         /// <returns>{IInput7SelectionCommand}</returns>
-        public IInput7SelectionCommand getInput7SelectionCommand(int motorAdress)
+        public virtual IInput7SelectionCommand getInput7SelectionCommand(int motorAdress)
         {
             return new Input7SelectionCommandImpl(motorAdress);
         }
@@ -489,7 +488,7 @@ namespace Command.Factory
         /// Erzeugt den {IInput8SelectionCommand}.
         /// </summary>
         /// <returns>{IInput8SelectionCommand}</returns>
-        public IInput8SelectionCommand getInput8SelectionCommand(int motorAdress)
+        public virtual IInput8SelectionCommand getInput8SelectionCommand(int motorAdress)
         {
             return new Input8SelectionCommandImpl(motorAdress);
         }
@@ -498,7 +497,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput1SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput1SelectionCommand}</returns>
-        public IOutput1SelectionCommand getOutput1SelectionCommand(int motorAdress)
+        public virtual IOutput1SelectionCommand getOutput1SelectionCommand(int motorAdress)
         {
             return new Output1SelectionCommandImpl(motorAdress);
         }
@@ -507,7 +506,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput2SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput2SelectionCommand}</returns>
-        public IOutput2SelectionCommand getOutput2SelectionCommand(int motorAdress)
+        public virtual IOutput2SelectionCommand getOutput2SelectionCommand(int motorAdress)
         {
             return new Output2SelectionCommandImpl(motorAdress);
         }
@@ -516,7 +515,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput3SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput3SelectionCommand}</returns>
-        public IOutput3SelectionCommand getOutput3SelectionCommand(int motorAdress)
+        public virtual IOutput3SelectionCommand getOutput3SelectionCommand(int motorAdress)
         {
             return new Output3SelectionCommandImpl(motorAdress);
         }
@@ -525,7 +524,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput4SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput4SelectionCommand}</returns>
-        public IOutput4SelectionCommand getOutput4SelectionCommand(int motorAdress)
+        public virtual IOutput4SelectionCommand getOutput4SelectionCommand(int motorAdress)
         {
             return new Output4SelectionCommandImpl(motorAdress);
         }
@@ -534,7 +533,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput5SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput5SelectionCommand}</returns>
-        public IOutput5SelectionCommand getOutput5SelectionCommand(int motorAdress)
+        public virtual IOutput5SelectionCommand getOutput5SelectionCommand(int motorAdress)
         {
             return new Output5SelectionCommandImpl(motorAdress);
         }
@@ -543,7 +542,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput6SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput6SelectionCommand}</returns>
-        public IOutput6SelectionCommand getOutput6SelectionCommand(int motorAdress)
+        public virtual IOutput6SelectionCommand getOutput6SelectionCommand(int motorAdress)
         {
             return new Output6SelectionCommandImpl(motorAdress);
         }
@@ -552,7 +551,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput7SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput7SelectionCommand}</returns>
-        public IOutput7SelectionCommand getOutput7SelectionCommand(int motorAdress)
+        public virtual IOutput7SelectionCommand getOutput7SelectionCommand(int motorAdress)
         {
             return new Output7SelectionCommandImpl(motorAdress);
         }
@@ -561,7 +560,7 @@ namespace Command.Factory
         /// Erzeugt den {IOutput8SelectionCommand}.
         /// </summary>
         /// <returns>{IOutput8SelectionCommand}</returns>
-        public IOutput8SelectionCommand getOutput8SelectionCommand(int motorAdress)
+        public virtual IOutput8SelectionCommand getOutput8SelectionCommand(int motorAdress)
         {
             return new Output8SelectionCommandImpl(motorAdress);
         }
@@ -570,7 +569,7 @@ namespace Command.Factory
         /// Erzeugt den {INextOperationCommand}.
         /// </summary>
         /// <returns>{INextOperationCommand}</returns>
-        public INextOperationCommand getNextOperationCommand(int motorAdress)
+        public virtual INextOperationCommand getNextOperationCommand(int motorAdress)
         {
             return new NextOperationCommandImpl(motorAdress);
         }
@@ -580,16 +579,34 @@ namespace Command.Factory
         /// Erzeugt den {IStartFrequencyCommand}.
         /// </summary>
         /// <returns>{IStartFrequencyCommand}</returns>
-        public IStartFrequencyCommand getStartFrequencyCommand(int motorAdress)
+        public virtual IStartFrequencyCommand getStartFrequencyCommand(int motorAdress)
         {
             return new StartFrequencyCommandImpl(motorAdress);
+        }
+
+        /// <summary>
+        /// Erzeugt den {IOperationModeCommand}.
+        /// </summary>
+        /// <returns>{IOperationModeCommand}</returns>
+        public virtual IOperationModeCommand getOperationModeCommand(int motorAdress)
+        {
+            return new OperationModeCommandImpl(motorAdress);
+        }
+
+        /// <summary>
+        /// Erzeugt den {IExternalSwitchTypeCommand}.
+        /// </summary>
+        /// <returns>{IExternalSwitchTypeCommand}</returns>
+        public virtual IExternalSwitchTypeCommand getExternalSwitchTypeCommand(int motorAdress)
+        {
+            return new ExternalSwitchTypeCommandImpl(motorAdress);
         }
 
         /// <summary>
         /// Erzeugt den {ILimitSwitchBehaviorCommand}.
         /// </summary>
         /// <returns>{ILimitSwitchBehaviorCommand}</returns>
-        public ILimitSwitchBehaviorCommand getLimitSwitchBehaviorCommand(int motorAdress)
+        public virtual ILimitSwitchBehaviorCommand getLimitSwitchBehaviorCommand(int motorAdress)
         {
             return new LimitSwitchBehaviorCommandImpl(motorAdress);
         }
@@ -598,7 +615,7 @@ namespace Command.Factory
         /// Erzeugt den {IReverseClearanceCommand}.
         /// </summary>
         /// <returns>{IReverseClearanceCommand}</returns>
-        public IReverseClearanceCommand getReverseClearanceCommand(int motorAdress)
+        public virtual IReverseClearanceCommand getReverseClearanceCommand(int motorAdress)
         {
             return new ReverseClearanceCommandImpl(motorAdress);
         }
@@ -607,7 +624,7 @@ namespace Command.Factory
         /// Erzeugt den {IDeadZoneCommand}.
         /// </summary>
         /// <returns>{IDeadZoneCommand}</returns>
-        public IDeadZoneCommand getDeadZoneCommand(int motorAdress)
+        public virtual IDeadZoneCommand getDeadZoneCommand(int motorAdress)
         {
             return new DeadZoneCommandImpl(motorAdress);
         }
@@ -616,7 +633,7 @@ namespace Command.Factory
         /// Erzeugt den {ISoftwareFilterCommand}.
         /// </summary>
         /// <returns>{ISoftwareFilterCommand}</returns>
-        public ISoftwareFilterCommand getSoftwareFilterCommand(int motorAdress)
+        public virtual ISoftwareFilterCommand getSoftwareFilterCommand(int motorAdress)
         {
             return new SoftwareFilterCommandImpl(motorAdress);
         }
@@ -625,7 +642,7 @@ namespace Command.Factory
         /// Erzeugt den {IAnalogueMinCommand}.
         /// </summary>
         /// <returns>{IAnalogueMinCommand}</returns>
-        public IAnalogueCommand getAnalogueMinCommand(int motorAdress)
+        public virtual IAnalogueCommand getAnalogueMinCommand(int motorAdress)
         {
             return new AnalogueMinCommandImpl(motorAdress);
         }
@@ -634,7 +651,7 @@ namespace Command.Factory
         /// Erzeugt den {IAnalogueMaxCommand}.
         /// </summary>
         /// <returns>{IAnalogueMaxCommand}</returns>
-        public IAnalogueCommand getAnalogueMaxCommand(int motorAdress)
+        public virtual IAnalogueCommand getAnalogueMaxCommand(int motorAdress)
         {
             return new AnalogueMaxCommandImpl(motorAdress);
         }
@@ -643,7 +660,7 @@ namespace Command.Factory
         /// Erzeugt den {IAngelDeviationMaxCommand}.
         /// </summary>
         /// <returns>{IAngelDeviationMaxCommand}</returns>
-        public IAngelDeviationCommand getAngelDeviationMaxCommand(int motorAdress)
+        public virtual IAngelDeviationCommand getAngelDeviationMaxCommand(int motorAdress)
         {
             return new AngelDeviationMaxCommandImpl(motorAdress);
         }
@@ -651,7 +668,7 @@ namespace Command.Factory
         /// Erzeugt den {ISwingOutTimeCommand}.
         /// </summary>
         /// <returns>{ISwingOutTimeCommand}</returns>
-        public ISwingOutTimeCommand getSwingOutTimeCommand(int motorAdress)
+        public virtual ISwingOutTimeCommand getSwingOutTimeCommand(int motorAdress)
         {
             return new SwingOutTimeCommandImpl(motorAdress);
         }
@@ -660,7 +677,7 @@ namespace Command.Factory
         /// Erzeugt den {IAddressCommand}.
         /// </summary>
         /// <returns>{IAddressCommand}</returns>
-        public IAddressCommand getMotorAddressCommand(int motorAdress)
+        public virtual IAddressCommand getMotorAddressCommand(int motorAdress)
         {
             return new AddressCommandImpl(motorAdress);
         }
@@ -669,7 +686,7 @@ namespace Command.Factory
         /// Erzeugt den {ITemperatureCommand}.
         /// </summary>
         /// <returns>{ITemperatureCommand}</returns>
-        public ICommand getTemperatureCommand(int motorAdress)
+        public virtual ICommand getTemperatureCommand(int motorAdress)
         {
             return new GetTemperatureCommandImpl(motorAdress);
         }
@@ -678,7 +695,7 @@ namespace Command.Factory
         /// Erzeugt den {IEnableAutoCorrectionCommand}.
         /// </summary>
         /// <returns>{IEnableAutoCorrectionCommand}</returns>
-        public IEnableAutoCorrectionCommand getEnableAutoCorrectionCommand(int motorAdress)
+        public virtual IEnableAutoCorrectionCommand getEnableAutoCorrectionCommand(int motorAdress)
         {
             return new EnableAutoCorrectionCommandImpl(motorAdress);
         }
@@ -687,7 +704,7 @@ namespace Command.Factory
         /// Erzeugt den {IRotationModeCommand}.
         /// </summary>
         /// <returns>{IRotationModeCommand}</returns>
-        public IRotationModeCommand getRotationModeCommand(int motorAdress)
+        public virtual IRotationModeCommand getRotationModeCommand(int motorAdress)
         {
             return new RotationModeCommandImpl(motorAdress);
         }
@@ -696,7 +713,7 @@ namespace Command.Factory
         /// Erzeugt den {ICurrentReductionCommand}.
         /// </summary>
         /// <returns>{ICurrentReductionCommand}</returns>
-        public ICurrentReductionCommand getCurrentReductionCommand(int motorAdress)
+        public virtual ICurrentReductionCommand getCurrentReductionCommand(int motorAdress)
         {
             return new CurrentReductionCommandImpl(motorAdress);
         }
@@ -705,7 +722,7 @@ namespace Command.Factory
         /// Erzeugt den {IPhaseCurrentCommand}.
         /// </summary>
         /// <returns>{IPhaseCurrentCommand}</returns>
-        public IPhaseCurrentCommand getPhaseCurrentCommand(int motorAdress)
+        public virtual IPhaseCurrentCommand getPhaseCurrentCommand(int motorAdress)
         {
             return new PhaseCurrentCommandImpl(motorAdress);
         }
@@ -714,7 +731,7 @@ namespace Command.Factory
         /// Erzeugt den {IMotorDesignCommand}.
         /// </summary>
         /// <returns>{IMotorDesignCommand}</returns>
-        public IMotorDesignCommand getMotorDesignCommand(int motorAdress)
+        public virtual IMotorDesignCommand getMotorDesignCommand(int motorAdress)
         {
             return new MotorDesignCommandImpl(motorAdress);
         }
@@ -723,7 +740,7 @@ namespace Command.Factory
         /// Erzeugt den {ISetSendStatusCommand}.
         /// </summary>
         /// <returns>{ISetSendStatusCommand}</returns>
-        public ISetSendStatusCommand getSetSendStatusCommand(int motorAdress)
+        public virtual ISetSendStatusCommand getSetSendStatusCommand(int motorAdress)
         {
             return new SetSendStatusCommandImpl(motorAdress);
         }
@@ -732,7 +749,7 @@ namespace Command.Factory
         /// Erzeugt den {ISuppressResponseCommand}.
         /// </summary>
         /// <returns>{ISuppressResponseCommand}</returns>
-        public ISuppressResponseCommand getSuppressResponseCommand(int motorAdress)
+        public virtual ISuppressResponseCommand getSuppressResponseCommand(int motorAdress)
         {
             return new SuppressResponseCommandImpl(motorAdress);
         }
@@ -741,7 +758,7 @@ namespace Command.Factory
         /// Erzeugt den {IChooseRecordCommand}.
         /// </summary>
         /// <returns>{IChooseRecordCommand}</returns>
-        public IRecordCommand getChooseRecordCommand(int motorAdress)
+        public virtual IRecordCommand getChooseRecordCommand(int motorAdress)
         {
             return new ChooseRecordCommandImpl(motorAdress);
         }
@@ -750,7 +767,7 @@ namespace Command.Factory
         /// Erzeugt den {IIOCommand}.
         /// </summary>
         /// <returns>{IIOCommand}</returns>
-        public IIOCommand getIOCommand(int motorAdress)
+        public virtual IIOCommand getIOCommand(int motorAdress)
         {
             return new IOCommandImpl(motorAdress);
         }
@@ -759,7 +776,7 @@ namespace Command.Factory
         /// Erzeugt den {IInputMaskCommand}.
         /// </summary>
         /// <returns>{IInputMaskCommand}</returns>
-        public IIOCommand getInputMaskCommand(int motorAdress)
+        public virtual IIOCommand getInputMaskCommand(int motorAdress)
         {
             return new InputMaskCommandImpl(motorAdress);
         }
@@ -768,7 +785,7 @@ namespace Command.Factory
         /// Erzeugt den {IInputMaskEdgeCommand}.
         /// </summary>
         /// <returns>{IInputMaskEdgeCommand}</returns>
-        public IIOCommand getInputMaskEdgeCommand(int motorAdress)
+        public virtual IIOCommand getInputMaskEdgeCommand(int motorAdress)
         {
             return new InputMaskEdgeCommandImpl(motorAdress);
         }
@@ -778,7 +795,7 @@ namespace Command.Factory
         /// RS485-Multidrop-Modus einzustellen.
         /// </summary>
         /// <returns>{IModus8Command}</returns>
-        public ICommand getModus8Command(int motorAdress)
+        public virtual ICommand getModus8Command(int motorAdress)
         {
             return new Modus8CommandImpl(motorAdress);
         }
@@ -787,7 +804,7 @@ namespace Command.Factory
         /// Erzeugt den {IKalibrierModusCommand}.
         /// </summary>
         /// <returns>{IKalibrierModusCommand}</returns>
-        public ICommand getKalibrierModusCommand(int motorAdress)
+        public virtual ICommand getKalibrierModusCommand(int motorAdress)
         {
             return new KalibrierModusCommandImpl(motorAdress);
         }
@@ -796,7 +813,7 @@ namespace Command.Factory
         /// Erzeugt den {IEncoderRotaryCommand}.
         /// </summary>
         /// <returns>{IEncoderRotaryCommand}</returns>
-        public IEncoderRotaryCommand getEncoderRotaryCommand(int motorAdress)
+        public virtual IEncoderRotaryCommand getEncoderRotaryCommand(int motorAdress)
         {
             return new EncoderRotaryCommandImpl(motorAdress);
         }
@@ -805,7 +822,7 @@ namespace Command.Factory
         /// Erzeugt den {IRampTypeCommand}.
         /// </summary>
         /// <returns>{IRampTypeCommand}</returns>
-        public IRampTypeCommand getRampTypeCommand(int motorAdress)
+        public virtual IRampTypeCommand getRampTypeCommand(int motorAdress)
         {
             return new RampTypeCommandImpl(motorAdress);
         }
@@ -814,7 +831,7 @@ namespace Command.Factory
         /// Erzeugt den {IRampCommand}.
         /// </summary>
         /// <returns>{IRampCommand}</returns>
-        public IRampCommand getRampCommand(int motorAdress)
+        public virtual IRampCommand getRampCommand(int motorAdress)
         {
             return new RampCommandImpl(motorAdress);
         }
@@ -823,7 +840,7 @@ namespace Command.Factory
         /// Erzeugt den {IRampCommand}.
         /// </summary>
         /// <returns>{IRampCommand}</returns>
-        public IRampCommand getBrakeRampCommand(int motorAdress)
+        public virtual IRampCommand getBrakeRampCommand(int motorAdress)
         {
             return new RampBrakeCommandImpl(motorAdress);
         }
@@ -832,7 +849,7 @@ namespace Command.Factory
         /// Erzeugt den {IRampCommand}.
         /// </summary>
         /// <returns>{IRampCommand}</returns>
-        public IRampCommand getQuickStoppRampCommand(int motorAdress)
+        public virtual IRampCommand getQuickStoppRampCommand(int motorAdress)
         {
             return new RampQuickStoppCommandImpl(motorAdress);
         }
@@ -841,7 +858,7 @@ namespace Command.Factory
         /// Erzeugt den {IJerkCommand}.
         /// </summary>
         /// <returns>{IJerkCommand}</returns>
-        public IJerkCommand getJerkCommand(int motorAdress)
+        public virtual IJerkCommand getJerkCommand(int motorAdress)
         {
             return new JerkCommandImpl(motorAdress);
         }
@@ -850,7 +867,7 @@ namespace Command.Factory
         /// Erzeugt den {IJerkCommand}.
         /// </summary>
         /// <returns>{IJerkCommand}</returns>
-        public IJerkCommand getBrakeJerkCommand(int motorAdress)
+        public virtual IJerkCommand getBrakeJerkCommand(int motorAdress)
         {
             return new JerkBrakeCommandImpl(motorAdress);
         }
@@ -859,7 +876,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLEnableCommand}.
         /// </summary>
         /// <returns>{ICLEnableCommand}</returns>
-        public ICLEnableCommand getCLEnableCommand(int motorAdress)
+        public virtual ICLEnableCommand getCLEnableCommand(int motorAdress)
         {
             return new CLEnableCommandImpl(motorAdress);
         }
@@ -868,7 +885,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLIsEnabledCommand}.
         /// </summary>
         /// <returns>{ICLIsEnabledCommand}</returns>
-        public ICLIsEnabledCommand getCLIsEnabledCommand(int motorAdress)
+        public virtual ICLIsEnabledCommand getCLIsEnabledCommand(int motorAdress)
         {
             return new CLIsEnabledCommandImpl(motorAdress);
         }
@@ -877,7 +894,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLFollowingErrorWindowCommand}.
         /// </summary>
         /// <returns>{ICLFollowingErrorWindowCommand}</returns>
-        public ICLFollowingErrorWindowCommand getCLFollowingErrorWindowCommand(int motorAdress)
+        public virtual ICLFollowingErrorWindowCommand getCLFollowingErrorWindowCommand(int motorAdress)
         {
             return new CLFollowingErrorWindowCommandImpl(motorAdress);
         }
@@ -886,7 +903,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLFollowingErrorTimeoutCommand}.
         /// </summary>
         /// <returns>{ICLFollowingErrorTimeoutCommand}</returns>
-        public ICLFollowingErrorTimeoutCommand getCLFollowingErrorTimeoutCommand(int motorAdress)
+        public virtual ICLFollowingErrorTimeoutCommand getCLFollowingErrorTimeoutCommand(int motorAdress)
         {
             return new CLFollowingErrorTimeoutCommandImpl(motorAdress);
         }
@@ -895,7 +912,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLSpeedErrorWindowCommand}.
         /// </summary>
         /// <returns>{ICLSpeedErrorWindowCommand}</returns>
-        public ICLSpeedErrorWindowCommand getCLSpeedErrorWindowCommand(int motorAdress)
+        public virtual ICLSpeedErrorWindowCommand getCLSpeedErrorWindowCommand(int motorAdress)
         {
             return new CLSpeedErrorWindowCommandImpl(motorAdress);
         }
@@ -904,7 +921,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLSpeedErrorTimeoutCommand}.
         /// </summary>
         /// <returns>{ICLSpeedErrorTimeoutCommand}</returns>
-        public ICLSpeedErrorTimeoutCommand getCLSpeedErrorTimeoutCommand(int motorAdress)
+        public virtual ICLSpeedErrorTimeoutCommand getCLSpeedErrorTimeoutCommand(int motorAdress)
         {
             return new CLSpeedErrorTimeoutCommandImpl(motorAdress);
         }
@@ -913,7 +930,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLPositionWindowCommand}.
         /// </summary>
         /// <returns>{ICLPositionWindowCommand}</returns>
-        public ICLPositionWindowCommand getCLPositionWindowCommand(int motorAdress)
+        public virtual ICLPositionWindowCommand getCLPositionWindowCommand(int motorAdress)
         {
             return new CLPositionWindowCommandImpl(motorAdress);
         }
@@ -922,7 +939,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLPositionWindowTimeCommand}.
         /// </summary>
         /// <returns>{ICLPositionWindowTimeCommand}</returns>
-        public ICLPositionWindowTimeCommand getCLPositionWindowTimeCommand(int motorAdress)
+        public virtual ICLPositionWindowTimeCommand getCLPositionWindowTimeCommand(int motorAdress)
         {
             return new CLPositionWindowTimeCommandImpl(motorAdress);
         }
@@ -931,7 +948,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLOlaCurrentCommand}.
         /// </summary>
         /// <returns>{ICLOlaCurrentCommand}</returns>
-        public ICLOlaCurrentCommand getCLOlaCurrentCommand(int motorAdress)
+        public virtual ICLOlaCurrentCommand getCLOlaCurrentCommand(int motorAdress)
         {
             return new CLOlaCurrentCommandImpl(motorAdress);
         }
@@ -940,7 +957,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLOlaVelocityCommand}.
         /// </summary>
         /// <returns>{ICLOlaVelocityCommand}</returns>
-        public ICLOlaVelocityCommand getCLOlaVelocityCommand(int motorAdress)
+        public virtual ICLOlaVelocityCommand getCLOlaVelocityCommand(int motorAdress)
         {
             return new CLOlaVelocityCommandImpl(motorAdress);
         }
@@ -949,7 +966,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLOlaLoadAngleCommand}.
         /// </summary>
         /// <returns>{ICLOlaLoadAngleCommand}</returns>
-        public ICLOlaLoadAngleCommand getCLOlaLoadAngleCommand(int motorAdress)
+        public virtual ICLOlaLoadAngleCommand getCLOlaLoadAngleCommand(int motorAdress)
         {
             return new CLOlaLoadAngleCommandImpl(motorAdress);
         }
@@ -958,7 +975,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLLoadAngleCommand}.
         /// </summary>
         /// <returns>{ICLLoadAngleCommand}</returns>
-        public ICLLoadAngleCommand getCLLoadAngleCommand(int motorAdress)
+        public virtual ICLLoadAngleCommand getCLLoadAngleCommand(int motorAdress)
         {
             return new CLLoadAngleCommandImpl(motorAdress);
         }
@@ -967,7 +984,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLMotorPPCommand}.
         /// </summary>
         /// <returns>{ICLMotorPPCommand}</returns>
-        public ICLMotorPPCommand getCLMotorPPCommand(int motorAdress)
+        public virtual ICLMotorPPCommand getCLMotorPPCommand(int motorAdress)
         {
             return new CLMotorPPCommandImpl(motorAdress);
         }
@@ -976,7 +993,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLRotencIncCommand}.
         /// </summary>
         /// <returns>{ICLRotencIncCommand}</returns>
-        public ICLRotencIncCommand getCLRotencIncCommand(int motorAdress)
+        public virtual ICLRotencIncCommand getCLRotencIncCommand(int motorAdress)
         {
             return new CLRotencIncCommandImpl(motorAdress);
         }
@@ -985,7 +1002,7 @@ namespace Command.Factory
         /// Erzeugt den {IBrakeCommand}.
         /// </summary>
         /// <returns>{IBrakeCommand}</returns>
-        public IBrakeCommand getBrakeTACommand(int motorAdress)
+        public virtual IBrakeCommand getBrakeTACommand(int motorAdress)
         {
             return new BrakeTACommandImpl(motorAdress);
         }
@@ -994,7 +1011,7 @@ namespace Command.Factory
         /// Erzeugt den {IBrakeCommand}.
         /// </summary>
         /// <returns>{IBrakeCommand}</returns>
-        public IBrakeCommand getBrakeTBCommand(int motorAdress)
+        public virtual IBrakeCommand getBrakeTBCommand(int motorAdress)
         {
             return new BrakeTBCommandImpl(motorAdress);
         }
@@ -1003,7 +1020,7 @@ namespace Command.Factory
         /// Erzeugt den {IBrakeCommand}.
         /// </summary>
         /// <returns>{IBrakeCommand}</returns>
-        public IBrakeCommand getBrakeTCCommand(int motorAdress)
+        public virtual IBrakeCommand getBrakeTCCommand(int motorAdress)
         {
             return new BrakeTCCommandImpl(motorAdress);
         }
@@ -1012,7 +1029,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDrivePLowCommand}</returns>
-        public IDSPDriveCommand getDSPDrivePLowCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDrivePLowCommand(int motorAdress)
         {
             return new DSPDrivePLowCommandImpl(motorAdress);
         }
@@ -1021,7 +1038,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDrivePHighCommand}</returns>
-        public IDSPDriveCommand getDSPDrivePHighCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDrivePHighCommand(int motorAdress)
         {
             return new DSPDrivePHighCommandImpl(motorAdress);
         }
@@ -1030,7 +1047,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDrivePScaleCommand}</returns>
-        public IDSPDriveCommand getDSPDrivePScaleCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDrivePScaleCommand(int motorAdress)
         {
             return new DSPDrivePScaleCommandImpl(motorAdress);
         }
@@ -1039,7 +1056,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDriveILowCommand}</returns>
-        public IDSPDriveCommand getDSPDriveILowCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDriveILowCommand(int motorAdress)
         {
             return new DSPDriveILowCommandImpl(motorAdress);
         }
@@ -1048,7 +1065,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDriveIHighCommand}</returns>
-        public IDSPDriveCommand getDSPDriveIHighCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDriveIHighCommand(int motorAdress)
         {
             return new DSPDriveIHighCommandImpl(motorAdress);
         }
@@ -1057,7 +1074,7 @@ namespace Command.Factory
         /// Erzeugt den {IDSPDriveCommand}.
         /// </summary>
         /// <returns>{IDSPDriveIScaleCommand}</returns>
-        public IDSPDriveCommand getDSPDriveIScaleCommand(int motorAdress)
+        public virtual IDSPDriveCommand getDSPDriveIScaleCommand(int motorAdress)
         {
             return new DSPDriveIScaleCommandImpl(motorAdress);
         }
@@ -1066,7 +1083,7 @@ namespace Command.Factory
         /// Erzeugt den {IStartBootloaderCommand}.
         /// </summary>
         /// <returns>{IStartBootloaderCommand}</returns>
-        public IStartBootloaderCommand getStartBootloaderCommand(int motorAdress, ISerialPortSetting serialPortSettings)
+        public virtual IStartBootloaderCommand getStartBootloaderCommand(int motorAdress, ISerialPortSetting serialPortSettings)
         {
             return new StartBootloaderCommandImpl(motorAdress, serialPortSettings);
         }
@@ -1077,7 +1094,7 @@ namespace Command.Factory
         /// Erzeugt den {IBaudrateCommand}.
         /// </summary>
         /// <returns>{IBaudrateCommand}</returns>
-        public IBaudrateCommand getBaudrateCommand(int motorAdress)
+        public virtual IBaudrateCommand getBaudrateCommand(int motorAdress)
         {
             return new BaudrateCommandImpl(motorAdress);
         }
@@ -1086,7 +1103,7 @@ namespace Command.Factory
         /// Erzeugt den {IUseCRCCommand}.
         /// </summary>
         /// <returns>{IUseCRCCommand}</returns>
-        public IUseCRCCommand getUseCRCCommand(int motorAdress)
+        public virtual IUseCRCCommand getUseCRCCommand(int motorAdress)
         {
             return new UseCRCCommandImpl(motorAdress);
         }
@@ -1095,7 +1112,7 @@ namespace Command.Factory
         /// Erzeugt den {IDebounceTimeCommand}.
         /// </summary>
         /// <returns>{IDebounceTimeCommand}</returns>
-        public IDebounceTimeCommand getDebounceTimeCommand(int motorAdress)
+        public virtual IDebounceTimeCommand getDebounceTimeCommand(int motorAdress)
         {
             return new DebounceTimeCommandImpl(motorAdress);
         }
@@ -1108,7 +1125,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPvZCommand(int motorAdress)
         {
             return new CLKPvZCommandImpl(motorAdress);
 
@@ -1118,7 +1135,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPvNCommand(int motorAdress)
         {
             return new CLKPvNCommandImpl(motorAdress);
         }
@@ -1127,7 +1144,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPsZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPsZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPsZCommand(int motorAdress)
         {
             return new CLKPsZCommandImpl(motorAdress);
         }
@@ -1136,7 +1153,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPsNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPsNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPsNCommand(int motorAdress)
         {
             return new CLKPsNCommandImpl(motorAdress);
         }
@@ -1145,7 +1162,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPcsvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPcsvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPcsvZCommand(int motorAdress)
         {
             return new CLKPcsvZCommandImpl(motorAdress);
         }
@@ -1154,7 +1171,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPcsvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPcsvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPcsvNCommand(int motorAdress)
         {
             return new CLKPcsvNCommandImpl(motorAdress);
         }
@@ -1163,7 +1180,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPcssZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPcssZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPcssZCommand(int motorAdress)
         {
             return new CLKPcssZCommandImpl(motorAdress);
         }
@@ -1172,7 +1189,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKPcssNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKPcssNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKPcssNCommand(int motorAdress)
         {
             return new CLKPcssNCommandImpl(motorAdress);
         }
@@ -1181,7 +1198,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIvZCommand(int motorAdress)
         {
             return new CLKIvZCommandImpl(motorAdress);
         }
@@ -1190,7 +1207,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIvNCommand(int motorAdress)
         {
             return new CLKIvNCommandImpl(motorAdress);
         }
@@ -1199,7 +1216,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIsZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIsZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIsZCommand(int motorAdress)
         {
             return new CLKIsZCommandImpl(motorAdress);
         }
@@ -1208,7 +1225,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIsNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIsNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIsNCommand(int motorAdress)
         {
             return new CLKIsNCommandImpl(motorAdress);
         }
@@ -1217,7 +1234,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIcsvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIcsvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIcsvZCommand(int motorAdress)
         {
             return new CLKIcsvZCommandImpl(motorAdress);
         }
@@ -1226,7 +1243,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIcsvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIcsvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIcsvNCommand(int motorAdress)
         {
             return new CLKIcsvNCommandImpl(motorAdress);
         }
@@ -1235,7 +1252,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIcssZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIcssZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIcssZCommand(int motorAdress)
         {
             return new CLKIcssZCommandImpl(motorAdress);
         }
@@ -1244,7 +1261,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKIcssNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKIcssNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKIcssNCommand(int motorAdress)
         {
             return new CLKIcssNCommandImpl(motorAdress);
         }
@@ -1253,7 +1270,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDvZCommand(int motorAdress)
         {
             return new CLKDvZCommandImpl(motorAdress);
         }
@@ -1262,7 +1279,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDvNCommand(int motorAdress)
         {
             return new CLKDvNCommandImpl(motorAdress);
         }
@@ -1271,7 +1288,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDsZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDsZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDsZCommand(int motorAdress)
         {
             return new CLKDsZCommandImpl(motorAdress);
         }
@@ -1280,7 +1297,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDsNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDsNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDsNCommand(int motorAdress)
         {
             return new CLKDsNCommandImpl(motorAdress);
         }
@@ -1289,7 +1306,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDcsvZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDcsvZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDcsvZCommand(int motorAdress)
         {
             return new CLKDcsvZCommandImpl(motorAdress);
         }
@@ -1298,7 +1315,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDcsvNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDcsvNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDcsvNCommand(int motorAdress)
         {
             return new CLKDcsvNCommandImpl(motorAdress);
         }
@@ -1307,7 +1324,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDcssZCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDcssZCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDcssZCommand(int motorAdress)
         {
             return new CLKDcssZCommandImpl(motorAdress);
         }
@@ -1316,7 +1333,7 @@ namespace Command.Factory
         /// Erzeugt den {ICLKDcssNCommand}
         /// </summary>
         /// <param name="motorAdress">die Addresse des Motors</param>
-        public ICLControlParameterCommand getCLKDcssNCommand(int motorAdress)
+        public virtual ICLControlParameterCommand getCLKDcssNCommand(int motorAdress)
         {
             return new CLKDcssNCommandImpl(motorAdress);
         }        

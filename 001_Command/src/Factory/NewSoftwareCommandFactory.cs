@@ -22,16 +22,16 @@ namespace Command.Factory
         {
             return new NewSoftwareStatusCommandImpl(motorAdress);
         }
-        public IVersionCommand getVersionCommand(int motorAdress)
+        public override IVersionCommand getVersionCommand(int motorAdress)
         {
             return new NewSoftwareVersionCommandImpl(motorAdress);
         }
-        public IErrorCommand getErrorCommand(int motorAdress)
+        public override IErrorCommand getErrorCommand(int motorAdress)
         {
             return new NewSoftwareErrorCommandImpl(motorAdress);
         }
 
-        public ICommand getPositionCommand(int motorAdress)
+        public override ICommand getPositionCommand(int motorAdress)
         {
             return new NewSoftwareGetPositionCommandImpl(motorAdress);
         }
@@ -39,12 +39,12 @@ namespace Command.Factory
         {
             return new NewSoftwareResetPositionCommandImpl(motorAdress);
         }
-        public ICommand getResetCounterCommand(int motorAdress)
+        public override ICommand getResetCounterCommand(int motorAdress)
         {
             return new NewSoftwareResetCounterCommandImpl(motorAdress);
         }
 
-        public ICommand getResetAllSettingsCommand(int motorAdress)
+        public override ICommand getResetAllSettingsCommand(int motorAdress)
         {
             return new NewSoftwareResetAllSettingsCommandImpl(motorAdress);
         }
@@ -65,7 +65,7 @@ namespace Command.Factory
         {
             return new NewSoftwareMaxFrequencyCommandImpl(motorAdress);
         }
-        public IMaxFrequencyCommand getMaxFrequency2Command(int motorAdress)
+        public override IMaxFrequencyCommand getMaxFrequency2Command(int motorAdress)
         {
             return new NewSoftwareMaxFrequency2CommandImpl(motorAdress);
         }
@@ -81,7 +81,7 @@ namespace Command.Factory
         {
             return new NewSoftwareTriggerCommandImpl(motorAdress);
         }
-        public IRepeatCommand getRepeatCommand(int motorAdress)
+        public override IRepeatCommand getRepeatCommand(int motorAdress)
         {
             return new NewSoftwareRepeatCommandImpl(motorAdress);
         }
@@ -90,11 +90,11 @@ namespace Command.Factory
         {
             return new NewSoftwareEncoderDirectionCommandImpl(motorAdress);
         }
-        public IDirectionCommand getRotationDirectionCommand(int motorAdress)
+        public override IDirectionCommand getRotationDirectionCommand(int motorAdress)
         {
             return new NewSoftwareRotationDirectionCommandImpl(motorAdress);
         }
-        public IReverseDirectionCommand getReverseRotationDirectionCommand(int motorAdress)
+        public override IReverseDirectionCommand getReverseRotationDirectionCommand(int motorAdress)
         {
             return new NewSoftwareReverseRotationDirectionCommandImpl(motorAdress);
         }
@@ -108,7 +108,7 @@ namespace Command.Factory
             return new NewSoftwareResetPositionErrorCommandImpl(motorAdress);
         }
 
-        public IPositionModeCommand getPositionModeCommand(int motorAdress)
+        public override IPositionModeCommand getPositionModeCommand(int motorAdress)
         {
             return new NewSoftwarePositionModeCommandImpl(motorAdress);
         }
@@ -141,7 +141,7 @@ namespace Command.Factory
         {
             return new NewSoftwareExternalSwitchTypeCommandImpl(motorAdress);
         }
-        public ILimitSwitchBehaviorCommand getLimitSwitchBehaviorCommand(int motorAdress)
+        public override ILimitSwitchBehaviorCommand getLimitSwitchBehaviorCommand(int motorAdress)
         {
             return new NewSoftwareLimitSwitchBehaviorCommandImpl(motorAdress);
         }
@@ -150,7 +150,7 @@ namespace Command.Factory
             return new NewSoftwareReverseClearanceCommandImpl(motorAdress);
         }
 
-        public IDeadZoneCommand getDeadZoneCommand(int motorAdress)
+        public override IDeadZoneCommand getDeadZoneCommand(int motorAdress)
         {
             return new NewSoftwareDeadZoneCommandImpl(motorAdress);
         }
@@ -183,7 +183,7 @@ namespace Command.Factory
         {
             return new NewSoftwareEnableAutoCorrectionCommandImpl(motorAdress);
         }
-        public IRotationModeCommand getRotationModeCommand(int motorAdress)
+        public override IRotationModeCommand getRotationModeCommand(int motorAdress)
         {
             return new NewSoftwareRotationModeCommandImpl(motorAdress);
         }
@@ -205,79 +205,79 @@ namespace Command.Factory
             return new NewSoftwareSetSendStatusCommandImpl(motorAdress);
         }
 
-        public ISuppressResponseCommand getSuppressResponseCommand(int motorAdress)
+        public override ISuppressResponseCommand getSuppressResponseCommand(int motorAdress)
         {
             return new NewSoftwareSuppressResponseCommandImpl(motorAdress);
         }
 
-        public IRecordCommand getChooseRecordCommand(int motorAdress)
+        public override IRecordCommand getChooseRecordCommand(int motorAdress)
         {
             return new NewSoftwareChooseRecordCommandImpl(motorAdress);
         }
 
-        public IIOCommand getIOCommand(int motorAdress)
+        public override IIOCommand getIOCommand(int motorAdress)
         {
             return new NewSoftwareIOCommandImpl(motorAdress);
         }
 
-        public IIOCommand getInputMaskCommand(int motorAdress)
+        public override IIOCommand getInputMaskCommand(int motorAdress)
         {
             return new NewSoftwareInputMaskCommandImpl(motorAdress);
         }
-        public IIOCommand getInputMaskEdgeCommand(int motorAdress)
+        public override IIOCommand getInputMaskEdgeCommand(int motorAdress)
         {
             return new NewSoftwareInputMaskEdgeCommandImpl(motorAdress);
         }
-        public ICommand getModus8Command(int motorAdress)
+        public override ICommand getModus8Command(int motorAdress)
         {
             return new NewSoftwareModus8CommandImpl(motorAdress);
         }
-        public ICommand getKalibrierModusCommand(int motorAdress)
+        public override ICommand getKalibrierModusCommand(int motorAdress)
         {
             return new NewSoftwareKalibrierModusCommandImpl(motorAdress);
         }
-        public IEncoderRotaryCommand getEncoderRotaryCommand(int motorAdress)
+        public override IEncoderRotaryCommand getEncoderRotaryCommand(int motorAdress)
         {
             return new NewSoftwareEncoderRotaryCommandImpl(motorAdress);
         }
 
-        public IRampTypeCommand getRampTypeCommand(int motorAdress)
+        public override IRampTypeCommand getRampTypeCommand(int motorAdress)
         {
             return new RampTypeCommandImpl(motorAdress);
         }
-        public ICLEnableCommand getCLEnableCommand(int motorAdress)
+        public override ICLEnableCommand getCLEnableCommand(int motorAdress)
         {
             return new CLEnableCommandImpl(motorAdress);
         }
-        public ICLFollowingErrorWindowCommand getCLFollowingErrorWindowCommand(int motorAdress)
+        public override ICLFollowingErrorWindowCommand getCLFollowingErrorWindowCommand(int motorAdress)
         {
             return new CLFollowingErrorWindowCommandImpl(motorAdress);
         }
-        public ICLFollowingErrorTimeoutCommand getCLFollowingErrorTimeoutCommand(int motorAdress)
+        public override ICLFollowingErrorTimeoutCommand getCLFollowingErrorTimeoutCommand(int motorAdress)
         {
             return new CLFollowingErrorTimeoutCommandImpl(motorAdress);
         }
-        public ICLSpeedErrorWindowCommand getCLSpeedErrorWindowCommand(int motorAdress)
+        public override ICLSpeedErrorWindowCommand getCLSpeedErrorWindowCommand(int motorAdress)
         {
             return new CLSpeedErrorWindowCommandImpl(motorAdress);
         }
-        public ICLSpeedErrorTimeoutCommand getCLSpeedErrorTimeoutCommand(int motorAdress)
+        public override ICLSpeedErrorTimeoutCommand getCLSpeedErrorTimeoutCommand(int motorAdress)
         {
             return new CLSpeedErrorTimeoutCommandImpl(motorAdress);
         }
-        public ICLPositionWindowCommand getCLPositionWindowCommand(int motorAdress)
+        public override ICLPositionWindowCommand getCLPositionWindowCommand(int motorAdress)
         {
             return new CLPositionWindowCommandImpl(motorAdress);
         }
-        public ICLPositionWindowTimeCommand getCLPositionWindowTimeCommand(int motorAdress)
+        public override ICLPositionWindowTimeCommand getCLPositionWindowTimeCommand(int motorAdress)
         {
             return new CLPositionWindowTimeCommandImpl(motorAdress);
         }
-        public ICLMotorPPCommand getCLMotorPPCommand(int motorAdress)
+        public override ICLMotorPPCommand getCLMotorPPCommand(int motorAdress)
         {
             return new CLMotorPPCommandImpl(motorAdress);
         }
-        public ICLRotencIncCommand getCLRotencIncCommand(int motorAdress)
+        public override ICLRotencIncCommand getCLRotencIncCommand(int motorAdress)
         {
             return new CLRotencIncCommandImpl(motorAdress);
         }
@@ -285,111 +285,111 @@ namespace Command.Factory
         {
             return new CLRotencRevCommandImpl(motorAdress);
         }
-        public IBrakeCommand getBrakeTACommand(int motorAdress)
+        public override IBrakeCommand getBrakeTACommand(int motorAdress)
         {
             return new NewSoftwareBrakeTACommandImpl(motorAdress);
         }
-        public IBrakeCommand getBrakeTBCommand(int motorAdress)
+        public override IBrakeCommand getBrakeTBCommand(int motorAdress)
         {
             return new NewSoftwareBrakeTBCommandImpl(motorAdress);
         }
-        public IBrakeCommand getBrakeTCCommand(int motorAdress)
+        public override IBrakeCommand getBrakeTCCommand(int motorAdress)
         {
             return new NewSoftwareBrakeTCCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPvZCommand(int motorAdress)
         {
             return new CLKPvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPvNCommand(int motorAdress)
         {
             return new CLKPvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPsZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPsZCommand(int motorAdress)
         {
             return new CLKPsZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPsNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPsNCommand(int motorAdress)
         {
             return new CLKPsNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPcsvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPcsvZCommand(int motorAdress)
         {
             return new CLKPcsvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPcsvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPcsvNCommand(int motorAdress)
         {
             return new CLKPcsvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPcssZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPcssZCommand(int motorAdress)
         {
             return new CLKPcssZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKPcssNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKPcssNCommand(int motorAdress)
         {
             return new CLKPcssNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIvZCommand(int motorAdress)
         {
             return new CLKIvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIvNCommand(int motorAdress)
         {
             return new CLKIvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIsZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIsZCommand(int motorAdress)
         {
             return new CLKIsZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIsNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIsNCommand(int motorAdress)
         {
             return new CLKIsNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIcsvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIcsvZCommand(int motorAdress)
         {
             return new CLKIcsvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIcsvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIcsvNCommand(int motorAdress)
         {
             return new CLKIcsvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIcssZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIcssZCommand(int motorAdress)
         {
             return new CLKIcssZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKIcssNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKIcssNCommand(int motorAdress)
         {
             return new CLKIcssNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDvZCommand(int motorAdress)
         {
             return new CLKDvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDvNCommand(int motorAdress)
         {
             return new CLKDvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDsZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDsZCommand(int motorAdress)
         {
             return new CLKDsZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDsNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDsNCommand(int motorAdress)
         {
             return new CLKDsNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDcsvZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDcsvZCommand(int motorAdress)
         {
             return new CLKDcsvZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDcsvNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDcsvNCommand(int motorAdress)
         {
             return new CLKDcsvNCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDcssZCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDcssZCommand(int motorAdress)
         {
             return new CLKDcssZCommandImpl(motorAdress);
         }
-        public ICLControlParameterCommand getCLKDcssNCommand(int motorAdress)
+        public override ICLControlParameterCommand getCLKDcssNCommand(int motorAdress)
         {
             return new CLKDcssNCommandImpl(motorAdress);
         }

@@ -1,6 +1,5 @@
 using Command.Errors;
 using Command.CommandsImpl;
-using Command.BaseCommands.Enum;
 namespace Command.Interface
 {
 	public abstract class MotorCommunicator

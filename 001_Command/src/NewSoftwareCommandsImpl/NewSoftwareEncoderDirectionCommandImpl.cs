@@ -56,11 +56,11 @@ namespace Command.NewSoftwareCommandsImpl
         {
             if (this.encoderDirection)
             {
-                this.dataPacket.Data = OnOffBytes.On;
+                this.dataPacket.Data = OnOffBytes.On.ByteValue;
             }
             else
             {
-                this.dataPacket.Data = OnOffBytes.Off;
+                this.dataPacket.Data = OnOffBytes.Off.ByteValue;
             }
 
             this.dataPacket.setCommand(0x71);

@@ -4,7 +4,6 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.Constants;
     using global::Command.Errors;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class NewSoftwarePositionModeCommandImpl : NewSoftwareCommand, IPositionModeCommand
     {
         byte[] position;

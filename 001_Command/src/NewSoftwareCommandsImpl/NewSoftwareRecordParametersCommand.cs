@@ -3,7 +3,6 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.BaseCommands;
     using global::Command.Constants;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class NewSoftwareRecordParametersCommand : NewSoftwareCommand, ICommand
     {
         public NewSoftwareRecordParametersCommand(int motorAddress) : base(motorAddress)

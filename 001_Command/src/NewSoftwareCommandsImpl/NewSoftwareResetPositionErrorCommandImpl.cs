@@ -3,13 +3,16 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.BaseCommands;
     using global::Command.Constants;
     using global::Command.Interface;
-    using global::Command.Interfaces;
 
     public class NewSoftwareResetPositionErrorCommandImpl : NewSoftwareCommand, IResetPositionErrorCommand
     {
         public NewSoftwareResetPositionErrorCommandImpl(int motorAddress) : base(motorAddress)
         {
         }       
+
+        public bool useEncoderValue { get; set; }
+
+        public int Position { get; set; }
 
         public override bool write(ISerialPortSettings serialPortSettings)
         {

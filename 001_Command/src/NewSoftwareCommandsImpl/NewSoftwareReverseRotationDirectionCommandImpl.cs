@@ -4,7 +4,6 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.BaseCommands;
     using global::Command.Constants;
     using global::Command.Interface;
-    using global::Command.Interfaces;
 
     public class NewSoftwareReverseRotationDirectionCommandImpl : NewSoftwareCommand, IReverseDirectionCommand
     {
@@ -46,9 +45,9 @@ namespace Command.NewSoftwareCommandsImpl
         public override bool write(ISerialPortSettings serialPortSettings)
         {
             if(reverseDirection)
-                dataPacket.Data = OnOffBytes.On;
+                dataPacket.Data = OnOffBytes.On.ByteValue;
             else
-                dataPacket.Data = OnOffBytes.Off;
+                dataPacket.Data = OnOffBytes.Off.ByteValue;
 
             dataPacket.setCommand(NewCommandCodes.Direction_t);
             return Execute(serialPortSettings.GetSerialPort());

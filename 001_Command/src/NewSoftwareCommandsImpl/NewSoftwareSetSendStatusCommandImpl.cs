@@ -46,11 +46,11 @@ namespace Command.NewSoftwareCommandsImpl
             dataPacket.setCommand(74);
             if (SetSendStatus)
             {
-                dataPacket.Data = OnOffBytes.On;
+                dataPacket.Data = OnOffBytes.On.ByteValue;
             }
             else
             {
-                dataPacket.Data = OnOffBytes.Off;
+                dataPacket.Data = OnOffBytes.Off.ByteValue;
             }
 
             return Execute(serialPortSettings.GetSerialPort());

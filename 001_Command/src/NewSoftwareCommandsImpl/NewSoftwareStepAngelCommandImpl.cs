@@ -5,7 +5,6 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.Enums;
     using global::Command.Errors;
     using global::Command.Interface;
-    using global::Command.Interfaces;
 
     public class NewSoftwareStepAngelCommandImpl : NewSoftwareCommand,IStepAngelCommand
     {

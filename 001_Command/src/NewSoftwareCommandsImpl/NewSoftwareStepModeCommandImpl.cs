@@ -29,6 +29,19 @@ namespace Command.NewSoftwareCommandsImpl
             }
         }
 
+        StepMode IStepModeCommand.StepModeType
+        {
+            get
+            {
+                return StepMode.getStepMode(this.stepMode.ToString());
+            }
+
+            set
+            {
+                this.stepMode = (StepModes)System.Enum.Parse(typeof(StepModes), value.toString());
+            }
+        }
+
         public override bool read(ISerialPortSettings serialPortSettings)
         {
             newCommunikation();
@@ -91,34 +104,34 @@ namespace Command.NewSoftwareCommandsImpl
             switch (this.stepMode)
             {
                 case StepModes.EighthStep:
-                    stepMode = StepMode.Eighth;
+                    stepMode = StepMode.EighthStep.Mode;
                     break;
                 case StepModes.FifthStep:
-                    stepMode = StepMode.Fifth;
+                    stepMode = StepMode.FifthStep.Mode;
                     break;
                 case StepModes.FullStep:
-                    stepMode = StepMode.Full;
+                    stepMode = StepMode.FullStep.Mode;
                     break;
                 case StepModes.HalfStep:
-                    stepMode = StepMode.Half;
+                    stepMode = StepMode.HalfStep.Mode;
                     break;
                 case StepModes.QuarterStep:
-                    stepMode = StepMode.Quarter;
+                    stepMode = StepMode.QuarterStep.Mode;
                     break;
                 case StepModes.TenthStep:
-                    stepMode = StepMode.Tenth;
+                    stepMode = StepMode.TenthStep.Mode;
                     break;
                 case StepModes.SixteenthStep:
-                    stepMode = StepMode.Sixteenth;
+                    stepMode = StepMode.SixteenthStep.Mode;
                     break;
                 case StepModes.Thirty2ndthStep:
-                    stepMode = StepMode.Thirty2ndth;
+                    stepMode = StepMode.Thirty2ndthStep.Mode;
                     break;
                 case StepModes.Sixty4thStep:
-                    stepMode = StepMode.Sixty4th;
+                    stepMode = StepMode.Sixty4thStep.Mode;
                     break;
                 case StepModes.Adaptive:
-                    stepMode = StepMode.Adaptive;
+                    stepMode = StepMode.Adaptive.Mode;
                     break;
                 default:
                     throw new System.Exception("unsupported Step Mode");

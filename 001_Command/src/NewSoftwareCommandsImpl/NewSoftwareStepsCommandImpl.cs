@@ -5,6 +5,7 @@ namespace Command.NewSoftwareCommandsImpl {
 	using Command.DataPaket;
 	using Command.Enums;
 	using Command.Interface;
+	using DirectionMode = Command.Enums.DirectionMode;
 
 	public class NewSoftwareStepsCommandImpl : NewSoftwareCommand, IStepsCommand {
 		#region Fields
@@ -91,6 +92,11 @@ namespace Command.NewSoftwareCommandsImpl {
 			set { limitSwitchType = value; }
 		}
 
+		Constants.LimitSwitchType IExternalSwitchTypeCommand.LimitSwitchTypes {
+			get { return Constants.LimitSwitchType.getLimitSwitchType( (int)limitSwitchType ); }
+			set { limitSwitchType = (LimitSwitchTypes)value.Value(); }
+		}
+
 		#endregion
 
 		/// <summary>
@@ -122,10 +128,10 @@ namespace Command.NewSoftwareCommandsImpl {
 			byte[] limitSwitchType;
 			switch (LimitSwitchTypes) {
 				case Enums.LimitSwitchTypes.Closer:
-					limitSwitchType = Constants.LimitSwitchType.Closer;
+					limitSwitchType = Constants.LimitSwitchType.Closer.SwitchType;
 					break;
 				case Enums.LimitSwitchTypes.Opener:
-					limitSwitchType = Constants.LimitSwitchType.Opener;
+					limitSwitchType = Constants.LimitSwitchType.Opener.SwitchType;
 					break;
 				default:
 					throw new Exception( "undefined limit switch type" );
@@ -198,6 +204,11 @@ namespace Command.NewSoftwareCommandsImpl {
 		public DirectionMode DirectionType {
 			get { return direction; }
 			set { direction = value; }
+		}
+
+		Constants.DirectionMode IDirectionCommand.DirectionType {
+			get { return Constants.DirectionMode.getDirectionMode( (int)direction ); }
+			set { direction = (DirectionMode)value.Value(); }
 		}
 
 		#endregion

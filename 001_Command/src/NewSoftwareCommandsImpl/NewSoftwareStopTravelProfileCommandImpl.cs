@@ -9,6 +9,8 @@ namespace Command.NewSoftwareCommandsImpl
             : base(motorAddress)
         {
         }
+        public int StopType { get; set; }
+
         public override bool write(ISerialPortSettings serialPortSettings)
         {
             dataPacket.setCommand(83);

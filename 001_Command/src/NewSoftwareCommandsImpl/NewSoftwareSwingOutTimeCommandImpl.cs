@@ -302,7 +302,7 @@ namespace Command.NewSoftwareCommandsImpl {
             if (RecordNumber != null) {
                 dataPacket.Data = errorCorrectionRecord.IntToByte(RecordNumber);
 			}else{
-				dataPacket.Data = OnOffBytes.Off;
+				dataPacket.Data = OnOffBytes.Off.ByteValue;
 			}
 
 			return Execute( serialPortSettings.GetSerialPort() );
@@ -336,6 +336,11 @@ namespace Command.NewSoftwareCommandsImpl {
         public Command.Enums.RotationDirectionModes RotationMode {
 			get { return rotationMode; }
 			set { rotationMode = value; }
+		}
+
+        Constants.RotationDirectionMode IRotationModeCommand.RotationMode {
+			get { return Constants.RotationDirectionMode.getRotationDirectionMode( (int)rotationMode ); }
+			set { rotationMode = (Command.Enums.RotationDirectionModes)value.Value(); }
 		}
 
 		#endregion

@@ -3,7 +3,6 @@ namespace Command.NewSoftwareCommandsImpl
     using global::Command.BaseCommands;
     using global::Command.Constants;
     using global::Command.Interface;
-    using global::Command.Interfaces;
     public class NewSoftwareTriggerCommandImpl : NewSoftwareCommand, ITriggerCommand
     {
         public NewSoftwareTriggerCommandImpl(int motorAddress) : base(motorAddress)

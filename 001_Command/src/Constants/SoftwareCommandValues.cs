@@ -1,0 +1,7 @@
+namespace Command.Constants
+{
+    internal enum SoftwareCommandValues
+    {
+        ModeOfOperation = 0x21,           // !
+    }
+}

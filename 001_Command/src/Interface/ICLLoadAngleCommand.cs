@@ -1,0 +1,7 @@
+namespace Command.Interface
+{
+    public interface ICLLoadAngleCommand : ICommand
+    {
+        int LoadAngle { get; set; }
+    }
+}

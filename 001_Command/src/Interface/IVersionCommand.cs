@@ -1,0 +1,6 @@
+namespace Command.Interface
+{
+    public interface IVersionCommand : ICommand
+    {
+    }
+}
