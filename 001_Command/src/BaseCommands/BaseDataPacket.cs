@@ -62,12 +62,11 @@ namespace Command.BaseCommands
         
 
         /// <summary>
-        /// Treats the text as Base64 and stores the decoded bytes. Text that is not valid Base64
-        /// throws FormatException.
+        /// Stores the characters of the text as command bytes, so "y" becomes the byte 'y'.
         /// </summary>
         public void setCommand(string command)
         {
-            this.command = System.Convert.FromBase64String(command);
+            this.command = Constants.IntToCharByteArray.StringToCharByteArray(command);
             
         }
 

@@ -17,7 +17,7 @@ namespace Command.CommandsImpl
 
             if (Response != null)
             {
-                MotorStatus = Response[0];
+                MotorStatus = (byte)GetResponseUInt16();
             }
             else
             {

@@ -35,7 +35,8 @@ namespace Command.Communicator
 	        ErrorMessage.Reset();
         	
 	        toSend = command.GetDataPacket().GetPacket();
-	        int datalen = command.GetDataPacket().DataLength;
+	        //the commands count DataLength for a 3-digit motor address; the packet holds the address as written
+	        int datalen = command.GetDataPacket().DataLength - 3 + command.GetDataPacket().NewMotorAddress.Length;
 	        int errorCode = 0;
 	        try
 	        {
