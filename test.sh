@@ -7,10 +7,10 @@ dotnet build NanoPro.slnx -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe"
 # CANopen tests that loop for hours by design stay compiled but out of the run (see README).
-where="namespace != Command.CanOpenCommands.UnitTests"
+where="class != Command.CanOpenCommands.UnitTests.ProfilePositionModeTest && class != Command.CanOpenCommands.UnitTests.HomingModeTest && class != Command.CanOpenCommands.UnitTests.VelocityModeTest"
 export MONO_IOMAP=all
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll --noresult --where "$where" "$@" | tee /tmp/nanopro-tests.log
+timeout 2400 xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll --inprocess --noresult --where "$where" "$@" | tee /tmp/nanopro-tests.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -m1 '^ *Test Count:' /tmp/nanopro-tests.log || true)
