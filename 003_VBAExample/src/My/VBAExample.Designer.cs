@@ -41,6 +41,17 @@ namespace VBAExample.My
         }
     }
 
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyComputer : global::Microsoft.VisualBasic.Devices.Computer
+    {
+        [global::System.Diagnostics.DebuggerHidden()]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public MyComputer() : base()
+        {
+        }
+    }
+
     [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
     [global::Microsoft.VisualBasic.CompilerServices.StandardModule()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
@@ -298,7 +309,7 @@ namespace VBAExample
             MotorAdresse = MotorCommands.GetNewMotorAddress();
             MotorAdresse = 1;
             MotorCommands.SetAddress(MotorAdresse);
-            MotorCommands.SetNewSteps(800);
+            retVal_Bool = MotorCommands.SetNewSteps(800);
             if (!retVal_Bool)
             {
                 global::Microsoft.VisualBasic.Interaction.MsgBox("Fehler", global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
@@ -380,6 +391,21 @@ namespace VBAExample.My
                 }
 
                 return defaultInstance;
+            }
+        }
+    }
+
+    [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal static class MySettingsProperty
+    {
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Settings")]
+        internal static MySettings Settings
+        {
+            get
+            {
+                return MySettings.Default;
             }
         }
     }
