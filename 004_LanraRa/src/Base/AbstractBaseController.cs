@@ -83,7 +83,7 @@ namespace LanraRa.Base
         {
             bool value = true;
             ResetError();
-            value = motorCommands.ResetPositionError(motorAddress, true, CommandInput.None);
+            value = motorCommands.ResetPositionError(motorAddress, true, 0);
             SetError(motorCommands, new System.Diagnostics.StackTrace(true));
             return value;
         }

@@ -5,7 +5,6 @@ using LanraRa.RampType;
 using Command.Constants;
 using System.Xml.Serialization;
 using LanraRa.Settings;
-using LanraRa.Render;
 
 namespace LanraRa.Base
 {

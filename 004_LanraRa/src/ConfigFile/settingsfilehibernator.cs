@@ -2,19 +2,14 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using System.Windows.Forms;
-using LanraRa.ConvertXML.OldVersion;
-using LanraRa.ConvertXML.Version051;
 
 using Command.Errors;
-using LanraRa.Languages;
 using LanraRa.Constants;
 
 namespace LanraRa.ConfigFile
 {
     public static class SettingsFileHibernator
     {
-        private static System.Xml.Serialization.XmlSerializer serializerSettingsVersion051 = new System.Xml.Serialization.XmlSerializer(typeof(LanraRa.ConvertXML.Version051.MotorSettingsFile));
-        private static System.Xml.Serialization.XmlSerializer serializerSettings = new System.Xml.Serialization.XmlSerializer(typeof(LanraRa.ConvertXML.OldVersion.SettingsFile));
         private static System.Xml.Serialization.XmlSerializer serializerMotorSettings = new System.Xml.Serialization.XmlSerializer(typeof(MotorSettingsFile));
         private static System.Xml.Serialization.XmlSerializer serializerConfiguration = new System.Xml.Serialization.XmlSerializer(typeof(ConfigurationFile));
         private static System.Xml.Serialization.XmlSerializer serializerClosedLoop = new System.Xml.Serialization.XmlSerializer(typeof(ClosedLoopFile));
@@ -133,7 +128,7 @@ namespace LanraRa.ConfigFile
         {
             try
             {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(@".\" + LanraRa.Constants.FileNames.CLOSEDLOOP_FILE))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(@"./" + LanraRa.Constants.FileNames.CLOSEDLOOP_FILE))
                 {
                     return (LanraRa.ConfigFile.ClosedLoopFile)serializerClosedLoop.Deserialize(reader);
                 }
@@ -158,7 +153,7 @@ namespace LanraRa.ConfigFile
         {
             try
             {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(@".\" + LanraRa.Constants.FileNames.CONFIGURATION_FILE))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(@"./" + LanraRa.Constants.FileNames.CONFIGURATION_FILE))
                 {
                     return (LanraRa.ConfigFile.ConfigurationFile)serializerConfiguration.Deserialize(reader);
                 }
@@ -184,7 +179,7 @@ namespace LanraRa.ConfigFile
         {
             try
             {
-                using (StreamWriter writer = new StreamWriter(@".\" + LanraRa.Constants.FileNames.CONFIGURATION_FILE, false))
+                using (StreamWriter writer = new StreamWriter(@"./" + LanraRa.Constants.FileNames.CONFIGURATION_FILE, false))
                 {
                     serializerConfiguration.Serialize(writer, configurationFile);
                 }
@@ -209,7 +204,7 @@ namespace LanraRa.ConfigFile
         {
             try
             {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(@".\" + LanraRa.Constants.FileNames.MOTORTYPE_FILE))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(@"./" + LanraRa.Constants.FileNames.MOTORTYPE_FILE))
                 {
                     return (LanraRa.ConfigFile.MotorTypeFile)serializerMotorType.Deserialize(reader);
                 }
@@ -244,26 +239,6 @@ namespace LanraRa.ConfigFile
             {
                 if (e.InnerException != null)
                 {
-                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<settingsfile xmlns=", 0) >= 0)
-                    {
-                        LanraRa.ConvertXML.OldVersion.SettingsFile sf = LoadFromOldFile(fileName);
-                        if (sf == null)
-                        {
-                            return null;
-                        }
-                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
-                        return msf;
-                    }
-                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<operatingmode xmlns=", 0) > 0)
-                    {
-                        LanraRa.ConvertXML.Version051.MotorSettingsFile sf = LoadFromMotorSettingsFileVersion051(fileName);
-                        if (sf == null)
-                        {
-                            return null;
-                        }
-                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
-                        return msf;
-                    }
                     string error = e.Message;
                     System.Console.WriteLine("LoadFrom; exception: " + error);
 
@@ -369,58 +344,6 @@ namespace LanraRa.ConfigFile
                 return null;
             }
 
-        }
-
-        private static LanraRa.ConvertXML.OldVersion.SettingsFile LoadFromOldFile(string fileName)
-        {
-            try
-            {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
-                {
-                    return (LanraRa.ConvertXML.OldVersion.SettingsFile)serializerSettings.Deserialize(reader);
-                }
-            }
-            catch (Exception e)
-            {
-                string error = e.Message;
-                if (e.InnerException != null)
-                {
-
-                    error += " " + e.InnerException.Message;
-                }
-
-                Error.createError(true, error, 0);
-
-                string err = string.Format(Messages.errorOldFileLoad, fileName);
-                MessageBox.Show(err + error);
-                return null;
-            }
-        }
-
-        private static LanraRa.ConvertXML.Version051.MotorSettingsFile LoadFromMotorSettingsFileVersion051(string fileName)
-        {
-            try
-            {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
-                {
-                    return (LanraRa.ConvertXML.Version051.MotorSettingsFile)serializerSettingsVersion051.Deserialize(reader);
-                }
-            }
-            catch (Exception e)
-            {
-                string error = e.Message;
-                if (e.InnerException != null)
-                {
-
-                    error += " " + e.InnerException.Message;
-                }
-
-                Error.createError(true, error, 0);
-
-                string err = string.Format(Messages.errorOldFileLoad, fileName);
-                MessageBox.Show(err + error);
-                return null;
-            }
         }
 
         public static MotorTorqueSettingFile LoadMotorTorqueFile(string fileName)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Command.Constants;
-using LanraRa.Gui;
 using LanraRa.Interface;
 using LanraRa.Settings;
 using LanraRa.TO;

@@ -15,7 +15,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.Diagnostics;
 using LanraRa.Interface;
-using Command.Master;
 using Command.Constants;
 using Command.Errors;
 using LanraRa.Constants;
@@ -197,7 +196,7 @@ namespace LanraRa.Controllers
 
             if (transferMode.Equals(FirmwareConstantsDefines.VERSION_01) || transferMode.Equals(FirmwareConstantsDefines.VERSION_AA))
             {
-                ErrorMessage = Error.createError(true, Command.Errors.Messages.errorUnknownBootloaderVersion, -200, Supportlog, new StackTrace(true));
+                ErrorMessage = Error.createError(true, Messages.errorUnknownBootloaderVersion, -200, Supportlog, new StackTrace(true));
             }
             else if (transferMode.Equals(FirmwareConstantsDefines.VERSION_02) || transferMode.Equals(FirmwareConstantsDefines.VERSION_03))
             {

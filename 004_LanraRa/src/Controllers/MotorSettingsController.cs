@@ -400,7 +400,7 @@ namespace LanraRa.Controllers
         public void setOperationTO(OperationTo operationTo)
         {
             operationController.setOperationTo(operationTo);
-            motorSetting.setOperationsList(operationTo.Operations);
+            motorSetting.setOperationsList(new List<IOperation>(operationTo.Operations));
             OffLineMode = operationTo.OffLineMode;
         }
 

@@ -1104,7 +1104,7 @@ namespace LanraRa.Controllers
         //Beschleunigungszeit
         private string miAccelerationTime()
         {
-            int val = RampType.AccelerationTime(startFrequency, normalFrequency, ramp);
+            int val = (int)RampType.AccelerationTime(startFrequency, normalFrequency, ramp);
 
             return "" + val + " ms";
         }

@@ -13,7 +13,6 @@ using LanraRa.Settings;
 
 using Command;
 using Command.Constants;
-using Command.Module;
 
 namespace LanraRa.Controllers
 {

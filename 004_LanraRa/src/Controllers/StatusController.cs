@@ -3,9 +3,7 @@
  */
 using LanraRa.Settings;
 using LanraRa.Base;
-using Command.Message;
 using Command.Constants;
-using Command.Return;
 using LanraRa.Interface;
 using Command.Setting;
 

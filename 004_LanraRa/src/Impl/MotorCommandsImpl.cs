@@ -6,6 +6,8 @@ using Command.Interface;
 using Command.Constants;
 using Command.Errors;
 using LanraRa.Constants;
+using IntToCharByteArray = Command.Constants.IntToCharByteArray;
+using PositionType = LanraRa.Constants.PositionType;
 
 namespace LanraRa.Impl
 {
@@ -927,6 +929,18 @@ namespace LanraRa.Impl
             command.LimitSwitchBehavior = limitSwitchBehavior;
             return WriteCommand(command, motorNumber);
 
+        }
+
+        public bool GetLimitSwitchBehavior(int motorNumber, out ReferenceRunBehaviors refBehaviorsInternal, out NormalRunBehaviors norBahaviorsInternal, out ReferenceRunBehaviors refBehaviorsExternal, out NormalRunBehaviors norBahaviorsExternal)
+        {
+            ILimitSwitchBehaviorCommand command = commandFactory.getLimitSwitchBehaviorCommand(motorNumber);
+            bool success = ReadCommand(command, motorNumber);
+
+            refBehaviorsInternal = InternalReferenceRunBehaviors.getReferenceRunBehaviors(command.LimitSwitchBehavior);
+            norBahaviorsInternal = InternalNormalRunBehaviors.getNormalRunBehaviors(command.LimitSwitchBehavior);
+            refBehaviorsExternal = ExternalReferenceRunBehaviors.getReferenceRunBehaviors(command.LimitSwitchBehavior);
+            norBahaviorsExternal = ExternalNormalRunBehaviors.getNormalRunBehaviors(command.LimitSwitchBehavior);
+            return success;
         }
 
         public bool SetReverseClearance(int motorNumber, int reverseClearance)

@@ -1,9 +1,7 @@
 using System;
 using Command.Constants;
-using Command.Container;
 using Command.Errors;
 using Command.Factory;
-using Command.Impl;
 using Command.Interface;
 using LanraRa.Base;
 using LanraRa.Interface;

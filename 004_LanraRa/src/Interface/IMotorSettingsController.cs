@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Command.Interface;
 using Command.Constants;
 using Command.Errors;
-using Command.Checksum;
-using Command.Debug;
 using LanraRa.Controllers;
 using LanraRa.Settings;
 using LanraRa.TO;

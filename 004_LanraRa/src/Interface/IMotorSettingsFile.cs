@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Command.Interface;
 using Command.Constants;
 using Command.Errors;
-using Command.Checksum;
 
 namespace LanraRa.Interface
 {

@@ -27,7 +27,7 @@ namespace LanraRa.OperationTypes
         /// </summary>
         public override string Name
         {
-            get { return LanraRa.Localisation.Messages.analogueSpeedOperationType; }
+            get { return Messages.analogueSpeedOperationType; }
         }
 
 

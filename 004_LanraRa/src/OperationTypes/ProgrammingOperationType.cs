@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using LanraRa.Base;
 using Command.Constants;
-using LanraRa.Render;
 using LanraRa.Graphic;
 using LanraRa.Settings;
 using LanraRa.Interface;

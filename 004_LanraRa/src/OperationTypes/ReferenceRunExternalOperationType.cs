@@ -47,21 +47,21 @@ namespace LanraRa.OperationTypes
             return Constants.PositionType.ExternalReferenceTravel;
         }
 
-        public override LanraRa.Interface.IRampType createRampType(Constants.RampTypeValue rampType)
+        public override LanraRa.Interface.IRampType createRampType(Command.Constants.RampTypeValue rampType)
     {
         // This stays null when the value matches none of the three ramp kinds, so callers get null
         // back and must handle it.
         IRampType rampTypeObject = null;
 
-        if (rampType == Constants.RampTypeValue.TrapezRamp)
+        if (rampType == Command.Constants.RampTypeValue.TrapezRamp)
         {
             rampTypeObject = new TrapezRampType();
         }
-        else if (rampType == Constants.RampTypeValue.SinusRamp)
+        else if (rampType == Command.Constants.RampTypeValue.SinusRamp)
         {
             rampTypeObject = new SinusRampType();
         }
-        else if (rampType == Constants.RampTypeValue.JerkFreeRamp)
+        else if (rampType == Command.Constants.RampTypeValue.JerkFreeRamp)
         {
             rampTypeObject = new JerkFreeRampType();
         }
@@ -125,7 +125,7 @@ namespace LanraRa.OperationTypes
             {
                 // Jerk becomes editable only when the current ramp's type equals the jerk-free
                 // ramp's Type. For example, a trapezoid or sine ramp yields false.
-                if (RampType.RampType == Constants.RampTypeValue.JerkFreeRamp.Type)
+                if (RampType.RampType == Command.Constants.RampTypeValue.JerkFreeRamp.Type)
                 {
                     return true;
                 }
@@ -139,7 +139,7 @@ namespace LanraRa.OperationTypes
             {
                 // This follows the same test as JerkEnabled, so the jerk and brake jerk inputs are
                 // always enabled or disabled together.
-                if (RampType.RampType == Constants.RampTypeValue.JerkFreeRamp.Type)
+                if (RampType.RampType == Command.Constants.RampTypeValue.JerkFreeRamp.Type)
                 {
                     return true;
                 }

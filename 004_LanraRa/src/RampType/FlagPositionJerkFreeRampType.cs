@@ -2,10 +2,8 @@ using System;
 using LanraRa.Base;
 
 using LanraRa.Graphic;
-using LanraRa.Command;
 
 using LanraRa.Interface;
-using LanraRa.Device;
 
 namespace LanraRa.RampType
 {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using LanraRa.Base;
 
 using LanraRa.Graphic;
-using LanraRa.Command;
 
 using LanraRa.Interface;
-using LanraRa.Device;
 
 namespace LanraRa.RampType
 {
@@ -73,7 +71,7 @@ namespace LanraRa.RampType
 			{
 				if (operation.Motion==0)
 				{
-					gd.Title = LanraRa.Resources.Messages.errorNoMotion;
+					gd.Title = Messages.errorNoMotion;
 					return gd;
 				}
 				gd = base.GetGraphicDescription(operation, displaySetting);

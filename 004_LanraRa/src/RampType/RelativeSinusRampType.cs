@@ -1,7 +1,6 @@
 using LanraRa.Interface;
 using Command.Constants;
 using Command.Interface;
-using Command.Container;
 using LanraRa.TO;
 
 namespace LanraRa.RampType

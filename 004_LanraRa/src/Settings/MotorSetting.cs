@@ -6,6 +6,7 @@ using LanraRa.OperatingModes;
 using LanraRa.Settings;
 using System.Xml.Serialization;
 using Command.Constants;
+using OperationMode = LanraRa.OperatingModes.OperationMode;
 
 namespace LanraRa.Settings
 {

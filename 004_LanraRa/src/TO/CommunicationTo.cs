@@ -11,7 +11,6 @@ using Command.Interface;
 using Command.Setting;
 using Command.Constants;
 using LanraRa.Interface;
-using Command.Message;
 
 namespace LanraRa.TO
 {
