@@ -9,8 +9,6 @@ using LanraRa.TO;
 using Command.Errors;
 using NanoProGUI.Base;
 using NanoProGUI.Forms;
-using LanraRa.Operations;
-using LanraRa.Motor;
 
 namespace NanoProGUI.Controls
 {

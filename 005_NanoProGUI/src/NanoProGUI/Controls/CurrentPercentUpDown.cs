@@ -21,6 +21,10 @@ using System.Resources;
 
 namespace NanoProGUI.Controls
 {
+    /// <summary>
+    /// Listeners get true when the current is at or above the threshold.
+    /// </summary>
+    public delegate void OnExcedThreshold(bool value);
     public partial class CurrentPercentUpDown : UserControl
     {
         /// <summary>

@@ -9,6 +9,10 @@ using NPlot;
 
 namespace NanoProGUI.Controls
 {
+    /// <summary>
+    /// Listeners get no arguments; raised by a click on the unit area.
+    /// </summary>
+    public delegate void OnClick();
     public partial class GraphicsControl : BaseNanoGuiControl
     {
 

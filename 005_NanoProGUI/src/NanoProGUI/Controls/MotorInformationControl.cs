@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using LanraRa;
 using NanoProGUI.Base;
 using LanraRa.Interface;
-using LanraRa.Util;
 
 namespace NanoProGUI.Controls
 {

@@ -619,6 +619,7 @@ namespace NanoProGUI.Controls
 
             int index = cmbOperationType.SelectedIndex;
 
+            refreshProfiles = true;
             if (cmbOperationType.DataSource != null)
             {
                 CurrencyManager currencyManager1 = (CurrencyManager)this.BindingContext[cmbOperationType.DataSource];
@@ -626,7 +627,6 @@ namespace NanoProGUI.Controls
                 currencyManager1.Refresh();
             }
 
-            refreshProfiles = true;
             cmbOperationType.SelectedIndex = index;
             refreshProfiles = false;
 
@@ -1083,7 +1083,11 @@ namespace NanoProGUI.Controls
 
             set
             {
-                this.cmbNextOperation.SelectedItem = value;
+                // Mono deselects on an unknown item (no next operation: ""), .NET keeps the selection
+                if (this.cmbNextOperation.Items.Contains(value))
+                {
+                    this.cmbNextOperation.SelectedItem = value;
+                }
             }
         }
 
@@ -1638,7 +1642,7 @@ namespace NanoProGUI.Controls
             {
                 e.Cancel = HighlightError((Control)sender, !this.operationController.SetMotion(tbMotion.Text));
 
-                if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+                if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
                 {
                     this.motorSettingsGui.RefreshProfiles();
                 } 
@@ -1651,7 +1655,7 @@ namespace NanoProGUI.Controls
             {
                 e.Cancel = HighlightError((Control)sender, !this.operationController.SetStartVelocity(tbStartVelocity.Text));
 
-                if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+                if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
                 {
                     this.motorSettingsGui.RefreshProfiles();
                 } 
@@ -1664,7 +1668,7 @@ namespace NanoProGUI.Controls
             {
                 e.Cancel = HighlightError((Control)sender, !this.operationController.SetNormalVelocity(tbNormalVelocity.Text));
 
-                if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+                if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
                 {
                     this.motorSettingsGui.RefreshProfiles();
                 } 
@@ -1677,7 +1681,7 @@ namespace NanoProGUI.Controls
             {
                 e.Cancel = HighlightError((Control)sender, !this.operationController.SetMaximumVelocity(tbMaximumVelocity.Text));
 
-                if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+                if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
                 {
                     this.motorSettingsGui.RefreshProfiles();
                 } 
@@ -1715,7 +1719,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetRamp(tbRamp.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             } 
@@ -1725,7 +1729,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetNumberOfPasses(tbNumberOfPasses.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             } 
@@ -1735,7 +1739,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetBreak(tbBreak.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             } 
@@ -1809,7 +1813,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetBrakeRamp(tbBrakeRamp.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             }
@@ -1819,7 +1823,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetJerk(tbJerk.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             }
@@ -1829,7 +1833,7 @@ namespace NanoProGUI.Controls
         {
             e.Cancel = HighlightError((Control)sender, !this.operationController.SetBrakeJerk(tbBrakeJerk.Text));
 
-            if (((Control)sender).Tag.ToString() != ((Control)sender).Text)
+            if (Convert.ToString(((Control)sender).Tag) != ((Control)sender).Text)
             {
                 this.motorSettingsGui.RefreshProfiles();
             }
@@ -1929,6 +1933,7 @@ namespace NanoProGUI.Controls
 
         void saveMaskedTextBoxToTag(object sender, EventArgs e)
         {
+            // A box never entered keeps Tag null (Mono validates every box on close), hence Convert.ToString in the validators
             ((MaskedTextBox)sender).Tag = ((MaskedTextBox)sender).Text;
         }
 

@@ -16,17 +16,12 @@ using System.Windows.Forms;
 using Command;
 using Command.Errors;
 using Command.Constants;
-using Command.TravelExecuter;
 
 using LanraRa.Interface;
 using LanraRa.ConfigFile;
-using LanraRa.HibernatorFile;
-using LanraRa.HibernatorFile.Constants;
 
 using NanoProGUI.Base;
-using NanoProGUI.GuiComponent;
 using System.Diagnostics;
-using NanoProGUI.Resources.Resources;
 using NanoProGUI.Controls;
 namespace NanoProGUI.Forms
 {

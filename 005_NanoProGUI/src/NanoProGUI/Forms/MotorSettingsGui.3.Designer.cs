@@ -504,7 +504,7 @@ namespace NanoProGUI.Forms
             // gblimitSwitchControlExternal
             // 
             resources.ApplyResources(this.gblimitSwitchControlExternal, "gblimitSwitchControlExternal");
-            this.gblimitSwitchControlExternal.IsInternal = true;
+            this.gblimitSwitchControlExternal.IsInternal = false;
             this.gblimitSwitchControlExternal.LimitSwitchDescription = "Behavior for External Homing";
             this.gblimitSwitchControlExternal.Name = "gblimitSwitchControlExternal";
             this.gblimitSwitchControlExternal.SelectedLimitSwitchType = "Opener";

@@ -6,18 +6,7 @@ using System.Drawing;
 using System.IO.Ports;
 using Command;
 using Command.Errors;
-using Command.TO;
-using LanraRa.CommunicationChannel;
-using LanraRa.FirmwareUpdate;
 using LanraRa.TO;
-using LanraRa.UI;
-using NanoPro;
-using NanoPro.GUI;
-using NanoPro.GUI.BaseGUI;
-using NanoPro.GUI.Controls;
-using NanoPro.GUI.GraphicsControl;
-using NanoPro.GUI.GuiController;
-using NanoPro.GUI.ScopeFunction;
 using NanoProGUI.Settings;
 using System.Windows.Forms;
 using LanraRa.Settings;
@@ -739,14 +728,14 @@ namespace NanoProGUI.Forms
             // Temperatur auslesen
             int temperature = controller.OperationController.GetADCTemperature();
 
-            if (controller.OperationController.ErrorMessage.ErrorFlag)
+            if (((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage.ErrorFlag)
             {
                 if (cbPollingEnable.Checked)
                 {
                     cbPollingEnable.Checked = false;
                 }
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
-                ErrorMessage(controller.OperationController.ErrorMessage.ErrorMessage, Messages.ErrorText);
+                ErrorMessage(((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
                 return false;
             }

@@ -1,11 +1,9 @@
 using LanraRa.Base;
 using NanoProGUI.Base;
-using LanraRa.Core;
 using LanraRa.Interface;
 using LanraRa.OperationTypes;
 using LanraRa.RampType;
 using LanraRa.Settings;
-using LanraRa.StatusWord;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -159,7 +157,7 @@ namespace NanoProGUI.Forms
                 {
                     refreshMotorDesign = true;
                     
-                    cbMotorDesign.SelectedIndex = value.Value();
+                    cbMotorDesign.SelectedIndex = (int)value.Value();
                     if (MotorSettingsController != null)
                     {
 
@@ -297,7 +295,7 @@ namespace NanoProGUI.Forms
                 if (cbWiring.SelectedIndex != value.Value())
                 {
                     refreshWiring = true;
-                    cbWiring.SelectedIndex = value.Value();
+                    cbWiring.SelectedIndex = (int)value.Value();
                     refreshWiring = false;
                 }
             }
@@ -324,7 +322,7 @@ namespace NanoProGUI.Forms
                 if (cbEncoderType.SelectedIndex != value.Value())
                 {
                     refreshEncoderType = true;
-                    cbEncoderType.SelectedIndex = value.Value();
+                    cbEncoderType.SelectedIndex = (int)value.Value();
                     refreshEncoderType = false;
                 }
             }

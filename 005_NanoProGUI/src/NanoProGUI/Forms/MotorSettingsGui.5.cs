@@ -9,18 +9,13 @@ using System.Windows.Forms;
 
 using NanoProGUI.Controls;
 using NanoProGUI.Base;
-using NanoProGUI.Base.Interface;
 using NanoProGUI.GuiController;
-using LanraRa.TravelProfile;
-using LanraRa.Connection;
 using LanraRa.Factory;
 using Command.Constants;
 using Command.Errors;
 using LanraRa.Interface;
 using NPlot.Windows;
-using Lanbenia;
 using Command;
-using NanoProGUI.Base.DataSets;
 
 namespace NanoProGUI.Forms {
     public partial class MotorSettingsGui : BaseNanoGuiForm {
@@ -164,7 +159,7 @@ namespace NanoProGUI.Forms {
             this.cmbVoltage.DisplayMember = "DisplayName";
             this.cmbVoltage.ValueMember = "DisplayValue";
             this.cmbVoltage.DataSource = returnDynEnum13.DataArray;
-            this.cmbVoltage.SelectedItem = Voltage.Voltage48;                        
+            this.cmbVoltage.SelectedValue = Voltage.Voltage48.ToString();                        
 
             // Dyncombo für Input
             ComboDataClass returnDynInput = new ComboDataClass(typeof(InputSelection), 11);
@@ -447,7 +442,7 @@ namespace NanoProGUI.Forms {
                 }
                 // damit wird die gesamte fläche ausgefüllt
                 value.Dock = DockStyle.Bottom;
-                this.tableLayoutPanel4.Controls.Add(value);
+                this.tableLayoutPanel4.Controls.Add(value, 0, 1);
             }
         }
 

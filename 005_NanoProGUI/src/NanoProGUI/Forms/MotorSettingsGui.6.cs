@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using LanraRa.Constants;
 using LanraRa.TO;
-using NanoProGUI.Controller;
 using NanoProGUI.Base;
 using Command.Errors;
 using Command.Constants;
@@ -607,7 +606,7 @@ namespace NanoProGUI.Forms
                     if (!refreshLimitSwitchType)
                     {
 
-                        LimitSwitchType externalLimitSwitchType = (LimitSwitchType)EnumPattern.Parse(typeof(LimitSwitchType), gblimitSwitchControlExternal.SelectedLimitSwitchType);
+                        Command.Constants.LimitSwitchType externalLimitSwitchType = (Command.Constants.LimitSwitchType)EnumPattern.Parse(typeof(Command.Constants.LimitSwitchType), gblimitSwitchControlExternal.SelectedLimitSwitchType);
                         MotorSettingsController.MotorSetting.getExternalLimitSwitchSettings().LimitSwitchType = externalLimitSwitchType;
 
                         for (int i = 0; i < controller.MotorSetting.getControllerSetting().Input; i++)
@@ -625,7 +624,7 @@ namespace NanoProGUI.Forms
         {
             if (cmbInputList[inputNumber].SelectedValue.ToString() == InputSelection.getInputSelectionAsString(InputSelection.ExtRef))
             {
-                if ((EnumPattern)MotorSettingsController.MotorSetting.getExternalLimitSwitchSettings().LimitSwitchType == LimitSwitchType.Closer)
+                if ((EnumPattern)MotorSettingsController.MotorSetting.getExternalLimitSwitchSettings().LimitSwitchType == Command.Constants.LimitSwitchType.Closer)
                 {
                     rbEingangSteigendList[inputNumber].Checked = true;
                     rbEingangFallendList[inputNumber].Checked = false;

@@ -9,9 +9,6 @@ using Command.Constants;
 using Command.Errors;
 using LanraRa;
 using LanraRa.Interface;
-using LanraRa.Misc;
-using LanraRa.Protocol;
-using LanraRa.Service;
 using NanoProGUI.Base;
 using NanoProGUI;
 

@@ -4,67 +4,6 @@ namespace NanoProGUI.Forms
 {
     partial class MotorSettingsGui
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        private System.Windows.Forms.ComboBox cbClosedLoopSetting;
-        protected System.Windows.Forms.ComboBox cbMotorAddress;
-        public System.Windows.Forms.ComboBox cbSERBaudrate;
-        private System.Windows.Forms.TextBox tbReadTimeout;
-        private System.Windows.Forms.TextBox tbWriteTimeout;
-        protected System.Windows.Forms.GroupBox gbEingang;
-        private System.Windows.Forms.TextBox tbFilter;
-        private System.Windows.Forms.TextBox tbPlay;
-        private System.Windows.Forms.TextBox tbUpperBarriere;
-        private System.Windows.Forms.TextBox tbLowerBarriere;
-        private System.Windows.Forms.ComboBox cbEncoderMode;
-        private System.Windows.Forms.ComboBox cbErrorCorrectionRecord;
-        protected NanoProGUI.Controls.UpDown udSwingOutTime;
-        protected NanoProGUI.Controls.UpDown udToleranceWidth;
-        private System.Windows.Forms.ComboBox cbCounterReadingUnit;
-        private System.Windows.Forms.ComboBox cbSpeedUnit;
-        private System.Windows.Forms.ComboBox cbDistanceUnit;
-        private System.Windows.Forms.TextBox tbFeedRate;
-        private System.Windows.Forms.TextBox tbGearReduction;
-        private System.Windows.Forms.ComboBox cbMotorType;
-        private System.Windows.Forms.ComboBox cbRotationIncrement;
-        private System.Windows.Forms.ComboBox cbStepAngle;
-        private System.Windows.Forms.ComboBox cbStepMode;
-        protected NanoProGUI.Controls.CurrentPercentUpDown ccPhaseCurrent;
-        private System.Windows.Forms.TextBox tbReverseClearance;
-        protected NanoProGUI.Controls.CurrentPercentUpDown ccPhaseCurrentStop;
-        private System.Windows.Forms.TextBox tbDebounceTime;
-        private System.Windows.Forms.ComboBox cbControllerType;
-        private NanoProGUI.Controls.LeftRight leftRight_KP_v;
-        private System.Windows.Forms.TextBox tbQuickStoppRamp;
-        private NanoProGUI.Controls.LeftRight leftRight_KD_v;
-        private NanoProGUI.Controls.LeftRight leftRight_KI_v;
-        private NanoProGUI.Controls.LeftRight leftRight_KP_s;
-
-        protected System.Windows.Forms.TabPage tabPageStatus;
-        protected System.Windows.Forms.TabPage tabPageScopeFunktion;
-        protected System.Windows.Forms.TabPage tabPageInput;
-        protected System.Windows.Forms.TabPage tabPageOutput;
-        protected System.Windows.Forms.TabPage tabPageCLParameter;
-        protected System.Windows.Forms.TabPage tabPageCommunication;
-        protected System.Windows.Forms.TabPage tabPageMovementMode;
-        protected System.Windows.Forms.TabPage tabPageErrorCorrection;
-        protected System.Windows.Forms.TabPage tabPageMotorSetting;
-        protected System.Windows.Forms.TabPage tabPageGeneric;
-        protected System.Windows.Forms.TabPage tabPageBrake;
-        protected System.Windows.Forms.ComboBox cmbCommunicationPort;
-        protected System.Windows.Forms.ListBox lbMotorTravelProfiles;
-
-        private TextBox tbBrakeTC;
-        private TextBox tbBrakeTB;
-        private TextBox tbBrakeTA;
-        protected NanoProGUI.Controls.CurrentPercentUpDown ccCurrentPeak;
-        private Controls.LimitSwitchControl gblimitSwitchControlExternal;
-        private Controls.LimitSwitchControl gblimitSwitchControlInternal;
-        private ComboBox cbPositionPolling;
-
         #region DesignerHelpevent
 
         private void leftRight_KP_s_HelpRequested(object sender, HelpEventArgs hlpevent)

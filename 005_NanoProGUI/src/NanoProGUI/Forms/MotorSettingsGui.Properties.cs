@@ -1,5 +1,4 @@
 using NanoProGUI.Controls;
-using NanoProGUI.Logic.Controller;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -450,11 +449,11 @@ namespace NanoProGUI.Forms {
             ActivateClosedLoop = controller.MotorSetting.getClosedLoopSetting().ClosedLoopEnable;
             controller.OperationController.Supportlog = this.ParentGui.Supportlog;
             bool isClosedLoopEnable = controller.OperationController.GetClosedLoopIsEnabled();
-            if (controller.OperationController.ErrorMessage.ErrorFlag)
+            if (((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage.ErrorFlag)
             {
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
 
-                this.ErrorMessage(controller.OperationController.ErrorMessage.ErrorMessage, Messages.ErrorText);
+                this.ErrorMessage(((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage.ErrorMessage, Messages.ErrorText);
                 this.readyForCommunication = false;
                 return false;
             }

@@ -3,29 +3,18 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Xml.Serialization;
 using System.Media;
-using System.Management;
 using System.Drawing;
 
 // Lanrara
 using LanraRa.Interface;
-using LanraRa.Communication;
-using LanraRa.Model;
-using System.ServiceProcess;
 using NPlot.Windows;
-using LanraRa.Model.MovementModeTypes;
 using NPlot;
 using NanoProGUI.Controls;
-using LanraRa.Logging;
-using NanoProGUI.Controls.ChartControl;
 using System.Resources;
-using LanraRa.Model.Controlling;
-using LanraRa.Model.FirmwareModelt;
 using NanoProGUI.GuiController;
 using NanoProGUI.Base;
 
 // Command
-using Command.Converter;
-using LanraRa.Model.Helper;
 
 namespace NanoProGUI.Forms
 {
@@ -34,8 +23,6 @@ namespace NanoProGUI.Forms
     /// </summary>
     public partial class MotorSettingsGui : BaseNanoGuiForm
     {
-        private static List<PIDValue> pidValues = new List<PIDValue>();
-
         private bool scopeFunctionpolling;
         private ButtonState buttonStateUnitValue = ButtonState.Normal;
 

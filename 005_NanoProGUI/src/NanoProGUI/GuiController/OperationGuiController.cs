@@ -36,7 +36,7 @@ namespace NanoProGUI.GuiController
         {
             get
             {
-                if (motorSettings.getClosedLoopSetting().ClosedLoopEnable == true)
+                if (motorSettings.getClosedLoopSetting().ClosedLoopEnable != 0)
                 {
                     return MINIMUM_FREQUENCY;
                 }

@@ -2,21 +2,19 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LibTools;
-using ScriptingLib;
-using LanraRa.Scripting;
 using System.Threading;
 
 using Command;
 using LanraRa.Controllers;
 using NanoProGUI;
-using NanoProGUI.Command;
 
 using Wizard.UI;
 using Wizard.AutotuneWizard;
 using LanraRa.Interface;
 
 namespace Wizard.AutotuneWizard.AutotuneWizardPage {
+    public delegate void OnNextButtonAutotunePage(object sender, EventArgs e);
+
     public class AutotunePage : InternalWizardPage{
 
         private IContainer components;

@@ -8,6 +8,8 @@ using NanoProGUI.Controls;
 
 namespace Wizard.AutotuneWizard.AutotuneWizardPage
 {
+	public delegate void OnNextButtonSetValuesPage(object sender, EventArgs e);
+
 	/// <summary>
 	/// Page for direction and sensitivity setting of the AutotuneWizard.
 	/// </summary>

@@ -2,21 +2,19 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LibTools;
-using ScriptingLib;
 using System.Threading;
 
 using Command;
 using LanraRa.Controllers;
-using LanraRa.MotorSetting;
 using NanoProGUI;
-using NanoProGUI.Command;
 
 using Wizard.UI;
 using Wizard.CLWizard.CLWizardPage;
 using LanraRa.Interface;
 
 namespace Wizard.CLWizard.CLWizardPage {
+    public delegate void OnNextButtonCalibrationPage(object sender, EventArgs e);
+
     public class CalibrationPage : InternalWizardPage {
 
         private IContainer components;

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Wizard.UI;
 using LanraRa;
 using Command;
+using Constants = Command.Constants;
 using LanraRa.Settings;
 using LanraRa.ConfigFile;
 using System.IO;

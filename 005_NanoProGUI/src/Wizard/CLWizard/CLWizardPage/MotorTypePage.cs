@@ -136,6 +136,9 @@ namespace Wizard.CLWizard.CLWizardPage
             // Motor Type ComboBox
             this.cbMotorType.DataSource = this.motorSettingController.MotorTypeFile.GetMotorTypeList((MotorDesign)EnumPattern.Parse(typeof(MotorDesign), cbMotorDesign.SelectedValue.ToString()));
             this.cbMotorType.SelectedItem = this.motorSettingController.MotorTypeFile.GetMotorType(this.motorSettingController.MotorSetting.getCommissioningSettings().MotorID).Trim();
+            // A motor ID that MotorType.xml does not know (0 after a reset) keeps the first type, as on Windows; Mono would clear the selection.
+            if (this.cbMotorType.SelectedIndex == -1)
+                this.cbMotorType.SelectedIndex = 0;
 
             // Motor SubType ComboBox
             this.cbMotorName.DataSource = this.motorSettingController.MotorTypeFile.GetMotorBezeichnungList(cbMotorType.SelectedItem.ToString(), this.motorSettingController.MotorSetting.getCommissioningSettings().WiringType);
@@ -190,6 +193,8 @@ namespace Wizard.CLWizard.CLWizardPage
                 {
                     this.refreshComboBoxes = true;
                     this.cbMotorName.SelectedItem = value.Trim();
+                    if (this.cbMotorName.SelectedIndex == -1)
+                        this.cbMotorName.SelectedIndex = 0;
                     this.refreshComboBoxes = false;
                 }
             }

@@ -11,6 +11,8 @@ using Wizard.UI;
 
 namespace Wizard.CLWizard.CLWizardPage
 {
+    public delegate void OnNextButtonSearchControllerPage(object Source, System.EventArgs e);
+
     /// <summary>
     /// Summary description for SearchControllerPage.
     /// </summary>
@@ -36,7 +38,6 @@ namespace Wizard.CLWizard.CLWizardPage
         /// Raised at the end of every tick, whether the search failed or not. Subscribers use it to
         /// advance the wizard.
         /// </summary>
-        public delegate void OnNextButtonSearchControllerPage(object Source, System.EventArgs e);
         public event OnNextButtonSearchControllerPage NextButton;
 
         /// <summary>

@@ -8,6 +8,8 @@ using NanoProGUI;
 
 namespace Wizard.CLWizard.CLWizardPage
 {
+	public delegate void OnNextButtonSearchEncoderPage(object sender, EventArgs e);
+
 	public partial class SearchEncoderPage : Wizard.UI.InternalWizardPage
 	{
         private bool errorFlag;
