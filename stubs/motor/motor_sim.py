@@ -21,9 +21,12 @@ except for "(J" commands, which are echoed as sent) and, for a read, the value a
   by "D"), mode bits 0x10 position (p 1/2), 0x20 speed (p 5), 0x40 flag position (p 6), 0x80 clock
   direction (p 7/8). "C" position, signed. "v" version text.
 - "A" starts the travel profile of the working set: "p" 1 relative ("s" steps, direction "d" 1 = +,
-  0 = -), 2 absolute (to "s"), 3/4/14 reference run to 0, 5 speed (until "S"); it moves at "o"
-  steps per second. "S" stops, "D[pos]" clears the position error (and sets the position), "c"
-  sets the position to 0, "~" resets all values.
+  0 = -), 2 absolute (to "s"), 3/4/14 reference run to 0, 5 speed (until "S"), 6 flag position
+  (runs until "T", then "s" steps more); it moves at "o" steps per second, "+"/"-" change the
+  speed of a running travel by 100. "S" stops, "D[pos]" clears the position error (and sets the
+  position), "c" sets the position to 0, "~" resets all values.
+- Address: "#1m3" moves motor 1 to address 3 (answered from the old one), "Zm" reads the address;
+  "#*Zm" (broadcast read, as with a single motor on the bus) is answered by the lowest address.
 - Checksum framing (same text at the top of stubs/rs485_com/rs485_com.c): payload, byte 0x03, the
   CRC-8 (polynomial 0x07, start 0) of the payload as two upper-case hex digits, CR. "#a:crc1"
   switches it on after its answer, "#a:crc0" off. While on, every answer is framed and only framed
@@ -38,11 +41,26 @@ except for "(J" commands, which are echoed as sent) and, for a read, the value a
   bootloader version, " " transfer mode "02", "#a@C" + 4 bytes (3 address bytes and a checksum)
   and "#a@:" + 1540 bytes (3 address bytes, 1536 data, checksum) with no CR, the checksum making
   the byte sum 0 (answer echo + "K", "?" if wrong), "B" extract and "@E" end (echo + "K", "@E"
-  returns to the application).
+  returns to the application). The data of each "@:" frame is kept per block address ("@C" empties
+  the block); on "@E" the version "v" becomes the text the image carries at address 0 (the three
+  bytes sent per 32-bit word, low byte first, up to a zero byte), if that is printable text.
 - Programming language: "(JA" start, "(JS" stop (echo, "-" appended when already running / not
   running, which also sets the error number "(JE" to 1 / 2), "(JB<0|1>" autostart, "Z(JB" and
-  "Z(JE" read, "(J<long>" upload: stored and echoed; while the program runs, each upload makes it
-  send back "<address>(Jl<value>", which the lone "#" poll (sent without CR) collects.
+  "Z(JE" read, "(J<long>" upload: stored and echoed (offset << 16 | 16-bit word; offset 0 begins a
+  new program); a started program sends back its words in offset order, and while it runs each
+  upload makes it send back its value, each as "<address>(Jl<value>", which the lone "#" poll
+  (sent without CR) collects.
+- Closed loop: ":CL_is_enabled" reads ":CL_enable". The encoder carries ENCODER_INC increments per
+  revolution (4 per line, as ":CL_rotenc_inc" counts them: 500 lines); "I" reads the position
+  scaled by ENCODER_INC / ":CL_rotenc_inc" (as the controller counts with the increments it is
+  told). Runs started with "p" 17 (calibration), 18 (autotune)
+  and 19 (PosCNT offset) go one revolution (4 full steps per pole pair ":CL_motor_pp") at "o".
+  At its end calibration stores the load angles ":CL_la_a".."g" and the triples ":CL_ola_v_",
+  ":CL_ola_i_", ":CL_ola_l_" (speed node n * "o", phase current "i", load angle) and the PosCNT
+  run stores ":CL_poscnt_offset" (where in the revolution the encoder index lies, ENCODER_INDEX
+  full steps past the start); the last autotune run ("B" 1) stores the gains ":CL_KP_v_Z" and
+  ":CL_KP_s_Z" from the autotune parameter "b".
+- ":temp_adc" reads the temperature sensor: 769 of 1023, which 004 reads as 25 degrees C.
 - 004's master-mode check: "Z!" reads the stored "!" value (default 0, which 004 takes for the
   new firmware in master mode); "Z:CL_rotenc_type" reads "+0" (advanced closed loop present).
 """
@@ -60,7 +78,11 @@ STX = 0x02
 BOOT_VERSION = "BOOT_1.0"
 CAPTURE_CHANNELS = [("Capt_sPos", 4), ("Capt_iPos", 4), ("Capt_sCurr", 2), ("Capt_iVolt", 2), ("Capt_iln", 2),
                     ("Capt_iAnalog", 2), ("Capt_iBus", 1), ("Capt_lTemp", 2), ("Capt_lFollow", 4)]
-DEFAULTS = {"p": "1", "s": "400", "o": "1000", "d": "1", "i": "50", "g": "2", ":CL_rotenc_type": "0"}
+DEFAULTS = {"p": "1", "s": "400", "o": "1000", "d": "1", "i": "50", "g": "2", ":CL_rotenc_type": "0",
+            ":CL_motor_pp": "50", ":CL_rotenc_inc": "2000", ":gn": "1", ":gd": "1", ":temp_adc": "769"}
+ENCODER_INC = 2000
+ENCODER_INDEX = 37
+NODES = "abcdefg"
 MODE_BITS = {1: 0x10, 2: 0x10, 5: 0x20, 6: 0x40, 7: 0x80, 8: 0x80}
 
 
@@ -93,8 +115,10 @@ class Motor:
         self.crc = False
         self.bootloader = False
         self.flash_frames = 0
+        self.flash = {}  # block address -> the 1536 data bytes of its last "@:" frame
         self.program_running = False
         self.program_error = 0
+        self.program = {}  # byte offset -> 16-bit word of the uploaded program
         self.messages = []
         self.capture = None  # (interval s, size, next time)
 
@@ -112,6 +136,7 @@ class Motor:
                 self.travel = None
                 if direction < 0 and self.position == 0 and to_int(self.value("p")) in (3, 4, 14):
                     self.reference = True
+                self.end_run(to_int(self.value("p")), origin)
             else:
                 self.position = origin + direction * moved
         return self.position
@@ -128,11 +153,39 @@ class Motor:
         elif mode in (3, 4, 14):
             direction, steps = -1, abs(self.position)
             self.reference = False
-        elif mode == 5:
+        elif mode in (5, 6):
             steps = None
+        elif mode in (17, 18, 19):
+            steps = 4 * to_int(self.value(":CL_motor_pp"))
         else:
             steps = abs(steps)
         self.travel = (time.monotonic(), self.position, direction, steps, speed)
+
+    def continue_travel(self, steps=None, change=0):
+        """Goes on with the running travel from here: steps left (None: as before), speed changed."""
+        position = self.current_position()
+        if self.travel is not None:
+            start, origin, direction, old_steps, speed = self.travel
+            if steps is None and old_steps is not None:
+                steps = old_steps - abs(position - origin)
+            self.travel = (time.monotonic(), position, direction, steps, max(speed + change, 1))
+
+    def end_run(self, mode, origin):
+        """Stores what a finished closed-loop run (p 17, 18, 19) has measured."""
+        if mode == 17:
+            for n, node in enumerate(NODES):
+                angle = to_int(self.value("i")) * (n + 1) // len(NODES)
+                self.values[":CL_la_" + node] = self.values[":CL_ola_l_" + node] = str(angle)
+                self.values[":CL_ola_v_" + node] = str((n + 1) * to_int(self.value("o")))
+                self.values[":CL_ola_i_" + node] = self.value("i")
+        elif mode == 19:
+            self.values[":CL_poscnt_offset"] = str((origin + ENCODER_INDEX) % (4 * to_int(self.value(":CL_motor_pp"))))
+        elif mode == 18 and self.value("B") == "1":
+            self.values[":CL_KP_v_Z"] = self.values[":CL_KP_s_Z"] = self.value("b")
+
+    def encoder(self):
+        inc = to_int(self.value(":CL_rotenc_inc"))
+        return self.current_position() * ENCODER_INC // inc if inc else self.current_position()
 
     def stop_travel(self):
         self.current_position()
@@ -154,7 +207,7 @@ class Motor:
         if self.travel is not None and self.travel[3] is not None:
             target = self.travel[1] + self.travel[2] * self.travel[3]
         samples = {"Capt_sPos": target, "Capt_iPos": pos, "Capt_sCurr": to_int(self.value("i")),
-                   "Capt_iVolt": 24000, "Capt_iln": 0, "Capt_iAnalog": 0, "Capt_iBus": 0, "Capt_lTemp": 300,
+                   "Capt_iVolt": 370, "Capt_iln": 0, "Capt_iAnalog": 0, "Capt_iBus": 0, "Capt_lTemp": 300,
                    "Capt_lFollow": target - pos}
         data = b""
         for name, size in CAPTURE_CHANNELS:
@@ -181,7 +234,7 @@ class Motor:
             return self.handle_named(rest)
         if rest in ("$", "C", "I", "v"):
             value = {"$": self.status, "C": lambda: "%+d" % self.current_position(),
-                     "I": lambda: "%+d" % self.current_position(), "v": lambda: self.version}[rest]()
+                     "I": lambda: "%+d" % self.encoder(), "v": lambda: self.version}[rest]()
             return rest + value
         if rest == "@S":
             self.bootloader = True
@@ -202,6 +255,8 @@ class Motor:
         elif command == "c":
             self.current_position()
             self.position = 0
+        elif command == "m":
+            self.address = to_int(data, self.address)
         elif command == "~":
             self.values.clear()
             self.records.clear()
@@ -209,7 +264,11 @@ class Motor:
             self.records[to_int(data)] = dict(self.values)
         elif command == "y":
             self.values.update(self.records.get(to_int(data), {}))
-        elif command not in "%+-T":
+        elif command == "T" and to_int(self.value("p")) == 6:
+            self.continue_travel(abs(to_int(self.value("s"))))
+        elif command in "+-":
+            self.continue_travel(change=100 if command == "+" else -100)
+        elif command not in "%T":
             self.values[command] = data
         return rest
 
@@ -229,7 +288,7 @@ class Motor:
         return rest
 
     def named_value(self, key, record=None):
-        value = self.value(key, record)
+        value = self.value(":CL_enable" if key == ":CL_is_enabled" else key, record)
         return "%+d" % int(value) if value.lstrip("+-").isdigit() else value
 
     def handle_read_or_program(self, rest):
@@ -244,6 +303,8 @@ class Motor:
         record, key = to_int(body[:i]), body[i:]
         if key.startswith(":"):
             return rest + self.named_value(key, record)
+        if key == "m":
+            return rest + str(self.address)
         return rest + self.value(key, record)
 
     def handle_program(self, rest, body, read):
@@ -254,14 +315,33 @@ class Motor:
                 self.program_error = 1 if body == "A" else 2
                 return rest + "-"
             self.program_running = body == "A"
+            if self.program_running:
+                self.messages.extend("(Jl%d" % self.program[offset] for offset in sorted(self.program))
             return rest
         if body.startswith("B"):
             self.values["(JB"] = body[1:]
             return rest
         self.values["(J"] = body
+        if to_int(body) >> 16 == 0:
+            self.program.clear()
+        self.program[to_int(body) >> 16] = to_int(body) & 0xFFFF
         if self.program_running:
             self.messages.append("(Jl%d" % to_int(body))
         return rest
+
+    def store_frame(self, command, frame):
+        """Keeps the data of an "@:" frame under its block address; "@C" empties the block."""
+        block = int.from_bytes(frame[:3], "big")
+        if command == "@:":
+            self.flash[block] = frame[3:-1]
+        else:
+            self.flash.pop(block, None)
+
+    def flashed_version(self):
+        """Version text of the flashed image at address 0, None if it carries none."""
+        words = self.flash.get(0, b"")
+        text = bytes(b for i in range(0, len(words) - 2, 3) for b in (words[i + 2], words[i + 1], words[i])).split(b"\0")[0]
+        return text.decode("ascii") if text and all(32 < b < 127 for b in text) else None
 
     def handle_bootloader(self, rest):
         if rest == "v":
@@ -272,6 +352,7 @@ class Motor:
             return rest + "K"
         if rest == "@E":
             self.bootloader = False
+            self.version = self.flashed_version() or self.version
             return rest + "K"
         return rest + "?"
 
@@ -347,6 +428,8 @@ class Simulator:
                 if self.buffer.startswith(CR):
                     self.buffer = self.buffer[1:]
                 motor.flash_frames += 1
+                if sum(frame) & 0xFF == 0:
+                    motor.store_frame(command, frame)
                 self.send(address.zfill(3) + command + ("K" if sum(frame) & 0xFF == 0 else "?"))
                 continue
             end = self.buffer.find(CR)
@@ -363,6 +446,8 @@ class Simulator:
         else:
             body, valid = line, True
         rest = body[head:].decode("latin-1")
+        if motor is None and address == "*" and rest.startswith("Z") and self.motors:
+            motor = self.motors[min(self.motors)]
         if motor is None:
             if address == "*":
                 for m in self.motors.values():
@@ -377,6 +462,8 @@ class Simulator:
             reply = rest + "?"
         padded = address if rest.lstrip("Z").startswith("(J") else address.zfill(3)
         self.send(padded + reply, framed)
+        if rest.startswith("m"):
+            self.motors = {m.address: m for m in self.motors.values()}
 
     def answer_poll(self):
         for motor in self.motors.values():

@@ -28,6 +28,10 @@ namespace Command.Constants {
             this.voltageValue = voltageValue;
         }
 
+        public double VoltageValue {
+            get { return voltageValue; }
+        }
+
         public void ReadXml(XmlReader reader) {
             string name = reader.ReadElementContentAsString();
             Voltage voltage = (Voltage) Parse(typeof (Voltage), name);

@@ -158,6 +158,7 @@ namespace LanraRa.Base
         public string SendCommandString(int motorAddress, string commandString)
         {
             ResetError();
+            motorCommands.Supportlog = Supportlog;
             string value = motorCommands.SendCommandString(motorAddress, commandString);
             if (SetError(motorCommands, new System.Diagnostics.StackTrace(true)))
             {

@@ -47,8 +47,8 @@ namespace LanraRa.Controllers
         private byte[] memory = new byte[memLen];
         /// <summary>
         /// Upper address part from the last type-4 hex record, already shifted left by 16; it is
-        /// added to every later data record's address and keeps its value across lines and across
-        /// loads until another type-4 record arrives.
+        /// added to every later data record's address and keeps its value across lines until another
+        /// type-4 record arrives; clean() sets it back to 0 before every load.
         /// </summary>
         private uint offset;
         /// <summary>
@@ -88,8 +88,9 @@ namespace LanraRa.Controllers
         /// <param name="delegateState"></param>
         public void Execute(int motorAddress, String firmwareFile, StateDelegate delegateState)
         {
-            // The support log is handed to the command layer before any bootloader traffic, so
-            // every later call records into it.
+            // The error of an earlier run is cleared. The support log is handed to the command
+            // layer before any bootloader traffic, so every later call records into it.
+            ResetError();
             bootloaderCommands.Supportlog = Supportlog;
             // SetBootloaderStart sets ErrorMessage itself on failure, so nothing is added here.
             if (!SetBootloaderStart(motorAddress)) //sets motor to bootloader mode        
@@ -251,9 +252,14 @@ namespace LanraRa.Controllers
         //################# FIRMWARE #####################
         private void writeWithBootloader02(int motorAddress, String firmwareFile, StateDelegate delegateState)
         {
-            // The callback is stored before loading so the sending loop can report progress.
+            // The callback is stored before loading so the sending loop can report progress; a file
+            // that is not an Intel-hex image is refused before any block is sent.
             this.delegateState = delegateState;
-            writeFileToMemory(firmwareFile); //read intel hex firmware file and put to memory
+            if (writeFileToMemory(firmwareFile) != 0) //read intel hex firmware file and put to memory
+            {
+                ErrorMessage = Error.createError(true, string.Format(Messages.errorFileLoad, firmwareFile), -200, Supportlog, new StackTrace(true));
+                return;
+            }
             writeWithBootloader02(motorAddress);
         }
 
@@ -624,10 +630,12 @@ namespace LanraRa.Controllers
         }
 
         /// <summary>
-        /// Presets the whole image to 0xFF, the value isClear and isClear1536 treat as empty.
+        /// Presets the whole image to 0xFF, the value isClear and isClear1536 treat as empty, and
+        /// starts without an extended-address offset.
         /// </summary>
         private void clean()
         {
+            offset = 0;
             for (int i = 0; i < memLen; i++)
             {
                 memory[i] = 0xFF;
@@ -786,18 +794,25 @@ namespace LanraRa.Controllers
         }
 
         /// <summary>
-        /// Same as the MemoryStream overload, with the lines read by File.ReadAllLines.
+        /// Same as the MemoryStream overload, with the lines read by File.ReadAllLines, but it
+        /// returns the code of the first line ParseHexLine refuses (other record types such as the
+        /// end-of-file record, code 4, carry no data and are passed over), 0 for a hex image.
         /// </summary>
         private int writeFileToMemory(String firmwareFile)
         {
             //read lines
             string[] lines = File.ReadAllLines(firmwareFile);
             clean();
+            int ret = 0;
             for (int i = 0; i < lines.Length; i++)
             {
-                ParseHexLine(lines[i]);
+                int lineRet = ParseHexLine(lines[i]);
+                if (ret == 0 && lineRet != 4)
+                {
+                    ret = lineRet;
+                }
             }
-            return 0;
+            return ret;
         }
 
         /// <summary>

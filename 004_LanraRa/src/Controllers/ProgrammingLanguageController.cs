@@ -124,7 +124,7 @@ namespace LanraRa.Controllers
 				}
 
 				// Last byte
-				if (i % 2 != 0)
+				if (i % 2 == 0)
 				{
 					if (datenwort != 0)
 					{

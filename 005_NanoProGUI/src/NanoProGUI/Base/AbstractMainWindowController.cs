@@ -35,6 +35,7 @@ namespace NanoProGUI.Base
             this.gui = new MainWindowGui();
             this.gui.MainWindowController = this;
             this.gui.Header = Application.ProductName;
+            this.showExpertTab = this.gui.ShowExpertTab;
         }
 
         #region Properties
@@ -114,17 +115,10 @@ namespace NanoProGUI.Base
         }
 
         /// <summary>
-        /// Fügt einen Motor mit den übergebenen Einstellungen hinzu und ersetzt den Motor gleicher Adresse.
+        /// Fügt einen Motor mit den übergebenen Einstellungen hinzu.
         /// </summary>
         public void AddNewMotor(IMotorSetting setting, int motorAddress, bool offline)
         {
-            foreach (MotorSettingsGui motorGui in this.gui.ChildGui)
-            {
-                if (motorGui.MotorSettingsController.MotorSetting.MotorAddress == motorAddress)
-                {
-                    motorGui.Close();
-                }
-            }
             setting.MotorAddress = motorAddress;
             IMotorSettingsController motorController = new MotorSettingsController(setting);
             motorController.SetOffLineMode(offline);
@@ -150,11 +144,15 @@ namespace NanoProGUI.Base
         }
 
         /// <summary>
-        /// Die Motorliste ändert sich, wenn ein Motorfenster geschlossen wird.
+        /// Die Motorliste ändert sich, wenn ein Motorfenster geschlossen wird; das dann aktive Motorfenster wird gewählt.
         /// </summary>
         private void motorGui_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.refreshMotors((Form)sender);
+            if (this.MotorSettingsGui != null)
+            {
+                this.gui.SelectedMotor = this.MotorSettingsGui.Text;
+            }
         }
 
         /// <summary>
@@ -435,9 +433,13 @@ namespace NanoProGUI.Base
         /// </summary>
         public void FirmwareFileUpdate(string motorName)
         {
+            String workingDirectory = Directory.GetCurrentDirectory();
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "Firmware (*.bin)|*.bin";
-            if (openFileDialog.ShowDialog(this.gui) == DialogResult.OK)
+            openFileDialog.InitialDirectory = workingDirectory + LanraRa.Constants.FileNames.FIRMWARE_VERZEICHNIS;
+            DialogResult result = openFileDialog.ShowDialog(this.gui);
+            Directory.SetCurrentDirectory(workingDirectory);
+            if (result == DialogResult.OK)
             {
                 this.flashFirmware(motorName, openFileDialog.FileName);
             }
@@ -453,6 +455,13 @@ namespace NanoProGUI.Base
             List<string> firmwareFiles = this.getFirmwareFiles(motorName);
             if (motorGui == null || firmwareFiles.Count == 0)
             {
+                return;
+            }
+            IMotorSettingsController motorController = motorGui.MotorSettingsController;
+            string motorVersion = motorController.GetVersion(motorController.MotorSetting.MotorAddress);
+            if (motorController.ErrorMessage.ErrorFlag || !motorController.SetVersion(motorVersion))
+            {
+                this.gui.ErrorMessage(motorController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 return;
             }
             string newest = Path.GetFileNameWithoutExtension(firmwareFiles[firmwareFiles.Count - 1]);

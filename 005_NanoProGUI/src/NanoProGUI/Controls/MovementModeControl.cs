@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using LanraRa.Interface;
@@ -809,7 +810,8 @@ namespace NanoProGUI.Controls
             }
             set
             {
-                this.cmbOperationType.DataSource = value;
+                // an array: Mono takes the display member of a list from its first item's class, of an array from the element type
+                this.cmbOperationType.DataSource = value.ToArray();
             }
         }
 
@@ -1407,7 +1409,8 @@ namespace NanoProGUI.Controls
             }
             set
             {
-                this.cbRampTypes.DataSource = value;
+                // an array, as for the operation types
+                this.cbRampTypes.DataSource = value.ToArray();
             }
         }
 

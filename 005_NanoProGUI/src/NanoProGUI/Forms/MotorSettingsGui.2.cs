@@ -936,7 +936,7 @@ namespace NanoProGUI.Forms
         private void hScrollBar1_scroll(object sender, ScrollEventArgs e)
         {
             // Events that do not move the thumb are ignored.
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
                 {
@@ -945,9 +945,9 @@ namespace NanoProGUI.Forms
                     {
                         // If setZoomFaktor refuses the step, NewValue is put back so the thumb
                         // does not move past the zoom the plot accepted.
-                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - e.OldValue))
+                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - ((ScrollBar)sender).Value))
                         {
-                            e.NewValue = e.OldValue;
+                            e.NewValue = ((ScrollBar)sender).Value;
                         }
                         this.GraphicsGuiScopeFunktion.Plot();
                         this.showUnitValue();
@@ -956,9 +956,9 @@ namespace NanoProGUI.Forms
                     // Um scrolling mit der Rad Maus zu unterstützen
                     if (e.Type == ScrollEventType.ThumbPosition)
                     {
-                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - e.OldValue))
+                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - ((ScrollBar)sender).Value))
                         {
-                            e.NewValue = e.OldValue;
+                            e.NewValue = ((ScrollBar)sender).Value;
                         }
                         this.GraphicsGuiScopeFunktion.Plot();
                         this.showUnitValue();
@@ -966,11 +966,11 @@ namespace NanoProGUI.Forms
 
                     // While the thumb is dragged, every intermediate move with a nonzero delta
                     // zooms at once, so the plot follows the drag.
-                    if (e.Type == ScrollEventType.ThumbTrack && e.NewValue - e.OldValue != 0)
+                    if (e.Type == ScrollEventType.ThumbTrack && e.NewValue - ((ScrollBar)sender).Value != 0)
                     {
-                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - e.OldValue))
+                        if (!this.GraphicsGuiScopeFunktion.setZoomFaktor(e.NewValue - ((ScrollBar)sender).Value))
                         {
-                            e.NewValue = e.OldValue;
+                            e.NewValue = ((ScrollBar)sender).Value;
                         }
                         this.GraphicsGuiScopeFunktion.Plot();
                         this.showUnitValue();
@@ -990,18 +990,18 @@ namespace NanoProGUI.Forms
         private void vScrollBarIAnalog_scroll(object sender, ScrollEventArgs e)
         {
             // Analog-input zoom gets the raw movement: moving from 40 to 43 passes 3.
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // A refused step puts NewValue back so the thumb stays in line with the applied
                 // zoom; accepted steps redraw with Plot(false) and refresh the labels.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIAnalog(e.NewValue - e.OldValue))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIAnalog(e.NewValue - ((ScrollBar)sender).Value))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1013,18 +1013,18 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarLTemp_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // The temperature step is scaled by 20 in the thumb's direction: moving from 40 to
                 // 43 passes 60.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorLTemp((e.NewValue - e.OldValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorLTemp((e.NewValue - ((ScrollBar)sender).Value) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1036,17 +1036,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarLFollow_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Following-error zoom gets the raw movement, like the analog input.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorLFollow(e.NewValue - e.OldValue))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorLFollow(e.NewValue - ((ScrollBar)sender).Value))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1058,17 +1058,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarIVolt_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // The voltage step is scaled by 20: moving from 40 to 38 passes -40.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIVolt((e.NewValue - e.OldValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIVolt((e.NewValue - ((ScrollBar)sender).Value) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1080,18 +1080,18 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarSCurr_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // The target-current step is unscaled but inverted: moving from 40 to 43 passes
                 // -3.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorSCurr(e.OldValue - e.NewValue))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorSCurr(((ScrollBar)sender).Value - e.NewValue))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1103,17 +1103,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarIPos_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Inverted and scaled by 20: moving from 40 to 43 passes -60.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIPos((e.OldValue - e.NewValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorIPos((((ScrollBar)sender).Value - e.NewValue) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1125,17 +1125,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarSPos_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Same inverted, scaled step as the actual position.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorSPos((e.OldValue - e.NewValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorSPos((((ScrollBar)sender).Value - e.NewValue) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1147,17 +1147,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarPerformance_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Same inverted step scaled by 20, applied to the cpu load zoom.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorPerformance((e.OldValue - e.NewValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorPerformance((((ScrollBar)sender).Value - e.NewValue) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1170,17 +1170,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarCoefficient_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Same inverted step scaled by 20, applied to the coefficient zoom.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorCoefficient((e.OldValue - e.NewValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorCoefficient((((ScrollBar)sender).Value - e.NewValue) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }
@@ -1192,17 +1192,17 @@ namespace NanoProGUI.Forms
         /// </summary>
         private void vScrollBarCurrentDrain_scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue - e.OldValue != 0)
+            if (e.NewValue - ((ScrollBar)sender).Value != 0)
             {
                 // Same inverted step scaled by 20, applied to the current drain zoom.
-                if (this.GraphicsGuiScopeFunktion.setZoomFaktorCurrentDrain((e.OldValue - e.NewValue) * 20))
+                if (this.GraphicsGuiScopeFunktion.setZoomFaktorCurrentDrain((((ScrollBar)sender).Value - e.NewValue) * 20))
                 {
                     this.GraphicsGuiScopeFunktion.Plot(false);
                     this.showUnitValue();
                 }
                 else
                 {
-                    e.NewValue = e.OldValue;
+                    e.NewValue = ((ScrollBar)sender).Value;
                 }
             }
         }

@@ -247,7 +247,6 @@ namespace NanoProGUI.Forms {
 
         public MotorSettingsGui(IMotorSettingsController controller) : this() {
             this.controller = controller;
-            scopeFunctionGuiController = new ScopeFunctionGuiController();
         }
         #endregion
 

@@ -1276,6 +1276,7 @@ namespace NanoProGUI.Forms
         /// <param name="e">    Event information to send to...</param>
         private void bSendCommand_Click(object sender, EventArgs e)
         {
+            controller.Supportlog = ParentGui.Supportlog;
             tbSerialLog.AppendText(tbSerialInput.Text + controller.SendCommandString(controller.MotorSetting.MotorAddress, tbSerialInput.Text) + "\r\n");
 
             if (controller.ErrorMessage.ErrorFlag)
@@ -1298,6 +1299,7 @@ namespace NanoProGUI.Forms
         {
             if (e.KeyCode == Keys.Return)
             {
+                controller.Supportlog = ParentGui.Supportlog;
                 tbSerialLog.AppendText(tbSerialInput.Text + controller.SendCommandString(controller.MotorSetting.MotorAddress, tbSerialInput.Text) + "\r\n");
 
                 if (controller.ErrorMessage.ErrorFlag)

@@ -222,7 +222,7 @@ namespace NanoProGUI.Forms {
         }
 
         private void tabPageCommunication_Leave(object sender, EventArgs e) {
-            changeCommunication();
+            // jedes Feld übernimmt seinen Wert selbst; Leave kommt vor Validating, ein ungültiger Timeout darf hier nicht gelesen werden
         }
 
         private void bSearchController_Click(object sender, EventArgs e) {
@@ -340,7 +340,11 @@ namespace NanoProGUI.Forms {
         }
 
         public OperationTo getOperationTo() {
-            return this.MovementModeGui.GetNewValues();
+            OperationTo operationTo = this.MovementModeGui.GetNewValues();
+            operationTo.Operations = this.Operations;
+            operationTo.MotionInfo = this.PositionControlGui.MotionInfo;
+            operationTo.OffLineMode = controller.OffLineMode;
+            return operationTo;
         }
 
         /// <summary>
@@ -371,6 +375,8 @@ namespace NanoProGUI.Forms {
             this.GraphicsGuiOperation.GraphicDescription = operationTo.GetGraphicDescription;
             this.GraphicsGuiOperation.Plot();
             this.MotorInformationGui.MotorInformation = operationTo.MotorInformation;
+            this.PositionControlGui.MotionInfo = operationTo.MotionInfo;
+            this.PositionControlGui.PositionUnit = operationTo.PositionUnit;
             this.CommunicationControlGui.RefreshProfiles();
 
             this.setCommissioningTo(controller.getCommissioningTo());
@@ -400,7 +406,7 @@ namespace NanoProGUI.Forms {
             commissioningTo.ReverseClearance = this.ReverseClearance;
             commissioningTo.ReverseEncoderRotatingDirection = this.ReverseEncoderRotatingDirection;
             commissioningTo.FinalySendStatus = this.SelectedFinalySendStatus;
-            commissioningTo.QuickStoppRamp = (int)this.QuickStoppRamp;
+            commissioningTo.QuickStoppRamp = controller.MotorSetting.getCommissioningSettings().QuickStoppRamp;
             commissioningTo.SpeedmodeControlTypeString = this.SelectedSpeedmodeControlType;
             commissioningTo.Encodertype = this.SelectedEncoderType;
             commissioningTo.motorDesign = this.SelectedMotorDesign;
@@ -483,7 +489,7 @@ namespace NanoProGUI.Forms {
             this.ReverseClearance = commissioningTo.ReverseClearance;
             this.ReverseEncoderRotatingDirection = commissioningTo.ReverseEncoderRotatingDirection;
             this.SelectedFinalySendStatus = commissioningTo.FinalySendStatus;
-            this.QuickStoppRamp = commissioningTo.QuickStoppRamp;
+            this.QuickStoppRamp = new LanraRa.RampType.TrapezRampType().convertRampFromMotorValue(commissioningTo.QuickStoppRamp);
             this.SelectedSpeedmodeControlType = commissioningTo.SpeedmodeControlTypeString;
             this.SelectedEncoderType = commissioningTo.Encodertype;
             this.SelectedWiring = commissioningTo.WiringType;
@@ -624,6 +630,8 @@ namespace NanoProGUI.Forms {
             setLanguage(this.Controls, resourceManager);
             foreach (TabPage tabPage in new TabPage[] { tabPageMovementMode, tabPageMotorSetting, tabPageBrake, tabPageGeneric, tabPageErrorCorrection, tabPageInput, tabPageOutput, tabPageCommunication, tabPageStatus, tabPageCLParameter, tabPageScopeFunktion, tabPageExpert }) {
                 tabPage.Text = resourceManager.GetString(tabPage.Name + ".Text");
+                // auch die Reiter, die gerade ausgeblendet sind
+                setLanguage(tabPage.Controls, resourceManager);
             }
             this.MovementModeGui.SetLanguage();
             this.CommunicationControlGui.SetLanguage();

@@ -913,7 +913,7 @@ namespace NanoProGUI.Forms {
         {
             get
             {
-                return this.cmbVoltage.SelectedItem.ToString().Trim();
+                return ((Command.Constants.Voltage)Command.Constants.EnumPattern.Parse(typeof(Command.Constants.Voltage), this.cmbVoltage.SelectedValue.ToString())).VoltageValue.ToString();
             }
             set
             {
