@@ -8,13 +8,21 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe"
 # CANopen tests that loop for hours by design stay compiled but out of the run (see README).
 where="class != Command.CanOpenCommands.UnitTests.ProfilePositionModeTest && class != Command.CanOpenCommands.UnitTests.HomingModeTest && class != Command.CanOpenCommands.UnitTests.VelocityModeTest"
+# Each fixture of the GUI jobs runs in its own process, with its own main window, as the program does.
+runs=("$where && class !~ Tests.Issue")
+for fixture in tests/Gui/Issue*Tests.cs; do
+  runs+=("class == Tests.$(basename "$fixture" .cs)")
+done
 export MONO_IOMAP=all
-set +e
-timeout 2400 xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll --inprocess --noresult --where "$where" "$@" | tee /tmp/nanopro-tests.log
-status=${PIPESTATUS[0]}
-set -e
-summary=$(grep -m1 '^ *Test Count:' /tmp/nanopro-tests.log || true)
-passed=$(echo "$summary" | sed -n 's/.*Passed: \([0-9]*\).*/\1/p')
-failed=$(echo "$summary" | sed -n 's/.*Failed: \([0-9]*\).*/\1/p')
-echo "${passed:-0} passed, ${failed:-0} failed"
+passed=0 failed=0 status=0
+for run in "${runs[@]}"; do
+  set +e
+  timeout 1800 xvfb-run -a -s "-screen 0 1600x1200x24" mono "$runner" tests/bin/Debug/Tests.dll --inprocess --noresult --where "$run" "$@" | tee /tmp/nanopro-tests.log
+  [ "${PIPESTATUS[0]}" -eq 0 ] || status=1
+  set -e
+  summary=$(grep -m1 '^ *Test Count:' /tmp/nanopro-tests.log || true)
+  passed=$((passed + $(echo "$summary" | sed -n 's/.*Passed: \([0-9]*\).*/\1/p' | grep . || echo 0)))
+  failed=$((failed + $(echo "$summary" | sed -n 's/.*Failed: \([0-9]*\).*/\1/p' | grep . || echo 0)))
+done
+echo "$passed passed, $failed failed"
 exit $status

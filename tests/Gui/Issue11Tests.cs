@@ -1,9 +1,7 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LanraRa.TO;
-using NanoProGUI;
 using NanoProGUI.Controls;
 using NanoProGUI.Forms;
 using NUnit.Framework;
@@ -18,46 +16,24 @@ namespace Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class Issue11Tests
 	{
-		private MotorStandIn motor;
-		private MainWindowController main;
+		private GuiSession session;
 
 		[OneTimeSetUp]
 		public void StartMotor()
 		{
-			this.motor = new MotorStandIn("/dev/ttyUSB13", "1,2");
+			this.session = new GuiSession("/dev/ttyUSB13");
 		}
 
 		[OneTimeTearDown]
 		public void StopMotor()
 		{
-			this.motor.Dispose();
+			this.session.Dispose();
 		}
 
 		[TearDown]
 		public void CloseWindows()
 		{
-			this.main.Gui.Dispose();
-		}
-
-		/// <summary>
-		/// The motor window as the program builds it, talking to the stand-in.
-		/// </summary>
-		private MotorSettingsGui MotorWindow()
-		{
-			Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
-			this.main = new MainWindowController();
-			this.main.Gui.Show();
-			this.main.AddNewMotor(1, false);
-			MotorSettingsGui gui = this.main.Gui.ChildGui[0];
-			CommunicationTo communication = gui.MotorSettingsController.getCommunicationTo();
-			communication.PortName = this.motor.Port;
-			gui.MotorSettingsController.setCommunicationTo(communication);
-			return gui;
-		}
-
-		private static T Field<T>(object target, string name)
-		{
-			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+			this.session.Close();
 		}
 
 		/// <summary>
@@ -65,12 +41,10 @@ namespace Tests
 		/// lets <paramref name="page"/> act on the wizard page shown (it returns false while the wizard has to work on its own).
 		/// A wizard that shows an error page is closed; its name is returned.
 		/// </summary>
-		private static string ClickAndAnswer(MotorSettingsGui gui, string button, Func<WizardSheet, bool> page)
+		private string ClickAndAnswer(string button, Func<WizardSheet, bool> page)
 		{
 			string errorPage = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 200;
-			timer.Tick += (sender, e) =>
+			this.session.Click(button, 200, () =>
 			{
 				foreach (Form form in Application.OpenForms)
 				{
@@ -92,41 +66,42 @@ namespace Tests
 						return;
 					}
 				}
-			};
-			timer.Start();
-			Field<Button>(gui, button).PerformClick();
-			timer.Dispose();
+			});
 			return errorPage;
 		}
 
 		private static bool Click(WizardSheet sheet, string button)
 		{
 			// The focus moves to the button first, as with the mouse, so the page gets its Leave event.
-			Button target = typeof(WizardSheet).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sheet) as Button;
+			Button target = GuiSession.Field<Button>(sheet, button);
 			target.Focus();
 			target.PerformClick();
 			return true;
 		}
 
-		private static MotorSettingsGui ClosedLoopTab(MotorSettingsGui gui)
+		/// <summary>
+		/// The motor window as the program builds it, talking to the stand-in, on its closed-loop tab.
+		/// </summary>
+		private MotorSettingsGui ClosedLoopTab()
 		{
-			Field<TabControl>(gui, "tabControl1").SelectedTab = Field<TabPage>(gui, "tabPageCLParameter");
+			MotorSettingsGui gui = this.session.Open(portInCombo: false);
+			GuiSession.Field<TabControl>(gui, "tabControl1").SelectedTab = GuiSession.Field<TabPage>(gui, "tabPageCLParameter");
 			return gui;
 		}
 
 		[Test]
 		public void ClosedLoopTabSavesParameterSetAndShowsStatus()
 		{
-			MotorSettingsGui gui = ClosedLoopTab(this.MotorWindow());
-			ComboBox sets = Field<ComboBox>(gui, "cbClosedLoopSetting");
+			MotorSettingsGui gui = this.ClosedLoopTab();
+			ComboBox sets = GuiSession.Field<ComboBox>(gui, "cbClosedLoopSetting");
 			sets.SelectedIndex = sets.Items.Count - 1;
-			LeftRight kpv = Field<LeftRight>(gui, "leftRight_KP_v");
+			LeftRight kpv = GuiSession.Field<LeftRight>(gui, "leftRight_KP_v");
 			kpv.SetValues(5, 1);
 			kpv.Focus();
-			Field<Button>(gui, "bSaveMotorCLParameter").Focus();
-			Field<Button>(gui, "bSaveMotorCLParameter").PerformClick();
+			GuiSession.Field<Button>(gui, "bSaveMotorCLParameter").Focus();
+			GuiSession.Field<Button>(gui, "bSaveMotorCLParameter").PerformClick();
 
-			Assert.AreEqual("Closed loop on", Field<Label>(gui, "lCLStatusCL").Text);
+			Assert.AreEqual("Closed loop on", GuiSession.Field<Label>(gui, "lCLStatusCL").Text);
 			Assert.IsTrue(gui.MotorSettingsController.CommissioningReadFromMotorClosedLoop(), gui.MotorSettingsController.ErrorMessage.ErrorMessage);
 			ClosedLoopTo read = gui.MotorSettingsController.getClosedLoopTo();
 			Assert.AreEqual(2.5, read.KP_v_Z / Math.Pow(2, read.KP_v_N));
@@ -135,13 +110,13 @@ namespace Tests
 		[Test]
 		public void ClosedLoopWizardCalibratesAndHandsOverResults()
 		{
-			MotorSettingsGui gui = ClosedLoopTab(this.MotorWindow());
-			Assert.IsNull(ClickAndAnswer(gui, "bCLWizard", sheet =>
+			MotorSettingsGui gui = this.ClosedLoopTab();
+			Assert.IsNull(this.ClickAndAnswer("bCLWizard", sheet =>
 			{
 				switch (sheet.GetActivePage().Name)
 				{
 					case "CompletePage":
-						Field<CheckBox>(sheet.GetActivePage(), "cbSaveConfigFile").Checked = false;
+						GuiSession.Field<CheckBox>(sheet.GetActivePage(), "cbSaveConfigFile").Checked = false;
 						return Click(sheet, "finishButton");
 					case "WelcomePage": case "ConfigPage": case "MotorTypePage": case "PhasenstromPage": case "EncoderPage": case "ResultPage":
 						return Click(sheet, "nextButton");
@@ -159,14 +134,14 @@ namespace Tests
 		[Test]
 		public void AutotuneWizardRunsAndReadsTunedGains()
 		{
-			MotorSettingsGui gui = ClosedLoopTab(this.MotorWindow());
-			Field<Button>(gui, "bSaveMotorCLParameter").PerformClick();
-			Assert.IsNull(ClickAndAnswer(gui, "bAutotuneWizard", sheet =>
+			MotorSettingsGui gui = this.ClosedLoopTab();
+			GuiSession.Field<Button>(gui, "bSaveMotorCLParameter").PerformClick();
+			Assert.IsNull(this.ClickAndAnswer("bAutotuneWizard", sheet =>
 			{
 				switch (sheet.GetActivePage().Name)
 				{
 					case "WelcomePage":
-						Field<CheckBox>(sheet.GetActivePage(), "cbWarningRead").Checked = true;
+						GuiSession.Field<CheckBox>(sheet.GetActivePage(), "cbWarningRead").Checked = true;
 						return Click(sheet, "nextButton");
 					case "SetValuesPage":
 						return Click(sheet, "nextButton");
@@ -182,10 +157,10 @@ namespace Tests
 		[Test]
 		public void PosCntOffsetRunShowsOffset()
 		{
-			MotorSettingsGui gui = ClosedLoopTab(this.MotorWindow());
-			ClickAndAnswer(gui, "bCLPoscntWizard", sheet => false);
+			MotorSettingsGui gui = this.ClosedLoopTab();
+			this.ClickAndAnswer("bCLPoscntWizard", sheet => false);
 			// The stand-in's encoder index lies 37 full steps into the revolution.
-			Assert.AreEqual("37", Field<TextBox>(gui, "tbPosCntOffset").Text);
+			Assert.AreEqual("37", GuiSession.Field<TextBox>(gui, "tbPosCntOffset").Text);
 		}
 	}
 }

@@ -1,12 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LanraRa.Interface;
-using LanraRa.TO;
-using NanoProGUI;
 using NanoProGUI.Forms;
 using NUnit.Framework;
 
@@ -19,26 +16,25 @@ namespace Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class Issue12Tests
 	{
-		private MotorStandIn motor;
-		private MainWindowController main;
+		private GuiSession session;
 		private string file;
 
 		[OneTimeSetUp]
 		public void StartMotor()
 		{
-			this.motor = new MotorStandIn("/dev/ttyUSB14", "1,2");
+			this.session = new GuiSession("/dev/ttyUSB14");
 		}
 
 		[OneTimeTearDown]
 		public void StopMotor()
 		{
-			this.motor.Dispose();
+			this.session.Dispose();
 		}
 
 		[TearDown]
 		public void CloseWindows()
 		{
-			this.main.Gui.Dispose();
+			this.session.Close();
 			File.Delete(this.file);
 		}
 
@@ -47,27 +43,10 @@ namespace Tests
 		/// </summary>
 		private MotorSettingsGui ScopeTab()
 		{
-			Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
 			this.file = Path.Combine(Path.GetTempPath(), "Issue12-" + Guid.NewGuid().ToString("N") + ".xml");
-			this.main = new MainWindowController();
-			this.main.Gui.Show();
-			this.main.AddNewMotor(1, false);
-			MotorSettingsGui gui = this.main.Gui.ChildGui[0];
-			CommunicationTo communication = gui.MotorSettingsController.getCommunicationTo();
-			communication.PortName = this.motor.Port;
-			gui.MotorSettingsController.setCommunicationTo(communication);
+			MotorSettingsGui gui = this.session.Open(portInCombo: false);
 			gui.setTabPageToSelect(MotorSettingsGui.TAB_PAGE_SCOPEFUNKTION);
 			return gui;
-		}
-
-		private static T Field<T>(object target, string name)
-		{
-			Type type = target.GetType();
-			while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-			{
-				type = type.BaseType;
-			}
-			return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
 		/// <summary>
@@ -75,24 +54,20 @@ namespace Tests
 		/// </summary>
 		private void ClickAndAnswer(MotorSettingsGui gui, string button, string dialogName)
 		{
-			FileDialog dialog = Field<FileDialog>(gui, dialogName);
+			FileDialog dialog = GuiSession.Field<FileDialog>(gui, dialogName);
 			dialog.InitialDirectory = Path.GetTempPath();
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-			timer.Tick += (sender, e) =>
+			this.session.Click(button, 200, () =>
 			{
-				if (Field<Form>(dialog, "form").Visible)
+				if (GuiSession.Field<Form>(dialog, "form").Visible)
 				{
-					Field<ComboBox>(dialog, "fileNameComboBox").Text = this.file;
-					Field<Button>(dialog, "openSaveButton").PerformClick();
+					GuiSession.Field<ComboBox>(dialog, "fileNameComboBox").Text = this.file;
+					GuiSession.Field<Button>(dialog, "openSaveButton").PerformClick();
 				}
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
 				{
 					form.DialogResult = DialogResult.Yes;
 				}
-			};
-			timer.Start();
-			Field<Button>(gui, button).PerformClick();
-			timer.Dispose();
+			});
 		}
 
 		/// <summary>
@@ -103,16 +78,16 @@ namespace Tests
 		public void CaptureIsPlottedUntilStop()
 		{
 			MotorSettingsGui gui = this.ScopeTab();
-			Field<ComboBox>(gui, "cmbVoltage").SelectedIndex = 0;
-			Assert.IsFalse(Field<Button>(gui, "bStart").Enabled);
-			Field<CheckBox>(gui, "cbIstPosition").Checked = true;
-			Field<CheckBox>(gui, "cbIstSpannung").Checked = true;
-			Assert.IsTrue(Field<Button>(gui, "bStart").Enabled);
+			GuiSession.Field<ComboBox>(gui, "cmbVoltage").SelectedIndex = 0;
+			Assert.IsFalse(GuiSession.Field<Button>(gui, "bStart").Enabled);
+			GuiSession.Field<CheckBox>(gui, "cbIstPosition").Checked = true;
+			GuiSession.Field<CheckBox>(gui, "cbIstSpannung").Checked = true;
+			Assert.IsTrue(GuiSession.Field<Button>(gui, "bStart").Enabled);
 
 			System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 1500 };
-			stop.Tick += (sender, e) => Field<Button>(gui, "bStop").PerformClick();
+			stop.Tick += (sender, e) => GuiSession.Field<Button>(gui, "bStop").PerformClick();
 			stop.Start();
-			Field<Button>(gui, "bStart").PerformClick();
+			GuiSession.Field<Button>(gui, "bStart").PerformClick();
 			stop.Dispose();
 
 			IGraphicDescription iPos = (IGraphicDescription)gui.GraphicsGuiScopeFunktion.GraphicDescriptionListe[0];
@@ -120,7 +95,7 @@ namespace Tests
 			Assert.Greater(iPos.YValues.Count, 10);
 			Assert.AreEqual(400, iPos.YValues[iPos.YValues.Count - 1]);
 			Assert.AreEqual(24, iVolt.YValues[0], 0.5);
-			Assert.IsTrue(Field<CheckBox>(gui, "cbIstPosition").Enabled);
+			Assert.IsTrue(GuiSession.Field<CheckBox>(gui, "cbIstPosition").Enabled);
 		}
 
 		/// <summary>
@@ -130,10 +105,10 @@ namespace Tests
 		public void ZoomScrollBarStepsTheScale()
 		{
 			MotorSettingsGui gui = this.ScopeTab();
-			VScrollBar zoom = Field<VScrollBar>(gui, "vScrollBarIVolt");
+			VScrollBar zoom = GuiSession.Field<VScrollBar>(gui, "vScrollBarIVolt");
 			int zoomFaktor = gui.GraphicsGuiScopeFunktion.ZoomFaktorIVolt;
 			ScrollEventArgs step = new ScrollEventArgs(ScrollEventType.SmallIncrement, -1, zoom.Value + 1);
-			typeof(MotorSettingsGui).GetMethod("vScrollBarIVolt_scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gui, new object[] { zoom, step });
+			GuiSession.Call(gui, "vScrollBarIVolt_scroll", zoom, step);
 			Assert.AreEqual(zoomFaktor + 20, gui.GraphicsGuiScopeFunktion.ZoomFaktorIVolt);
 		}
 
@@ -157,22 +132,22 @@ namespace Tests
 		public void SavedScopeSettingsLoadIntoNewMotorWindow()
 		{
 			MotorSettingsGui gui = this.ScopeTab();
-			Field<CheckBox>(gui, "cbSchleppfehler").Checked = true;
-			Field<TextBox>(gui, "tbSampleRate").Text = "40";
-			Field<TextBox>(gui, "tbSampleRate").Focus();
-			Field<Button>(gui, "bSaveCapture").Focus();
+			GuiSession.Field<CheckBox>(gui, "cbSchleppfehler").Checked = true;
+			GuiSession.Field<TextBox>(gui, "tbSampleRate").Text = "40";
+			GuiSession.Field<TextBox>(gui, "tbSampleRate").Focus();
+			GuiSession.Field<Button>(gui, "bSaveCapture").Focus();
 			this.ClickAndAnswer(gui, "bSaveCapture", "saveFileDialog1");
-			Field<CheckBox>(gui, "cbSchleppfehler").Checked = false;
+			GuiSession.Field<CheckBox>(gui, "cbSchleppfehler").Checked = false;
 
 			this.ClickAndAnswer(gui, "bLoadCapture", "openFileDialog1");
 
-			Assert.AreEqual(2, this.main.Gui.ChildGui.Length);
-			MotorSettingsGui loaded = this.main.MotorSettingsGui;
+			Assert.AreEqual(2, this.session.Main.Gui.ChildGui.Length);
+			MotorSettingsGui loaded = this.session.Main.MotorSettingsGui;
 			Assert.AreNotSame(gui, loaded);
-			Assert.AreSame(Field<TabPage>(loaded, "tabPageScopeFunktion"), Field<TabControl>(loaded, "tabControl1").SelectedTab);
-			Assert.IsTrue(Field<CheckBox>(loaded, "cbSchleppfehler").Checked);
-			Assert.AreEqual("40", Field<TextBox>(loaded, "tbSampleRate").Text);
-			Assert.AreEqual(this.motor.Port, loaded.MotorSettingsController.getCommunicationTo().PortName);
+			Assert.AreSame(GuiSession.Field<TabPage>(loaded, "tabPageScopeFunktion"), GuiSession.Field<TabControl>(loaded, "tabControl1").SelectedTab);
+			Assert.IsTrue(GuiSession.Field<CheckBox>(loaded, "cbSchleppfehler").Checked);
+			Assert.AreEqual("40", GuiSession.Field<TextBox>(loaded, "tbSampleRate").Text);
+			Assert.AreEqual(this.session.Motor.Port, loaded.MotorSettingsController.getCommunicationTo().PortName);
 		}
 	}
 }

@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
 using LanraRa.Controllers;
 using NUnit.Framework;
 using NanoProGUI;
@@ -19,64 +15,38 @@ namespace Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class Issue14Tests
 	{
-		private MotorStandIn motor;
-		private MainWindowController main;
-		private System.Windows.Forms.Timer closer;
-		private readonly List<string> messages = new List<string>();
+		private GuiSession session;
 
 		[OneTimeSetUp]
 		public void StartMotorAndProgram()
 		{
-			Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
-			this.motor = new MotorStandIn("/dev/ttyUSB16", "1,2");
-			this.main = new MainWindowController();
-			this.main.Gui.Show();
-			this.main.AddNewMotor(1, false);
-			this.main.AddNewMotor(2, false);
-			foreach (MotorSettingsGui gui in this.main.Gui.ChildGui)
-			{
-				((ComboBox)typeof(MotorSettingsGui).GetField("cmbCommunicationPort", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(gui)).SelectedItem = this.motor.Port;
-			}
-			// A message box is answered at once; its caption is kept.
-			this.closer = new System.Windows.Forms.Timer();
-			this.closer.Interval = 100;
-			this.closer.Tick += delegate
-			{
-				foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
-				{
-					if (form.GetType().Name == "MessageBoxForm")
-					{
-						this.messages.Add(form.Text);
-						form.Close();
-					}
-				}
-			};
-			this.closer.Start();
+			this.session = new GuiSession("/dev/ttyUSB16");
+			this.session.Open(motors: 2);
+			// A message box is answered at once; its text is kept.
+			this.session.Watch(100);
 		}
 
 		[OneTimeTearDown]
 		public void StopMotorAndProgram()
 		{
-			this.closer.Dispose();
-			this.main.Gui.Dispose();
-			this.motor.Dispose();
+			this.session.Dispose();
 		}
 
 		[SetUp]
 		public void ClearMessages()
 		{
-			this.messages.Clear();
+			this.session.Messages.Clear();
 		}
 
 		private MotorSettingsGui Motor(string name)
 		{
-			this.main.Gui.SelectedMotor = name;
-			return Array.Find(this.main.Gui.ChildGui, gui => gui.Text == name);
+			this.session.Main.Gui.SelectedMotor = name;
+			return Array.Find(this.session.Main.Gui.ChildGui, gui => gui.Text == name);
 		}
 
 		private void Click(string handler)
 		{
-			typeof(MainWindowGui).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(this.main.Gui, new object[] { this, EventArgs.Empty });
+			GuiSession.Call(this.session.Main.Gui, handler, this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -87,7 +57,7 @@ namespace Tests
 		{
 			MotorSettingsGui gui = this.Motor("Motor 1");
 			this.Click("selectedMotorFirmwareUpdateToolStripMenuItem_click");
-			Assert.IsEmpty(this.messages);
+			Assert.IsEmpty(this.session.Messages);
 			Assert.AreEqual("SMCI47-S_RS485_2.7_10-06-16", gui.MotorSettingsController.GetVersion(1));
 		}
 
@@ -99,7 +69,7 @@ namespace Tests
 		{
 			MotorSettingsGui gui = this.Motor("Motor 2");
 			this.Click("firmwareCheckToolStripMenuItem_click");
-			Assert.AreEqual(1, this.messages.Count);
+			Assert.AreEqual(1, this.session.Messages.Count);
 			Assert.AreEqual("09-12-15", gui.MotorSettingsController.MotorSetting.getControllerSetting().VersionDate);
 		}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -9,7 +8,6 @@ using NUnit.Framework;
 using Command.Errors;
 using NanoProGUI;
 using NanoProGUI.Constants;
-using NanoProGUI.Forms;
 
 namespace Tests
 {
@@ -20,8 +18,7 @@ namespace Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class Issue15Tests
 	{
-		private MotorStandIn motor;
-		private MainWindowController main;
+		private GuiSession session;
 		private CultureInfo culture;
 		private CultureInfo uiCulture;
 		private object language;
@@ -29,13 +26,13 @@ namespace Tests
 		[OneTimeSetUp]
 		public void StartMotor()
 		{
-			this.motor = new MotorStandIn("/dev/ttyUSB17", "1,2");
+			this.session = new GuiSession("/dev/ttyUSB17");
 		}
 
 		[OneTimeTearDown]
 		public void StopMotor()
 		{
-			this.motor.Dispose();
+			this.session.Dispose();
 		}
 
 		[SetUp]
@@ -44,19 +41,15 @@ namespace Tests
 			this.culture = Thread.CurrentThread.CurrentCulture;
 			this.uiCulture = Thread.CurrentThread.CurrentUICulture;
 			this.language = Registry.GetValue("HKEY_CURRENT_USER\\" + RegistryDefines.KEY, RegistryDefines.LANGUAGE, null);
-			Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
 			// As Program.Main: the culture is set before the main window is built (English here).
 			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-			this.main = new MainWindowController();
-			this.main.Gui.Show();
-			this.main.AddNewMotor(1, false);
-			this.Field<ComboBox>("cmbCommunicationPort").SelectedItem = this.motor.Port;
+			this.session.Open();
 		}
 
 		[TearDown]
 		public void StopProgram()
 		{
-			this.main.Gui.Dispose();
+			this.session.Close();
 			Thread.CurrentThread.CurrentCulture = this.culture;
 			Thread.CurrentThread.CurrentUICulture = this.uiCulture;
 			// The Mono registry is shared by all runs: leave it as it was.
@@ -79,7 +72,7 @@ namespace Tests
 
 		private T Field<T>(string name)
 		{
-			return (T)typeof(MotorSettingsGui).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this.main.MotorSettingsGui);
+			return GuiSession.Field<T>(this.session.Main.MotorSettingsGui, name);
 		}
 
 		/// <summary>
@@ -88,16 +81,16 @@ namespace Tests
 		[Test]
 		public void LanguageMenuSwitchesTextsAndKeepsChoice()
 		{
-			this.main.Gui.ShowExpertTab = false;
-			this.main.Gui.GermanLanguage = true;
-			Assert.AreEqual("Datei", this.main.Gui.MainMenuStrip.Items[0].Text);
+			this.session.Main.Gui.ShowExpertTab = false;
+			this.session.Main.Gui.GermanLanguage = true;
+			Assert.AreEqual("Datei", this.session.Main.Gui.MainMenuStrip.Items[0].Text);
 			Assert.AreEqual("Alle lesen", this.Field<Button>("bReadAllDataValues").Text);
 			Assert.AreEqual("de", Registry.CurrentUser.OpenSubKey(RegistryDefines.KEY).GetValue(RegistryDefines.LANGUAGE));
-			this.main.Gui.ShowExpertTab = true;
+			this.session.Main.Gui.ShowExpertTab = true;
 			Assert.AreEqual("Sonstiges", this.Field<GroupBox>("gbMisc").Text);
 
-			this.main.Gui.EnglischLanguage = true;
-			Assert.AreEqual("File", this.main.Gui.MainMenuStrip.Items[0].Text);
+			this.session.Main.Gui.EnglischLanguage = true;
+			Assert.AreEqual("File", this.session.Main.Gui.MainMenuStrip.Items[0].Text);
 			Assert.AreEqual("Read all", this.Field<Button>("bReadAllDataValues").Text);
 			Assert.AreEqual("en", Registry.CurrentUser.OpenSubKey(RegistryDefines.KEY).GetValue(RegistryDefines.LANGUAGE));
 		}
@@ -109,9 +102,9 @@ namespace Tests
 		public void ExpertTabFollowsSystemMenu()
 		{
 			TabControl tabs = this.Field<TabControl>("tabControl1");
-			Assert.IsTrue(this.main.Gui.ShowExpertTab);
+			Assert.IsTrue(this.session.Main.Gui.ShowExpertTab);
 			Assert.IsTrue(tabs.TabPages.Contains(this.Field<TabPage>("tabPageExpert")));
-			this.main.Gui.ShowExpertTab = false;
+			this.session.Main.Gui.ShowExpertTab = false;
 			Assert.IsFalse(tabs.TabPages.Contains(this.Field<TabPage>("tabPageExpert")));
 		}
 
@@ -130,7 +123,7 @@ namespace Tests
 				this.Field<Button>("bSendCommand").PerformClick();
 				Assert.AreEqual("", File.ReadAllText(Error.SENDLOG_FILENAME));
 
-				this.main.Gui.Supportlog = true;
+				this.session.Main.Gui.Supportlog = true;
 				this.Field<Button>("bSendCommand").PerformClick();
 				StringAssert.Contains("Send = #1v", File.ReadAllText(Error.SENDLOG_FILENAME));
 				StringAssert.Contains("Recieve = 001v", File.ReadAllText(Error.SENDLOG_FILENAME));

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -21,45 +20,36 @@ namespace Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class Issue9Tests
 	{
-		private MotorStandIn motor;
-		private MainWindowController main;
+		private GuiSession session;
 		private MotorSettingsGui gui;
 		private IMotorSettingsController ctl;
-		private System.Windows.Forms.Timer answerer;
-		private List<string> dialogs;
 
 		[OneTimeSetUp]
 		public void StartMotor()
 		{
-			this.motor = new MotorStandIn("/dev/ttyUSB11", "1,2");
+			this.session = new GuiSession("/dev/ttyUSB11");
 		}
 
 		[OneTimeTearDown]
 		public void StopMotor()
 		{
-			this.motor.Dispose();
+			this.session.Dispose();
 		}
 
 		[SetUp]
 		public void OpenMotorWindow()
 		{
-			Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
-			this.main = new MainWindowController();
-			this.main.Gui.Show();
-			this.main.AddNewMotor(1, false);
-			this.gui = this.main.Gui.ChildGui[0];
+			this.gui = this.session.Open();
 			this.ctl = this.gui.MotorSettingsController;
-			Get<ComboBox>(this.gui, "cmbCommunicationPort").SelectedItem = this.motor.Port;
-			this.dialogs = new List<string>();
 			this.Answer(DialogResult.No);
 		}
 
 		[TearDown]
 		public void CloseMotorWindow()
 		{
-			this.answerer.Dispose();
+			this.session.Unwatch();
 			this.ctl.StopRecord();
-			this.main.Gui.Dispose();
+			this.session.Close();
 		}
 
 		/// <summary>
@@ -67,20 +57,14 @@ namespace Tests
 		/// </summary>
 		private void Answer(DialogResult result)
 		{
-			if (this.answerer != null)
-			{
-				this.answerer.Dispose();
-			}
-			this.answerer = new System.Windows.Forms.Timer { Interval = 100 };
-			this.answerer.Tick += delegate
+			this.session.Watch(100, delegate
 			{
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
 				{
-					this.dialogs.Add(form.Text + string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+					this.session.Messages.Add(form.Text + string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
 					form.DialogResult = result;
 				}
-			};
-			this.answerer.Start();
+			});
 		}
 
 		/// <summary>
@@ -88,22 +72,12 @@ namespace Tests
 		/// </summary>
 		private void AssertNoErrorShown()
 		{
-			Assert.That(this.dialogs, Has.None.StartsWith("Error").And.None.StartsWith("Warning"));
-		}
-
-		private static T Get<T>(object owner, string field)
-		{
-			return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-		}
-
-		private static void Call(object owner, string handler, object sender, EventArgs e)
-		{
-			owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { sender, e });
+			Assert.That(this.session.Messages, Has.None.StartsWith("Error").And.None.StartsWith("Warning"));
 		}
 
 		private void Click(object owner, string button)
 		{
-			Get<Button>(owner, button).PerformClick();
+			GuiSession.Field<Button>(owner, button).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -112,10 +86,10 @@ namespace Tests
 		/// </summary>
 		private bool Type(string field, string text)
 		{
-			MaskedTextBox box = Get<MaskedTextBox>(this.gui.MovementModeGui, field);
+			MaskedTextBox box = GuiSession.Field<MaskedTextBox>(this.gui.MovementModeGui, field);
 			box.Text = text;
 			CancelEventArgs e = new CancelEventArgs();
-			Call(this.gui.MovementModeGui, field + "_Validating", box, e);
+			GuiSession.Call(this.gui.MovementModeGui, field + "_Validating", box, e);
 			return !e.Cancel;
 		}
 
@@ -124,7 +98,7 @@ namespace Tests
 		/// </summary>
 		private void SelectType(Type type)
 		{
-			ComboBox types = Get<ComboBox>(this.gui.MovementModeGui, "cmbOperationType");
+			ComboBox types = GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cmbOperationType");
 			types.SelectedIndex = types.Items.Cast<object>().ToList().FindIndex(t => t.GetType() == type);
 		}
 
@@ -147,8 +121,8 @@ namespace Tests
 			this.gui.SelectedOperation = this.gui.Operations[2];
 			Assert.AreEqual(this.gui.Operations[2], this.ctl.OperationController.Operation);
 
-			ComboBox types = Get<ComboBox>(this.gui.MovementModeGui, "cmbOperationType");
-			ComboBox ramps = Get<ComboBox>(this.gui.MovementModeGui, "cbRampTypes");
+			ComboBox types = GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cmbOperationType");
+			ComboBox ramps = GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cbRampTypes");
 			Assert.AreEqual(14, types.Items.Count);
 			for (int i = 0; i < types.Items.Count; i++)
 			{
@@ -174,11 +148,11 @@ namespace Tests
 			IOperation operation = this.ctl.OperationController.Operation;
 			Assert.AreEqual(new object[] { 300.0, 3000.0, 10, 3 }, new object[] { operation.StartVelocity, operation.MaximumVelocity, operation.Break, operation.NumberOfPasses });
 
-			Get<ComboBox>(this.gui.MovementModeGui, "cmbDirection").SelectedIndex = 1;
-			Assert.AreEqual(Get<ComboBox>(this.gui.MovementModeGui, "cmbDirection").SelectedValue.ToString(), operation.Direction.ToString());
-			Get<CheckBox>(this.gui.MovementModeGui, "cbChangeOfDirection").Checked = true;
+			GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cmbDirection").SelectedIndex = 1;
+			Assert.AreEqual(GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cmbDirection").SelectedValue.ToString(), operation.Direction.ToString());
+			GuiSession.Field<CheckBox>(this.gui.MovementModeGui, "cbChangeOfDirection").Checked = true;
 			Assert.IsTrue(operation.ChangeDirection);
-			Get<ComboBox>(this.gui.MovementModeGui, "cmbNextOperation").SelectedIndex = 5;
+			GuiSession.Field<ComboBox>(this.gui.MovementModeGui, "cmbNextOperation").SelectedIndex = 5;
 			Assert.AreEqual(this.gui.Operations[4], operation.NextOperation);
 			ramps.SelectedIndex = ramps.Items.Cast<object>().ToList().FindIndex(r => r.GetType().Name.Contains("JerkFree"));
 			Assert.IsTrue(this.Type("tbJerk", "20"));
@@ -186,7 +160,7 @@ namespace Tests
 			Assert.AreEqual(new object[] { 20, 10 }, new object[] { operation.Jerk, operation.BrakeJerk });
 
 			Assert.IsFalse(this.Type("tbNormalVelocity", "999999999"));
-			Assert.AreEqual(Color.Red, Get<MaskedTextBox>(this.gui.MovementModeGui, "tbNormalVelocity").BackColor);
+			Assert.AreEqual(Color.Red, GuiSession.Field<MaskedTextBox>(this.gui.MovementModeGui, "tbNormalVelocity").BackColor);
 			Assert.AreEqual(2000, this.ctl.OperationController.Operation.NormalVelocity);
 			this.AssertNoErrorShown();
 		}
@@ -252,7 +226,7 @@ namespace Tests
 			this.Click(this.gui.CommunicationControlGui, "bTriggerOn");
 			this.WaitWhileRunning();
 			Assert.IsTrue(this.ctl.IsMotorReady(1));
-			Assert.IsTrue(Get<Button>(this.gui.CommunicationControlGui, "bTestRecord").Visible);
+			Assert.IsTrue(GuiSession.Field<Button>(this.gui.CommunicationControlGui, "bTestRecord").Visible);
 			this.AssertNoErrorShown();
 		}
 
@@ -269,9 +243,9 @@ namespace Tests
 			Assert.AreEqual("0", this.gui.PositionControlGui.MotionInfo);
 
 			this.Click(this.gui.PositionControlGui, "bQueryState");
-			StatusGui status = Get<StatusGui>(this.gui.PositionControlGui, "statusgui");
-			StringAssert.EndsWith(": " + this.ctl.PositionController.LastErrorRegister, Get<Label>(status, "anzeige").Text);
-			StringAssert.StartsWith(status.Text, this.dialogs.Last());
+			StatusGui status = GuiSession.Field<StatusGui>(this.gui.PositionControlGui, "statusgui");
+			StringAssert.EndsWith(": " + this.ctl.PositionController.LastErrorRegister, GuiSession.Field<Label>(status, "anzeige").Text);
+			StringAssert.StartsWith(status.Text, this.session.Messages.Last());
 
 			Assert.IsTrue(this.Type("tbMotion", "1234"));
 			this.Click(this.gui.CommunicationControlGui, "bTestRecord");
@@ -281,7 +255,7 @@ namespace Tests
 			this.Answer(DialogResult.OK);
 			this.Click(this.gui.PositionControlGui, "bDeliveryStatus");
 			Assert.AreEqual("400", this.ctl.SendCommandString(1, "Zs"));
-			Assert.AreEqual(2, this.dialogs.Count(d => d.Contains("delivery state")));
+			Assert.AreEqual(2, this.session.Messages.Count(d => d.Contains("delivery state")));
 			this.AssertNoErrorShown();
 		}
 	}
