@@ -9,8 +9,9 @@ runner="$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe"
 # CANopen tests that loop for hours by design stay compiled but out of the run (see README).
 where="class != Command.CanOpenCommands.UnitTests.ProfilePositionModeTest && class != Command.CanOpenCommands.UnitTests.HomingModeTest && class != Command.CanOpenCommands.UnitTests.VelocityModeTest"
 # Each fixture of the GUI jobs runs in its own process, with its own main window, as the program does.
-runs=("$where && class !~ Tests.Issue")
-for fixture in tests/Gui/Issue*Tests.cs; do
+runs=("$where")
+for fixture in tests/GuiJobs/*Tests.cs; do
+  runs[0]="${runs[0]} && class != Tests.$(basename "$fixture" .cs)"
   runs+=("class == Tests.$(basename "$fixture" .cs)")
 done
 export MONO_IOMAP=all

@@ -14,11 +14,11 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>
-	/// Issue 9: the movement-mode tab of the motor window (travel profiles, records, run, position and status) against the motor
+	/// The movement-mode tab of the motor window (travel profiles, records, run, position and status) against the motor
 	/// stand-in, through the handlers the designer wires. Needs an X display (xvfb-run).
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue9Tests
+	public class TravelProfileTests
 	{
 		private GuiSession session;
 		private MotorSettingsGui gui;

@@ -14,7 +14,7 @@ namespace Tests
 	/// The settings tabs of the motor window against the motor stand-in: each save writes to the motor and Read all brings the value back.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue10Tests
+	public class MotorSettingsTests
 	{
 		private GuiSession session;
 		private MotorSettingsGui gui;

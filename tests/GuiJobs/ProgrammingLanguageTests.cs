@@ -17,7 +17,7 @@ namespace Tests
 	/// stop, error number, autostart and the editor button. Message boxes are answered with OK and their texts kept.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue13Tests
+	public class ProgrammingLanguageTests
 	{
 		private GuiSession session;
 
@@ -65,7 +65,7 @@ namespace Tests
 		[Test]
 		public void UploadedProgramStartsAndReportsItsValues()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "Issue13");
+			string folder = Path.Combine(Path.GetTempPath(), "ProgrammingLanguageTests");
 			Directory.CreateDirectory(folder);
 			File.WriteAllBytes(Path.Combine(folder, "Programm.prg"), new byte[] { 0x12, 0x34, 0x56, 0x78, 0x9A });
 			this.session.Field<OpenFileDialog>("openFileDialog1").InitialDirectory = folder;

@@ -9,11 +9,11 @@ using NanoProGUI.Forms;
 namespace Tests
 {
 	/// <summary>
-	/// The firmware entries of the System menu (issue 14) with the shipped firmware list, against the motor stand-in in its bootloader mode.
+	/// The firmware entries of the System menu with the shipped firmware list, against the motor stand-in in its bootloader mode.
 	/// Each update waits the 13 s the controller gives the motor to restart.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue14Tests
+	public class FirmwareTests
 	{
 		private GuiSession session;
 

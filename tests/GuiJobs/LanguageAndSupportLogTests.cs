@@ -12,11 +12,11 @@ using NanoProGUI.Constants;
 namespace Tests
 {
 	/// <summary>
-	/// Issue 15: the language menu, the expert tab and the support log, through the main window and the motor window
+	/// The language menu, the expert tab and the support log, through the main window and the motor window
 	/// against the motor stand-in.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue15Tests
+	public class LanguageAndSupportLogTests
 	{
 		private GuiSession session;
 		private CultureInfo culture;

@@ -14,7 +14,7 @@ namespace Tests
 	/// Needs an X display (xvfb-run).
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue12Tests
+	public class ScopeTests
 	{
 		private GuiSession session;
 		private string file;
@@ -43,7 +43,7 @@ namespace Tests
 		/// </summary>
 		private MotorSettingsGui ScopeTab()
 		{
-			this.file = Path.Combine(Path.GetTempPath(), "Issue12-" + Guid.NewGuid().ToString("N") + ".xml");
+			this.file = Path.Combine(Path.GetTempPath(), "ScopeTests-" + Guid.NewGuid().ToString("N") + ".xml");
 			MotorSettingsGui gui = this.session.Open(portInCombo: false);
 			gui.setTabPageToSelect(MotorSettingsGui.TAB_PAGE_SCOPEFUNKTION);
 			return gui;

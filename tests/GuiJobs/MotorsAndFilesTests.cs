@@ -12,11 +12,11 @@ using NanoProGUI.Forms;
 namespace Tests
 {
 	/// <summary>
-	/// Issue 8: the motor menu, the communication tab, read and write all values, and the settings files,
+	/// The motor menu, the communication tab, read and write all values, and the settings files,
 	/// through the main window and the motor windows against the motor stand-in (addresses 1 and 2).
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue8Tests
+	public class MotorsAndFilesTests
 	{
 		private GuiSession session;
 		private string folder;
@@ -25,7 +25,7 @@ namespace Tests
 		public void StartMotor()
 		{
 			this.session = new GuiSession("/dev/ttyUSB10");
-			this.folder = Path.Combine(Path.GetTempPath(), "issue8-" + Guid.NewGuid().ToString("N"));
+			this.folder = Path.Combine(Path.GetTempPath(), "motors-and-files-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(this.folder);
 			// Closes message boxes (keeping their text) and answers file dialogs with their preset name, as the user would.
 			this.session.Watch(300, () =>

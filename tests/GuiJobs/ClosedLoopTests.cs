@@ -14,7 +14,7 @@ namespace Tests
 	/// started from the tab's buttons as the user does, against the motor stand-in. Needs an X display (xvfb-run).
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
-	public class Issue11Tests
+	public class ClosedLoopTests
 	{
 		private GuiSession session;
 
