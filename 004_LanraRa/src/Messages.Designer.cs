@@ -39,6 +39,12 @@ namespace LanraRa {
             }
         }
         
+        internal static string analogueJoystickOperationMode {
+            get {
+                return ResourceManager.GetString("analogueJoystickOperationMode", resourceCulture);
+            }
+        }
+        
         internal static string analogueJoystickOperationType {
             get {
                 return ResourceManager.GetString("analogueJoystickOperationType", resourceCulture);
@@ -72,6 +78,12 @@ namespace LanraRa {
         internal static string clockDirectionLeftOperationType {
             get {
                 return ResourceManager.GetString("clockDirectionLeftOperationType", resourceCulture);
+            }
+        }
+        
+        internal static string clockDirectionOperatingMode {
+            get {
+                return ResourceManager.GetString("clockDirectionOperatingMode", resourceCulture);
             }
         }
         
@@ -405,6 +417,12 @@ namespace LanraRa {
             }
         }
         
+        internal static string flagPositionOperatingMode {
+            get {
+                return ResourceManager.GetString("flagPositionOperatingMode", resourceCulture);
+            }
+        }
+        
         internal static string flagPositionOperationType {
             get {
                 return ResourceManager.GetString("flagPositionOperationType", resourceCulture);
@@ -447,6 +465,12 @@ namespace LanraRa {
             }
         }
         
+        internal static string positionOperatingMode {
+            get {
+                return ResourceManager.GetString("positionOperatingMode", resourceCulture);
+            }
+        }
+        
         internal static string programmingOperationMode {
             get {
                 return ResourceManager.GetString("programmingOperationMode", resourceCulture);
@@ -474,6 +498,12 @@ namespace LanraRa {
         internal static string ResetAllSettings {
             get {
                 return ResourceManager.GetString("ResetAllSettings", resourceCulture);
+            }
+        }
+        
+        internal static string speedOperatingMode {
+            get {
+                return ResourceManager.GetString("speedOperatingMode", resourceCulture);
             }
         }
         
@@ -564,6 +594,12 @@ namespace LanraRa {
         internal static string status9 {
             get {
                 return ResourceManager.GetString("status9", resourceCulture);
+            }
+        }
+        
+        internal static string torqueOperationMode {
+            get {
+                return ResourceManager.GetString("torqueOperationMode", resourceCulture);
             }
         }
         

@@ -2,6 +2,8 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using System.Windows.Forms;
+using LanraRa.ConvertXML.OldVersion;
+using LanraRa.ConvertXML.Version051;
 
 using Command.Errors;
 using LanraRa.Constants;
@@ -10,6 +12,8 @@ namespace LanraRa.ConfigFile
 {
     public static class SettingsFileHibernator
     {
+        private static System.Xml.Serialization.XmlSerializer serializerSettingsVersion051 = new System.Xml.Serialization.XmlSerializer(typeof(LanraRa.ConvertXML.Version051.MotorSettingsFile));
+        private static System.Xml.Serialization.XmlSerializer serializerSettings = new System.Xml.Serialization.XmlSerializer(typeof(LanraRa.ConvertXML.OldVersion.SettingsFile));
         private static System.Xml.Serialization.XmlSerializer serializerMotorSettings = new System.Xml.Serialization.XmlSerializer(typeof(MotorSettingsFile));
         private static System.Xml.Serialization.XmlSerializer serializerConfiguration = new System.Xml.Serialization.XmlSerializer(typeof(ConfigurationFile));
         private static System.Xml.Serialization.XmlSerializer serializerClosedLoop = new System.Xml.Serialization.XmlSerializer(typeof(ClosedLoopFile));
@@ -239,6 +243,26 @@ namespace LanraRa.ConfigFile
             {
                 if (e.InnerException != null)
                 {
+                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<settingsfile xmlns=", 0) >= 0)
+                    {
+                        LanraRa.ConvertXML.OldVersion.SettingsFile sf = LoadFromOldFile(fileName);
+                        if (sf == null)
+                        {
+                            return null;
+                        }
+                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
+                        return msf;
+                    }
+                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<operatingmode xmlns=", 0) > 0)
+                    {
+                        LanraRa.ConvertXML.Version051.MotorSettingsFile sf = LoadFromMotorSettingsFileVersion051(fileName);
+                        if (sf == null)
+                        {
+                            return null;
+                        }
+                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
+                        return msf;
+                    }
                     string error = e.Message;
                     System.Console.WriteLine("LoadFrom; exception: " + error);
 
@@ -344,6 +368,58 @@ namespace LanraRa.ConfigFile
                 return null;
             }
 
+        }
+
+        private static LanraRa.ConvertXML.OldVersion.SettingsFile LoadFromOldFile(string fileName)
+        {
+            try
+            {
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
+                {
+                    return (LanraRa.ConvertXML.OldVersion.SettingsFile)serializerSettings.Deserialize(reader);
+                }
+            }
+            catch (Exception e)
+            {
+                string error = e.Message;
+                if (e.InnerException != null)
+                {
+
+                    error += " " + e.InnerException.Message;
+                }
+
+                Error.createError(true, error, 0);
+
+                string err = string.Format(Messages.errorOldFileLoad, fileName);
+                MessageBox.Show(err + error);
+                return null;
+            }
+        }
+
+        private static LanraRa.ConvertXML.Version051.MotorSettingsFile LoadFromMotorSettingsFileVersion051(string fileName)
+        {
+            try
+            {
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
+                {
+                    return (LanraRa.ConvertXML.Version051.MotorSettingsFile)serializerSettingsVersion051.Deserialize(reader);
+                }
+            }
+            catch (Exception e)
+            {
+                string error = e.Message;
+                if (e.InnerException != null)
+                {
+
+                    error += " " + e.InnerException.Message;
+                }
+
+                Error.createError(true, error, 0);
+
+                string err = string.Format(Messages.errorOldFileLoad, fileName);
+                MessageBox.Show(err + error);
+                return null;
+            }
         }
 
         public static MotorTorqueSettingFile LoadMotorTorqueFile(string fileName)

@@ -16,6 +16,7 @@ using LanraRa.Base;
 using LanraRa.ConvertXML.Version051;
 using LanraRa.Interface;
 using LanraRa.Settings;
+using CommissioningSettings = LanraRa.Settings.CommissioningSettings;
 using PositioningOperation=LanraRa.ConvertXML.OperationMode.Operation;
 using MotorSettings = LanraRa.Settings.MotorSetting;
 using LanraRa.OperationTypes;

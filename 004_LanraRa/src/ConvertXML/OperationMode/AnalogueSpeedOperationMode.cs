@@ -7,9 +7,6 @@ using System;
 using System.Xml.Serialization;
 using LanraRa.OperationTypes;
 using LanraRa.Interface;
-using LanraRa.ConvertXML.MotorSetting;
-using LanraRa.ConvertXML.DefaultSetting;
-using LanraRa.ConvertXML.Operation;
 using LanraRa.Base;
 
 
@@ -63,7 +60,7 @@ namespace LanraRa.ConvertXML.OperationMode
 
         public override string Name
         {
-            get { return LanraRa.Localisation.Messages.analogueSpeedOperationType; }
+            get { return LanraRa.Messages.analogueSpeedOperationType; }
         }
 
 

@@ -13,6 +13,8 @@ using Command.Constants;
 using Command.Interface;
 using LanraRa.Base;
 using LanraRa.ConvertXML.Version051;
+using MotorSetting = LanraRa.ConvertXML.Version051.MotorSetting;
+using CommissioningSettings = LanraRa.ConvertXML.Version051.CommissioningSettings;
 using LanraRa.Interface;
 using LanraRa.Settings;
 using System.Xml.Serialization;

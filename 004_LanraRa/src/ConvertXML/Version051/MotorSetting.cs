@@ -14,13 +14,12 @@ using System.Xml.Serialization;
 using LanraRa.OperationTypes;
 using LanraRa.Controllers;
 using LanraRa.Settings;
-using LanraRa.XmlUtils;
 using LanraRa.ConvertXML;
-using LanraRa.UI.EventArgument;
 using LanraRa.ConvertXML.OperationMode;
 using LanraRa.Interface;
 using LanraRa.Base;
 using LanraRa.ConvertXML.Version051;
+using Operation = LanraRa.ConvertXML.OperationMode.Operation;
 
 namespace LanraRa.ConvertXML.Version051
 {
@@ -226,7 +225,7 @@ namespace LanraRa.ConvertXML.Version051
                 newOperationsList = new List<IOperation>();
                 for (int i = 0; i < operationsList.Count; i++)
                 {
-                    newOperationsList.Add(operationsList[i]);
+                    newOperationsList.Add((IOperation)operationsList[i]);
                 }
             }
 
@@ -314,8 +313,8 @@ namespace LanraRa.ConvertXML.Version051
             // Numbered after it is added, so the number is its index: with three operations
             // present, the new one gets 3. No code here recalculates numbers when the list changes
             // later.
-            operation.NumberOfOperation = NumberOfOperation(operation);
-            return operation;
+            operation.NumberOfOperation = NumberOfOperation((IOperation)operation);
+            return (IOperation)operation;
         }
 
         public string MotorVersion

@@ -341,7 +341,7 @@ namespace LanraRa.ConvertXML.Version051
                 for (int i = 0; i < motorSetting.OperationsList.Count; i++) 
                 {
                     motorSetting.OperationsList[i] = convertOperation(motorSetting.OperationsList[i], oldSetting.Operations[i]);                       
-                    ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationMode(new OperationMode());
+                    ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationMode(new OperatingModes.OperationMode());
                     LanraRa.Interface.IOperationType operationType = convertOperationModeToType(oldSetting.OperatingMode, oldSetting.Operations[i].OperationType, oldSetting.Operations[i].RampType);                    
                     ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationType(operationType);                    
                 }                                                                
