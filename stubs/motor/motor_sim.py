@@ -18,8 +18,8 @@ except for "(J" commands, which are echoed as sent) and, for a read, the value a
   Named values (":name") that are numbers read back with their sign ("+0"), like "C" and "I".
 - "$" status as 3 decimal digits: 0x01 ready (no travel running), 0x02 at reference (after a
   reference run), 0x04 position error (a positioning travel stopped by "S" before its end, cleared
-  by "D"), mode bits 0x10 position (p 1/2), 0x20 speed (p 5), 0x40 flag position (p 6), 0x80 clock
-  direction (p 7/8). "C" position, signed. "v" version text.
+  by "D"), the mode as a number in bits 4 to 6: 0x10 position (p 1/2), 0x20 speed (p 5), 0x30 flag
+  position (p 6), 0x40 clock direction (p 7/8). "C" position, signed. "v" version text.
 - "A" starts the travel profile of the working set: "p" 1 relative ("s" steps, direction "d" 1 = +,
   0 = -), 2 absolute (to "s"), 3/4/14 reference run to 0, 5 speed (until "S"), 6 flag position
   (runs until "T", then "s" steps more); it moves at "o" steps per second, "+"/"-" change the
@@ -50,7 +50,8 @@ except for "(J" commands, which are echoed as sent) and, for a read, the value a
   new program); a started program sends back its words in offset order, and while it runs each
   upload makes it send back its value, each as "<address>(Jl<value>", which the lone "#" poll
   (sent without CR) collects.
-- Closed loop: ":CL_is_enabled" reads ":CL_enable". The encoder carries ENCODER_INC increments per
+- Closed loop: ":CL_is_enabled" reads 1 while ":CL_enable" (the mode) is not 0, else 0. The encoder
+  carries ENCODER_INC increments per
   revolution (4 per line, as ":CL_rotenc_inc" counts them: 500 lines); "I" reads the position
   scaled by ENCODER_INC / ":CL_rotenc_inc" (as the controller counts with the increments it is
   told). Runs started with "p" 17 (calibration), 18 (autotune)
@@ -83,7 +84,7 @@ DEFAULTS = {"p": "1", "s": "400", "o": "1000", "d": "1", "i": "50", "g": "2", ":
 ENCODER_INC = 2000
 ENCODER_INDEX = 37
 NODES = "abcdefg"
-MODE_BITS = {1: 0x10, 2: 0x10, 5: 0x20, 6: 0x40, 7: 0x80, 8: 0x80}
+MODE_BITS = {1: 0x10, 2: 0x10, 5: 0x20, 6: 0x30, 7: 0x40, 8: 0x40}
 
 
 def crc8(data):
@@ -289,6 +290,8 @@ class Motor:
 
     def named_value(self, key, record=None):
         value = self.value(":CL_enable" if key == ":CL_is_enabled" else key, record)
+        if key == ":CL_is_enabled":
+            value = "1" if to_int(value) else "0"
         return "%+d" % int(value) if value.lstrip("+-").isdigit() else value
 
     def handle_read_or_program(self, rest):
