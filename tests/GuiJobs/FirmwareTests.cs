@@ -59,6 +59,7 @@ namespace Tests
 			this.Click("selectedMotorFirmwareUpdateToolStripMenuItem_click");
 			Assert.IsEmpty(this.session.Messages);
 			Assert.AreEqual("SMCI47-S_RS485_2.7_10-06-16", gui.MotorSettingsController.GetVersion(1));
+			StringAssert.EndsWith("10-06-16", gui.VersionText);
 		}
 
 		/// <summary>
@@ -71,6 +72,7 @@ namespace Tests
 			this.Click("firmwareCheckToolStripMenuItem_click");
 			Assert.AreEqual(1, this.session.Messages.Count);
 			Assert.AreEqual("09-12-15", gui.MotorSettingsController.MotorSetting.getControllerSetting().VersionDate);
+			StringAssert.EndsWith("09-12-15", gui.VersionText);
 		}
 
 		/// <summary>

@@ -466,6 +466,7 @@ namespace NanoProGUI.Base
             }
             string newest = Path.GetFileNameWithoutExtension(firmwareFiles[firmwareFiles.Count - 1]);
             string version = motorGui.MotorSettingsController.VersionText;
+            motorGui.VersionText = version;
             bool isNewest = version != null && version.Contains(motorGui.MotorSettingsController.MotorSetting.getControllerSetting().VersionDate) && newest.Contains(motorGui.MotorSettingsController.MotorSetting.getControllerSetting().VersionDate);
             if (!automatic || !isNewest)
             {
@@ -515,6 +516,8 @@ namespace NanoProGUI.Base
             {
                 this.gui.ErrorMessage(firmwareController.ErrorMessage.ErrorMessage, Messages.ErrorText);
             }
+            motorController.SetVersion(motorController.GetVersion(motorController.MotorSetting.MotorAddress));
+            motorGui.VersionText = motorController.VersionText;
         }
 
         #endregion
