@@ -85,6 +85,11 @@ namespace Tests
 			this.session.Field<ComboBox>("cbMotorType").SelectedItem = "NEMA23";
 			Assert.AreEqual("NEMA23-56", this.session.Field<ComboBox>("cbMotorName").Text);
 			Assert.AreEqual("NEMA23-56", this.gui.MotorSettingsController.MotorSetting.getMotorTypeSetting().MotorBezeichnung);
+			// Read all shows the motor type that the motor reports.
+			this.session.Handle("bSaveMotorMotorsetting_Click");
+			this.session.Field<ComboBox>("cbMotorType").SelectedItem = "NEMA17";
+			this.session.Handle("bReadAllDataValues_Click");
+			Assert.AreEqual("NEMA23-56", this.session.Field<ComboBox>("cbMotorName").Text);
 		}
 
 		[Test]

@@ -98,9 +98,16 @@ namespace Tests
 			this.session.Main.Gui.SelectedMotor = "Motor 1";
 			GuiSession.Handle(this.session.Main.Gui, "cmbMotors_DropDownClosed");
 			Assert.AreEqual("Motor 1", this.Motor.Text);
+			IOperation profile = this.Controller.OperationController.Operation;
 			GuiSession.Handle(this.session.Main.Gui, "copyMotorToToolStripMenuItem_Click");
 			Assert.AreEqual("Motor 3", this.Motor.Text);
 			Assert.AreEqual(this.session.Motor.Port, this.Controller.getCommunicationTo().PortName);
+			// The copy's travel profile is its own: a new motion there leaves the profile of motor 1.
+			MaskedTextBox motion = GuiSession.Field<MaskedTextBox>(this.Motor.MovementModeGui, "tbMotion");
+			motion.Text = "800";
+			GuiSession.Call(this.Motor.MovementModeGui, "tbMotion_Validating", motion, new CancelEventArgs());
+			Assert.AreEqual(800, this.Controller.OperationController.Operation.Motion);
+			Assert.AreEqual(400, profile.Motion);
 
 			this.session.Main.Gui.SelectedMotor = "Motor 2";
 			GuiSession.Handle(this.session.Main.Gui, "removeMotorToolStripMenuItem_Click");
@@ -209,6 +216,8 @@ namespace Tests
 			GuiSession.Field<OpenFileDialog>(this.session.Main.Gui, "openFileDialog1").InitialDirectory = this.folder;
 			this.session.Main.AddNewMotor(2, false);
 			this.Enter("tbReverseClearance", "4");
+			this.Motor.SelectedPhaseCurrent = 60;
+			GuiSession.Call(this.Motor, "ccPhaseCurrent_ValueChange");
 			GuiSession.Handle(this.session.Main.Gui, "saveAsToolStripMenuItem_Click");
 			Assert.AreEqual(2, SettingsFileHibernator.LoadFrom(file).MotorSettings.Count);
 
@@ -219,6 +228,7 @@ namespace Tests
 			this.session.Main.Gui.SelectedMotor = "Motor 2";
 			this.session.Main.SelectMotor();
 			Assert.AreEqual("4", GuiSession.Field<TextBox>(this.Motor, "tbReverseClearance").Text);
+			Assert.AreEqual("60%", this.Motor.MotorInformationGui.MotorInformation.PhaseCurrent);
 
 			this.Enter("tbReverseClearance", "6");
 			GuiSession.Handle(this.session.Main.Gui, "saveToolStripMenuItem_Click");

@@ -99,7 +99,7 @@ namespace LanraRa.Controllers
             ConfigurationRead = motorSettingController.ConfigurationRead;
             positionController = new PositionController(motorSetting.MotorAddress, this);
             operationController = new OperationController(positionController, this);
-            operationController.Operation = motorSettingController.OperationController.Operation;
+            operationController.Operation = motorSetting.OperationFromNumber(motorSettingController.OperationController.Operation.NumberOfOperation);
             firmwareController = new FirmwareController(motorSetting);
             scopeFunctionController = new ScopeFunctionController(motorSetting);
             programmingLanguageController = new ProgrammingLanguageController(motorSetting);

@@ -355,6 +355,8 @@ namespace NanoProGUI.Base
             }
             this.closeAllMotors();
             this.fileName = name;
+            // jeder Fahrsatz bekommt die Einstellungen seines Motors, wie bei einem neuen Motor
+            settingsFile.EnsureLinksExist();
             foreach (MotorSetting setting in settingsFile.MotorSettings)
             {
                 this.addMotorGui(new MotorSettingsController(setting));

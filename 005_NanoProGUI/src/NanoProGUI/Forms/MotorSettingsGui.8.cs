@@ -115,6 +115,10 @@ namespace NanoProGUI.Forms {
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
             }
+            // Motortyp und -name folgen der gelesenen Motor-ID; eine unbekannte ID lässt sie stehen
+            if (controller.MotorTypeFile[controller.MotorSetting.getCommissioningSettings().MotorID] != null) {
+                this.SelectedMotorID = controller.MotorSetting.getCommissioningSettings().MotorID;
+            }
             this.VersionText = controller.VersionText;
             this.RefreshProfiles();
             Application.UseWaitCursor = false;
@@ -125,6 +129,12 @@ namespace NanoProGUI.Forms {
             this.Cursor = Cursors.WaitCursor;
             Application.UseWaitCursor = true;
             controller.Supportlog = ParentGui.Supportlog;
+            // die Ein- und Ausgänge und der Autostart stehen bis zum Lesen oder Speichern nur in der Oberfläche
+            controller.MotorSetting.getCommissioningSettings().InputMaskEdge = this.getInputMaskEdge();
+            controller.MotorSetting.getCommissioningSettings().Input = this.getInput();
+            controller.MotorSetting.getCommissioningSettings().OutputMaskEdge = this.getOutputMaskEdge();
+            controller.MotorSetting.getCommissioningSettings().Output = this.getOutput();
+            controller.MotorSetting.getCommissioningSettings().AutoStartProgrammingLanguage = this.AutostartProgrammingLanguage;
             if (!controller.SaveAllDataValues() && controller.ErrorMessage.ErrorFlag) {
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
