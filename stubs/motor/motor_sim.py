@@ -80,7 +80,7 @@ BOOT_VERSION = "BOOT_1.0"
 CAPTURE_CHANNELS = [("Capt_sPos", 4), ("Capt_iPos", 4), ("Capt_sCurr", 2), ("Capt_iVolt", 2), ("Capt_iln", 2),
                     ("Capt_iAnalog", 2), ("Capt_iBus", 1), ("Capt_lTemp", 2), ("Capt_lFollow", 4)]
 DEFAULTS = {"p": "1", "s": "400", "o": "1000", "d": "1", "i": "50", "g": "2", ":CL_rotenc_type": "0",
-            ":CL_motor_pp": "50", ":CL_rotenc_inc": "2000", ":gn": "1", ":gd": "1", ":temp_adc": "769"}
+            ":CL_motor_pp": "50", ":CL_rotenc_inc": "2000", ":gn": "1", ":gd": "1", ":mt": "1", ":temp_adc": "769"}
 ENCODER_INC = 2000
 ENCODER_INDEX = 37
 NODES = "abcdefg"

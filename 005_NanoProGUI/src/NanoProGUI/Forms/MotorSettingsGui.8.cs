@@ -115,10 +115,8 @@ namespace NanoProGUI.Forms {
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
             }
-            // Motortyp und -name folgen der gelesenen Motor-ID; eine unbekannte ID lässt sie stehen
-            if (controller.MotorTypeFile[controller.MotorSetting.getCommissioningSettings().MotorID] != null) {
-                this.SelectedMotorID = controller.MotorSetting.getCommissioningSettings().MotorID;
-            }
+            // Motortyp und -name folgen der gelesenen Motor-ID
+            this.SelectedMotorID = controller.MotorSetting.getCommissioningSettings().MotorID;
             this.VersionText = controller.VersionText;
             this.RefreshProfiles();
             Application.UseWaitCursor = false;
