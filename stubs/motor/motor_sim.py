@@ -51,8 +51,7 @@ except for "(J" commands, which are echoed as sent) and, for a read, the value a
   upload makes it send back its value, each as "<address>(Jl<value>", which the lone "#" poll
   (sent without CR) collects.
 - Closed loop: ":CL_is_enabled" reads 1 while ":CL_enable" (the mode) is not 0, else 0. The encoder
-  carries ENCODER_INC increments per
-  revolution (4 per line, as ":CL_rotenc_inc" counts them: 500 lines); "I" reads the position
+  carries ENCODER_INC increments per revolution (4 per line, as ":CL_rotenc_inc" counts them: 500 lines); "I" reads the position
   scaled by ENCODER_INC / ":CL_rotenc_inc" (as the controller counts with the increments it is
   told). Runs started with "p" 17 (calibration), 18 (autotune)
   and 19 (PosCNT offset) go one revolution (4 full steps per pole pair ":CL_motor_pp") at "o".
