@@ -34,6 +34,13 @@ namespace Tests
 			{
 				LanraRa.ConvertXML.OldVersion.MotorSetting motor = new LanraRa.ConvertXML.OldVersion.MotorSetting(address);
 				motor.CommissioningSettings.PhaseCurrent = 50 + address;
+				motor.Operations = new List<OldOperation>();
+				for (int i = 0; i < 2; i++)
+				{
+					OldOperation operation = new OldOperation(new LanraRa.ConvertXML.Version051.MotorSetting(), new AbsoluteOperationType());
+					operation.Steps = 100 * address + i;
+					motor.Operations.Add(operation);
+				}
 				old.MotorSettings.Add(motor);
 			}
 
@@ -41,6 +48,10 @@ namespace Tests
 
 			Assert.AreEqual(2, file.MotorSettings.Count);
 			Assert.AreEqual(52, file[2].getCommissioningSettings().PhaseCurrent);
+			Assert.AreEqual(2, file[2].OperationsList.Count);
+			Assert.AreEqual(201, file[2].OperationsList[1].Steps);
+			// File ▸ Save writes the current format, which opens again with the record
+			Assert.AreEqual(201, SettingsFileHibernator.LoadFrom(Write(file))[2].OperationsList[1].Steps);
 		}
 
 		[Test]

@@ -236,7 +236,8 @@ namespace LanraRa.ConvertXML.OldVersion
         {
             newOperation.Break = oldOperation.Break;
             newOperation.ChangeDirection = oldOperation.ChangeDirection;
-            newOperation.Direction = oldOperation.Direction;
+            // ältere Sätze ohne Richtung behalten die des neuen Satzes
+            newOperation.Direction = oldOperation.Direction ?? newOperation.Direction;
 
             newOperation.MaximumFrequency = oldOperation.MaximumFrequency;
             newOperation.NormalFrequency = oldOperation.NormalFrequency;
@@ -265,12 +266,17 @@ namespace LanraRa.ConvertXML.OldVersion
                 newSetting.DisplaySettings = oldSetting.DisplaySettings;
                 newSetting.InternalLimitSwitchSettings = oldSetting.InternalLimitSwitchSettings;
                 newSetting.ExternalLimitSwitchSettings = oldSetting.ExternalLimitSwitchSettings;
+                for (int i = 0; i < oldSetting.Operations.Count; i++)
+                {
+                    newSetting.CreateOperation();
+                }
 
 
                 for (int i = 0; i < newSetting.OperationsList.Count; i++)
                 {
                     newSetting.OperationsList[i] = convertOperation(newSetting.OperationsList[i], oldSetting.Operations[i]);
-                    ((IOperation)newSetting.OperationsList[i]).setOperationMode(oldSetting.OperatingMode);
+                    // der alte Betriebsmodus lässt sich im neuen Format nicht speichern, wie beim 0.51-Format bekommt jeder Satz den neuen
+                    ((IOperation)newSetting.OperationsList[i]).setOperationMode(new LanraRa.OperatingModes.OperationMode());
                     IOperationType operationType = convertOperationModeToType(oldSetting.OperatingMode, oldSetting.Operations[i].OperationType, oldSetting.Operations[i].RampType);
                     ((IOperation)newSetting.OperationsList[i]).setOperationType(operationType);
 

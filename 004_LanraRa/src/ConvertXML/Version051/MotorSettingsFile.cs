@@ -302,7 +302,8 @@ namespace LanraRa.ConvertXML.Version051
         {            
             newOperation.Break = oldOperation.Break;
             newOperation.ChangeDirection = oldOperation.ChangeDirection;
-            newOperation.Direction = oldOperation.Direction;
+            // ältere Sätze ohne Richtung behalten die des neuen Satzes
+            newOperation.Direction = oldOperation.Direction ?? newOperation.Direction;
             newOperation.MaximumFrequency = oldOperation.MaximumFrequency;
             newOperation.NormalFrequency = oldOperation.NormalFrequency;
             newOperation.NumberOfNextOperation = oldOperation.NumberOfNextOperation;
