@@ -90,6 +90,11 @@ namespace Tests
 			this.session.Field<ComboBox>("cbMotorType").SelectedItem = "NEMA17";
 			this.session.Handle("bReadAllDataValues_Click");
 			Assert.AreEqual("NEMA23-56", this.session.Field<ComboBox>("cbMotorName").Text);
+			// A motor type that MotorType.xml doesn't list leaves the window's type as it is.
+			this.session.Field<TextBox>("tbSerialInput").Text = ":mt9";
+			this.session.Handle("bSendCommand_Click");
+			this.session.Handle("bReadAllDataValues_Click");
+			Assert.AreEqual("NEMA23-56", this.session.Field<ComboBox>("cbMotorName").Text);
 		}
 
 		[Test]

@@ -236,11 +236,7 @@ namespace NanoProGUI.Base
         {
             foreach (MotorSettingsGui motorGui in this.gui.ChildGui)
             {
-                motorGui.MotorSettingsController.Supportlog = this.supportlog;
-                if (!motorGui.MotorSettingsController.SaveAllDataValues() && motorGui.MotorSettingsController.ErrorMessage.ErrorFlag)
-                {
-                    this.gui.ErrorMessage(motorGui.MotorSettingsController.ErrorMessage.ErrorMessage, Messages.ErrorText);
-                }
+                motorGui.bSaveAllDataValues_Click(this, new EventArgs());
             }
         }
 

@@ -1781,10 +1781,12 @@ namespace NanoProGUI.Controls
                     {
                         this.operationController.Operation.setRampType(this.SelectedRampTypes);
                         List<int> traText = new List<int>();
+                        // die Rampenart gilt für den ganzen Motor, jeder Satz bekommt aber die Rampe seines eigenen Typs
+                        RampTypeValue rampKind = RampTypeValue.getRampType(IntToCharByteArray.ByteArrayToInt(this.SelectedRampTypes.RampType));
 
                         for (int i = 0; i < motorSettingsGui.Operations.Count; i++)
                         {
-                            motorSettingsGui.Operations[i].setRampType(this.SelectedRampTypes);
+                            motorSettingsGui.Operations[i].setRampType(motorSettingsGui.Operations[i].getOperationType().createRampType(rampKind));
                             if (SelectedRampTypes is TrapezRampType)
                             {
                                 if (motorSettingsGui.Operations[i].StartVelocity >= motorSettingsGui.Operations[i].NormalVelocity)

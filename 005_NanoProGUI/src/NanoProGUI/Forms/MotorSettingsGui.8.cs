@@ -115,15 +115,18 @@ namespace NanoProGUI.Forms {
                 Error.createError(controller.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
             }
-            // Motortyp und -name folgen der gelesenen Motor-ID
-            this.SelectedMotorID = controller.MotorSetting.getCommissioningSettings().MotorID;
+            // Motortyp und -name folgen der gelesenen Motor-ID, wenn MotorType.xml sie kennt
+            int readMotorID = controller.MotorSetting.getCommissioningSettings().MotorID;
+            if (controller.MotorTypeFile[readMotorID] != null) {
+                this.SelectedMotorID = readMotorID;
+            }
             this.VersionText = controller.VersionText;
             this.RefreshProfiles();
             Application.UseWaitCursor = false;
             this.Cursor = Cursors.Default;
         }
 
-        private void bSaveAllDataValues_Click(object sender, EventArgs e) {
+        public void bSaveAllDataValues_Click(object sender, EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             Application.UseWaitCursor = true;
             controller.Supportlog = ParentGui.Supportlog;

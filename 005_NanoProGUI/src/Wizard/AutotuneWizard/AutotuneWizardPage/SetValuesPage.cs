@@ -221,7 +221,7 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             this.lAutotuneParamValue.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lAutotuneParamValue.Location = new System.Drawing.Point(229, 115);
             this.lAutotuneParamValue.Name = "lAutotuneParamValue";
-            this.lAutotuneParamValue.Size = new System.Drawing.Size(25, 15);
+            this.lAutotuneParamValue.Size = new System.Drawing.Size(25, 18);
             this.lAutotuneParamValue.TabIndex = 38;
             this.lAutotuneParamValue.Text = "1";
             // 
