@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -8,6 +9,9 @@ using NUnit.Framework;
 using Command.Errors;
 using NanoProGUI;
 using NanoProGUI.Constants;
+using NanoProGUI.Forms;
+using LanraRa.OperationTypes;
+using LanraRa.RampType;
 
 namespace Tests
 {
@@ -93,6 +97,29 @@ namespace Tests
 			Assert.AreEqual("File", this.session.Main.Gui.MainMenuStrip.Items[0].Text);
 			Assert.AreEqual("Read all", this.Field<Button>("bReadAllDataValues").Text);
 			Assert.AreEqual("en", Registry.CurrentUser.OpenSubKey(RegistryDefines.KEY).GetValue(RegistryDefines.LANGUAGE));
+		}
+
+		/// <summary>
+		/// A switch of the language and back leaves the selected record's operation type and ramp type as they were.
+		/// </summary>
+		[Test]
+		public void LanguageSwitchKeepsRecordTypeAndRamp()
+		{
+			MotorSettingsGui gui = this.session.Main.MotorSettingsGui;
+			gui.SelectedOperation = gui.Operations[2];
+			ComboBox types = GuiSession.Field<ComboBox>(gui.MovementModeGui, "cmbOperationType");
+			types.SelectedIndex = types.Items.Cast<object>().ToList().FindIndex(t => t is AbsoluteOperationType);
+			ComboBox ramps = GuiSession.Field<ComboBox>(gui.MovementModeGui, "cbRampTypes");
+			ramps.SelectedIndex = ramps.Items.Cast<object>().ToList().FindIndex(r => r is AbsoluteSinusRampType);
+
+			string english = types.Text;
+			this.session.Main.Gui.GermanLanguage = true;
+			Assert.AreNotEqual(english, types.Text);
+			this.session.Main.Gui.EnglischLanguage = true;
+			Assert.AreEqual(english, types.Text);
+			Assert.IsInstanceOf<AbsoluteOperationType>(gui.Operations[2].getOperationType());
+			Assert.IsInstanceOf<AbsoluteSinusRampType>(gui.Operations[2].getRampType());
+			Assert.IsInstanceOf<AbsoluteSinusRampType>(ramps.SelectedItem);
 		}
 
 		/// <summary>

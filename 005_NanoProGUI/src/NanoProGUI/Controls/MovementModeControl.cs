@@ -660,7 +660,7 @@ namespace NanoProGUI.Controls
             if (index >= 0)
                 cmbDirection.SelectedIndex = index;
 
-            cmbOperationType.DataSource = this.motorSettingsGui.MotorSettingsController.getOperationTO().AvailableOperationTypes;
+            AvailableOperationTypes = this.motorSettingsGui.MotorSettingsController.getOperationTO().AvailableOperationTypes;
             cmbOperationType.Refresh();
 
             int indesA = cbRampTypes.SelectedIndex;
@@ -810,8 +810,10 @@ namespace NanoProGUI.Controls
             }
             set
             {
-                // an array: Mono takes the display member of a list from its first item's class, of an array from the element type
-                this.cmbOperationType.DataSource = value.ToArray();
+                // an array: Mono takes the display member of a list from its first item's class, of an array from the element type;
+                // kept while it holds the same items, so the selection stays
+                if (AvailableOperationTypes == null || !AvailableOperationTypes.SequenceEqual(value))
+                    this.cmbOperationType.DataSource = value.ToArray();
             }
         }
 
@@ -1410,7 +1412,8 @@ namespace NanoProGUI.Controls
             set
             {
                 // an array, as for the operation types
-                this.cbRampTypes.DataSource = value.ToArray();
+                if (AvailableRampTypes == null || !AvailableRampTypes.SequenceEqual(value))
+                    this.cbRampTypes.DataSource = value.ToArray();
             }
         }
 
