@@ -2,6 +2,8 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using System.Windows.Forms;
+using LanraRa.ConvertXML.OldVersion;
+using LanraRa.ConvertXML.Version051;
 
 using Command.Errors;
 using LanraRa.Constants;
@@ -243,11 +245,23 @@ namespace LanraRa.ConfigFile
                 {
                     if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<settingsfile xmlns=", 0) >= 0)
                     {
-                        return LoadFromOldFile<LanraRa.ConvertXML.OldVersion.SettingsFile>(serializerSettings, fileName)?.getMotorSettingsFile();
+                        LanraRa.ConvertXML.OldVersion.SettingsFile sf = LoadFromOldFile(fileName);
+                        if (sf == null)
+                        {
+                            return null;
+                        }
+                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
+                        return msf;
                     }
                     if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<operatingmode xmlns=", 0) > 0)
                     {
-                        return LoadFromOldFile<LanraRa.ConvertXML.Version051.MotorSettingsFile>(serializerSettingsVersion051, fileName)?.getMotorSettingsFile();
+                        LanraRa.ConvertXML.Version051.MotorSettingsFile sf = LoadFromMotorSettingsFileVersion051(fileName);
+                        if (sf == null)
+                        {
+                            return null;
+                        }
+                        LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
+                        return msf;
                     }
                     string error = e.Message;
                     System.Console.WriteLine("LoadFrom; exception: " + error);
@@ -356,16 +370,39 @@ namespace LanraRa.ConfigFile
 
         }
 
-        /// <summary>
-        /// Reads a settings file of an older format with its serializer; null, after the error is shown, when it can't be read.
-        /// </summary>
-        private static T LoadFromOldFile<T>(XmlSerializer serializer, string fileName) where T : class
+        private static LanraRa.ConvertXML.OldVersion.SettingsFile LoadFromOldFile(string fileName)
         {
             try
             {
                 using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
                 {
-                    return (T)serializer.Deserialize(reader);
+                    return (LanraRa.ConvertXML.OldVersion.SettingsFile)serializerSettings.Deserialize(reader);
+                }
+            }
+            catch (Exception e)
+            {
+                string error = e.Message;
+                if (e.InnerException != null)
+                {
+
+                    error += " " + e.InnerException.Message;
+                }
+
+                Error.createError(true, error, 0);
+
+                string err = string.Format(Messages.errorOldFileLoad, fileName);
+                MessageBox.Show(err + error);
+                return null;
+            }
+        }
+
+        private static LanraRa.ConvertXML.Version051.MotorSettingsFile LoadFromMotorSettingsFileVersion051(string fileName)
+        {
+            try
+            {
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName))
+                {
+                    return (LanraRa.ConvertXML.Version051.MotorSettingsFile)serializerSettingsVersion051.Deserialize(reader);
                 }
             }
             catch (Exception e)
