@@ -249,10 +249,17 @@ namespace Command.BaseCommands {
 
         public UInt16 GetResponseUInt16() {
             if (!ErrorMessage.ErrorFlag) {
-                string response = GetResponseString();
-                if (QuestionMark)
+                string response = "";
+
+                try {
+                    response = GetResponseString();
+                    if (QuestionMark)
+                        return 0;
+                    return Convert.ToUInt16(response);
+                } catch (Exception e) {
+                    this.ErrorMessage = Error.createError(true, e.Message + "Response: " + response, -1, supportlog, new StackTrace(true));
                     return 0;
-                return Convert.ToUInt16(response);
+                }
             } else {
                 return  0;
             }
@@ -260,10 +267,17 @@ namespace Command.BaseCommands {
 
         public UInt32 GetResponseUInt32() {
             if (!ErrorMessage.ErrorFlag) {
-                string response = GetResponseString();
-                if (QuestionMark)
+                string response = "";
+
+                try {
+                    response = GetResponseString();
+                    if (QuestionMark)
+                        return 0;
+                    return Convert.ToUInt32(response);
+                } catch (Exception e) {
+                    this.ErrorMessage = Error.createError(true, e.Message + "Response: " + response, -1, supportlog, new StackTrace(true));
                     return 0;
-                return Convert.ToUInt32(response);
+                }
             } else {
                 return 0;
             }
