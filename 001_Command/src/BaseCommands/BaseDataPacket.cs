@@ -6,6 +6,7 @@
  * and Equals both build on the abstract members.
  */
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace Command.BaseCommands
@@ -82,16 +83,11 @@ namespace Command.BaseCommands
 
 
         /// <summary>
-        /// If an array already exists, it is reused and only its first byte is overwritten;
-        /// otherwise a new one-byte array is created.
+        /// A new one-byte array is always created.
         /// </summary>
         public void setCommand(byte command)
         {
-            if (this.command == null)
-            {
-                this.command = new byte[1];
-            }
-            this.command[0] = command;
+            this.command = new byte[] { command };
         }
 
         public void setCommand(byte[] command)
@@ -173,7 +169,8 @@ namespace Command.BaseCommands
                 BaseDataPacket packet = (BaseDataPacket) obj;
                 return (packet.GetStartByte() == this.GetStartByte() &&
                         packet.MotorAddress == this.MotorAddress &&
-                        packet.Command == this.Command &&
+                        (packet.Command == this.Command ||
+                         (packet.Command != null && this.Command != null && packet.Command.SequenceEqual(this.Command))) &&
                         this.IsDataEqual(packet) &&
                         packet.StopByte == this.StopByte);
             }
@@ -182,7 +179,11 @@ namespace Command.BaseCommands
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = motorAddress;
+            if (command != null)
+                foreach (byte b in command)
+                    hash = hash * 31 + b;
+            return hash;
         }
 
         /// <summary>
