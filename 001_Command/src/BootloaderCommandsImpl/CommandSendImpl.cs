@@ -30,6 +30,8 @@ namespace Command.BootloaderCommandsImpl
         {
             dataPacket.setCommand(IntToCharByteArray.StringToCharByteArray(BootloaderCommand.Send));
             dataPacket.DataLength = value.Length + dataPacket.Command.Length + 2;
+            dataLength = value.Length;
+            byteValue = IntToCharByteArray.StringToCharByteArray(value);
         }
 
         public override byte[] GetResponseData()
