@@ -85,7 +85,7 @@ namespace Command.CanOpenCommands.UnitTests
 			//Statusabfrage bis das Ziel erreicht wurde.
 			while(true)
 			{
-				command.read(serialPortSettings);
+				Assert.IsTrue(command.read(serialPortSettings));
 
 				if(command.IsTargetReached && !command.IsModusSpezifisch1 && !command.IsModusSpezifisch2)
 				{
