@@ -60,17 +60,24 @@ namespace Command.CanOpenCommands.UnitTests
 		protected override bool checkStatus(Interface.ISerialPortSetting serialPortSettings)
 		{
 			Interface.ICanOpenStatusCommand command = Factory.CanOpenCommandFactory.getInstance().getCanOpenStatusCommand(1);
+			int count = 0;
 			
 			//Statusabfrage bis das Ziel erreicht wurde.
 			while(true)
 			{
-				command.read(serialPortSettings);
+				if(!command.read(serialPortSettings))
+					return false;
 				
 				if(command.IsTargetReached)
 					return true;
 				
 				if(command.IsInternalLimitActive)
 					return true;
+				
+				count++;
+				
+				if(count > 100000)
+					return false;
 			}
 		} //protected override bool checkStatus(Interface.ISerialPortSetting serialPortSettings)
 		
