@@ -22,6 +22,7 @@ namespace Command.CanOpenCommands.UnitTests
 			int modusOfOperationDisplay = command.GetResponseInt();
 			
 			Assert.AreEqual(1 ,modusOfOperation);
+			Assert.AreEqual(1 ,modusOfOperationDisplay);
 			
 		}
 
@@ -42,6 +43,7 @@ namespace Command.CanOpenCommands.UnitTests
 			int modusOfOperationDisplay = command.GetResponseInt();
 			
 			Assert.AreEqual(6 ,modusOfOperation);
+			Assert.AreEqual(6 ,modusOfOperationDisplay);
 			
 		}
 
@@ -62,6 +64,7 @@ namespace Command.CanOpenCommands.UnitTests
 			int modusOfOperationDisplay = command.GetResponseInt();
 			
 			Assert.AreEqual(2 ,modusOfOperation);
+			Assert.AreEqual(2 ,modusOfOperationDisplay);
 			
 		}
 	}
