@@ -44,14 +44,19 @@ namespace Command.CommandsImpl
         {
             this.MemoryAddress = memory;
 
-            return read(serialPortSettings);
+            return readAddress(serialPortSettings, memory);
 
         }
 
         public override bool read(ISerialPortSettings serialPortSettings)
         {
+            return readAddress(serialPortSettings, this.OperationNumber);
+        }
+
+        private bool readAddress(ISerialPortSettings serialPortSettings, int address)
+        {
             dataPacket.setCommand((byte)'Z');//read memory command old Software
-            dataPacket.Data = IntToMemoryAddress(this.OperationNumber);
+            dataPacket.Data = IntToMemoryAddress(address);
             
             bool readIsTrue = Execute(serialPortSettings.GetSerialPort());
             if (Response.Equals(OnOffBytes.On))
