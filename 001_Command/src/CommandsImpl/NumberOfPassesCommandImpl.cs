@@ -40,7 +40,11 @@ namespace Command.CommandsImpl
         {
             this.MemoryAddress = memory;
 
-            return read(serialPortSettings);
+            dataPacket.setCommand((byte)'Z');//read memory command old Software
+            dataPacket.Data = IntToMemoryAddress(this.MemoryAddress);
+            bool readIsTrue = Execute(serialPortSettings.GetSerialPort());
+            NumberOfPasses = GetResponseInt();
+            return readIsTrue;
 
         }
 
