@@ -39,7 +39,11 @@ namespace Command.CommandsImpl
         {
             this.MemoryAddress = memory;
 
-            return read(serialPortSettings);           
+            dataPacket.setCommand((byte)'Z');//read memory command old Software
+            dataPacket.Data = IntToMemoryAddress(this.MemoryAddress);
+            bool readIsTrue = Execute(serialPortSettings.GetSerialPort());
+            OperationType = Response;
+            return readIsTrue;
         }
 
         public override bool read(ISerialPortSettings serialPortSettings)
