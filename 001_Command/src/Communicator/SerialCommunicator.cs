@@ -195,6 +195,7 @@ namespace Command.Communicator
         {
             if(response.Length<3)
             {
+                questionMark=false;
                 return true;
             }
             else
