@@ -84,7 +84,7 @@ namespace Command.Constants
 		
 		public void ReadXml(XmlReader reader)
 		{
-			string name = reader.ReadString();
+			string name = reader.ReadElementContentAsString();
 			CANBaudrate read = (CANBaudrate)EnumPattern.Parse(typeof(CANBaudrate), name);
 			this.name = read.name;
 			this.val = read.val;
