@@ -19,9 +19,10 @@ namespace Command.Constants
             {
                 value = 0;
             }
+            ergebnis = value;
             do
             {
-                divisor = ergebnis/Math.Pow(2, rest);
+                divisor = Math.Round(ergebnis, 0)/Math.Pow(2, rest);
                 if ((value + 0.002 > divisor) && (value - 0.002 < divisor))
                 {
                     nenner = rest;
