@@ -69,7 +69,7 @@ namespace Command.Constants
        
         public override int GetHashCode()
         {
-            return ToString().GetHashCode(); 
+            return val.GetHashCode(); 
         }
 
         #region "Operators"
@@ -97,19 +97,19 @@ namespace Command.Constants
             if((object)le1 != null && (object)le2 != null)
                 result = le1.val == le2.val;
             else if ((object)le1 == null || (object)le2 == null)
-                result = false;
+                result = (object)le1 == null && (object)le2 == null;
             return result;
         } 
         
         public static bool operator !=(EnumPattern le, long l)
         {
-            if((object)le == null) return false;
+            if((object)le == null) return true;
             return !(le.val == l);
         }
 
         public static bool operator !=(long l,EnumPattern le)
         {
-            if((object)le == null) return false;
+            if((object)le == null) return true;
             return !(le.val == l);
         }
 
@@ -117,7 +117,7 @@ namespace Command.Constants
         {
             if((object)le1 != null && (object)le2 != null)
                 return !(le1.val == le2.val) ;
-            return (object)le1 == null || (object)le2 == null;
+            return !((object)le1 == null && (object)le2 == null);
         }
         #endregion
 
