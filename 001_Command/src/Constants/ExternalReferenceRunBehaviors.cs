@@ -21,11 +21,11 @@ namespace Command.Constants
 			ReferenceRunBehaviors result = FreeBackwards;
 			if (referenceRunBehaviors.Equals(Defines.FREEFORWARDS))
 			{
-				result = InternalReferenceRunBehaviors.FreeForwards;
+				result = FreeForwards;
 			}
 			else if (referenceRunBehaviors.Equals(Defines.FREEBACKWARDS))
 			{
-				result = InternalReferenceRunBehaviors.FreeBackwards;
+				result = FreeBackwards;
 			}
 			return result;
 		}
@@ -51,6 +51,7 @@ namespace Command.Constants
 	    	this.name = behavior.name;
 	    	val = behavior.val;
 			byteValue = behavior.byteValue;
+			oldByteValue = behavior.oldByteValue;
 		}
 
 		public override void WriteXml(XmlWriter writer)
