@@ -13,9 +13,9 @@ namespace Command.Constants
     public class ReferenceRunBehaviors : EnumPattern, IXmlSerializable
     {
         /// <summary>
-        /// The alternate encoding. Only the constructor assigns it, and oldBehaviors reads it.
+        /// The alternate encoding. The constructor and ReadXml assign it, and oldBehaviors reads it.
         /// </summary>
-        private readonly byte[] oldByteValue;
+        protected byte[] oldByteValue;
         protected ReferenceRunBehaviors() : base()
         {
         }
@@ -52,6 +52,7 @@ namespace Command.Constants
                     this.name = normalRunBehaviors.name;
                     this.val = normalRunBehaviors.val;
                     this.byteValue = normalRunBehaviors.byteValue;
+                    this.oldByteValue = normalRunBehaviors.oldByteValue;
                 }
         }
 
