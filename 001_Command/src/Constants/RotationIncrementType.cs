@@ -2,7 +2,7 @@
  * Fixed set of twelve increment counts, from 192 to 4096, each a static EnumPattern instance that
  * also carries an ordinal from 0 to 11. Callers turn a raw count into its instance with
  * getRotationIncrementType and read the count back through IncrementType. XML serialisation stores
- * only the name and restores the base fields from the instance Parse returns.
+ * only the name and restores the base fields and the count from the instance Parse returns.
  */
 using System;
 
@@ -100,7 +100,7 @@ namespace Command.Constants
         /// </summary>
         protected RotationIncrementType() { }
         /// <summary>
-        /// The only place a count is set.
+        /// Sets the count for a named instance.
         /// </summary>
         private RotationIncrementType(String name, int intValue, long val) : base(name, val) { rotationIncrementType = intValue; }
 
@@ -114,8 +114,8 @@ namespace Command.Constants
 
         #region IXmlSerializable-Methoden
         /// <summary>
-        /// Takes the element text as a name and copies name, val and byteValue from the static
-        /// instance Parse returns for it.
+        /// Takes the element text as a name and copies name, val, byteValue and the count from the
+        /// static instance Parse returns for it.
         /// </summary>
         public void ReadXml(System.Xml.XmlReader reader)
         {
@@ -125,6 +125,7 @@ namespace Command.Constants
             this.name = temp.name;
             this.val = temp.val;
             this.byteValue = temp.byteValue;
+            this.rotationIncrementType = temp.rotationIncrementType;
         }
 
         public System.Xml.Schema.XmlSchema GetSchema()
