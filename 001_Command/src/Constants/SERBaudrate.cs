@@ -33,7 +33,7 @@ namespace Command.Constants
         public static readonly SERBaudrate bit56000PerSecond = new SERBaudrate(Defines.BIT56000PERSECOND, 56000, 11);
         public static readonly SERBaudrate bit115200PerSecond = new SERBaudrate(Defines.BIT115200PERSECOND, 115200, 12);
         /// <summary>
-        /// Speed in bits per second. Only the private constructor sets it, and Baudrate exposes it
+        /// Speed in bits per second. Only the private constructor and ReadXml set it, and Baudrate exposes it
         /// read-only.
         /// </summary>
         private int baudRate;
@@ -178,7 +178,7 @@ namespace Command.Constants
 
         /// <summary>
         /// Reads the element text as a name and resolves it through EnumPattern.Parse to one of the
-        /// static instances. It then copies name, val and byteValue from that instance into this
+        /// static instances. It then copies name, val, byteValue and baudRate from that instance into this
         /// object, so the deserialized copy compares and serializes like the static one.
         /// </summary>
         public void ReadXml(XmlReader reader)
@@ -188,6 +188,7 @@ namespace Command.Constants
             this.name = serBaudrate.name;
             this.val = serBaudrate.val;
             this.byteValue = serBaudrate.byteValue;
+            this.baudRate = serBaudrate.baudRate;
         }
 
         public XmlSchema GetSchema()
