@@ -129,6 +129,8 @@ namespace Command.Constants
             this.name = stepAngle.name;
             this.val = stepAngle.val;
             this.byteValue = stepAngle.byteValue;
+            this.angle = stepAngle.angle;
+            this.computeAngle = stepAngle.computeAngle;
         }
 
         public XmlSchema GetSchema()
