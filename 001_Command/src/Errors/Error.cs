@@ -345,14 +345,16 @@ namespace Command.Errors
 				// runs; a last entry on day 10 leaves the file unchanged.
 				if (first.AddDays(10) <= last) {
 					//10 Tage vergangen also Alte Datensätze Löschen
+					String tempFileName = null;
+					FileStream outFile = null;
 					try {
 						inFile	= new FileStream(fileName, FileMode.Open, FileAccess.Read);
 						sr = new StreamReader(inFile);
 
 						// Kept lines go to a temporary file that overwrites the log only after the
 						// whole log was read; any failure here skips the header.
-						String tempFileName = Path.GetTempFileName();
-						FileStream outFile = new FileStream(tempFileName, FileMode.Append, FileAccess.Write);
+						tempFileName = Path.GetTempFileName();
+						outFile = new FileStream(tempFileName, FileMode.Append, FileAccess.Write);
 						StreamWriter sw = new StreamWriter(outFile);
 
 						do {
@@ -388,6 +390,10 @@ namespace Command.Errors
 						File.Delete(tempFileName);
 
 					} catch (Exception ex) {
+						if (outFile != null) outFile.Close();
+						inFile.Close();
+						sr.Close();
+						if (tempFileName != null) File.Delete(tempFileName);
 						return;
 					}
 				}
