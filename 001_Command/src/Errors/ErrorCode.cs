@@ -45,7 +45,7 @@ namespace Command.Errors
         public const int ERROR_OPERATION_MODE           =   -151;
 
         public const int ERROR_OPERATION_TYPE           =   -161;
-        public const int ERROR_POSITION_TYPE            =   -161;
+        public const int ERROR_POSITION_TYPE            =   -162;
 
         public const int ERROR_LIMIT_SWITCH_TYPE        =   -171;
         public const int ERROR_LIMIT_SWITCH_BEHAVIOR    =   -181;
