@@ -48,6 +48,11 @@ namespace Command.NewSoftwareCommandsImpl
             this.dataPacket.setCommand(0x67);
             var returnValue = this.Execute(serialPortSettings.GetSerialPort());
 
+            if (!returnValue)
+            {
+                return false;
+            }
+
             if (this.GetResponseInt() == 8)
             {
                 StepModeType = StepModes.EighthStep;
@@ -90,7 +95,8 @@ namespace Command.NewSoftwareCommandsImpl
             }
             else
             {
-                throw new System.Exception("unsupported Step Mode");
+                this.ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedStepMode, -145);
+                return false;
             }
 
             return returnValue;
