@@ -241,7 +241,8 @@ namespace Command.NewSoftwareCommandsImpl {
             }
             else
             {
-                throw new Exception("undefined direction");
+                ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedDirection, -142);
+                success = false;
             }
 			return success;
 		}
