@@ -233,7 +233,11 @@ namespace Command.NewSoftwareCommandsImpl {
             this.dataPacket.Data = Command.Constants.IntToCharByteArray.Int32ToCharByteArray( base.OperationNumber );
 
             
-            return this.Execute( serialPortSettings.GetSerialPort() );
+            Boolean success = this.Execute( serialPortSettings.GetSerialPort() );
+
+            this.Break = this.GetResponseInt();
+
+            return success;
         }
 
         /// <summary>
@@ -365,7 +369,9 @@ namespace Command.NewSoftwareCommandsImpl {
                     RotationMode = Command.Enums.RotationDirectionModes.CheckBetween;
                 break;
                 default:
-                    throw new Exception("undefined Rotation Direction Modes");
+                    ErrorMessage = Command.Errors.Error.createError(true, "undefined Rotation Direction Modes", -1);
+                    success = false;
+                break;
             }
 
             return success;
