@@ -33,7 +33,7 @@ namespace Command.ProgrammingLanguageCommandsImpl {
                 IList<byte> dataList = new List<byte>();
                 byte[] packet = GetDataPacket().GetPacket();
                 for (int i = 0; i < Response.Length - 1; i++) {
-                    if (packet[i + 1] != Response[i]) {
+                    if (i + 1 >= packet.Length || packet[i + 1] != Response[i]) {
                         dataList.Add(Response[i]);
                     }
                 }
