@@ -138,7 +138,7 @@ namespace LanraRa.Base
             {
                 upperVersion = value.ToUpper();
             }
-            if (upperVersion.IndexOf(USB_STRING) > 0)
+            if (upperVersion.IndexOf(USB_STRING) >= 0)
             {
                 USBMode = true;
             }
