@@ -156,12 +156,12 @@ namespace LanraRa.Base
 
         public override bool Equals(object obj)
         {
-            return obj.GetType().Equals(GetType());
+            return obj != null && obj.GetType().Equals(GetType());
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         System.Type IOperatingMode.GetType()
