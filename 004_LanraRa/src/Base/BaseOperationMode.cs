@@ -85,6 +85,7 @@ namespace LanraRa.Base
 
         protected BaseOperationMode(IOperation operation)
         {
+            Operation = operation;
             FillAvailableOperationTypes(availableOperationTypes);
         }
 
@@ -170,7 +171,7 @@ namespace LanraRa.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         #endregion
