@@ -191,12 +191,12 @@ namespace LanraRa.Base
 
         public override bool Equals(object obj)
         {
-            return object.ReferenceEquals(obj.GetType(), GetType());
+            return obj != null && object.ReferenceEquals(obj.GetType(), GetType());
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         #endregion methods
