@@ -453,7 +453,7 @@ namespace LanraRa.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.GetType().GetHashCode();
         }
 
 
@@ -508,7 +508,7 @@ namespace LanraRa.Base
 				gd.YValues.Add(curValue * amplitude + amplitude + startFrequency);
 			}
 
-			gd.XValues.Add((steps / 180) * 90 + startPunkt);
+			gd.XValues.Add(skalierung * 90 + startPunkt);
 			gd.YValues.Add(amplitude + startFrequency);
 
 			for (double i = 1; i < 90; ++i)
