@@ -104,6 +104,7 @@ namespace LanraRa.ConfigFile
             if (!ClosedLoopExists(motorType))
             {
                 ClosedLoopSetting setting = new ClosedLoopSetting();
+                setting.MotorType = motorType;
 
                 ClosedLoop.Add(setting);
 
