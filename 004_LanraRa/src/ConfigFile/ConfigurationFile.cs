@@ -55,7 +55,7 @@ namespace LanraRa.ConfigFile
             foreach (ControllerSetting controllerSetting in controllerSettings)
             {
                 string type = controllerSetting.ControllerType + " " + controllerSetting.Schnittstelle;
-                controllerTypes.Add(type);
+                controllerTypes.Add(type.Trim());
             }
             return controllerTypes;
         }
@@ -77,6 +77,7 @@ namespace LanraRa.ConfigFile
             if (!this.ControllerExists(controllerType))
             {
                 ControllerSetting controllerSetting = new ControllerSetting();
+                controllerSetting.ControllerType = controllerType;
                 Controller.Add(controllerSetting);
             }
         }
