@@ -76,6 +76,7 @@ namespace LanraRa.ConfigFile
             if (!FirmwareExists(motorType))
             {
                 FirmwareSetting firmWareSettingNeu = new FirmwareSetting();
+                firmWareSettingNeu.MotorType = motorType;
                 firmwareSetting.Add(firmWareSettingNeu);
             }
         }
