@@ -253,7 +253,7 @@ namespace LanraRa.ConfigFile
                         LanraRa.ConfigFile.MotorSettingsFile msf = sf.getMotorSettingsFile();
                         return msf;
                     }
-                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<operatingmode xmlns=", 0) > 0)
+                    if (!e.InnerException.Message.Equals("") && e.InnerException.Message.ToLower().IndexOf("<operatingmode xmlns=", 0) >= 0)
                     {
                         LanraRa.ConvertXML.Version051.MotorSettingsFile sf = LoadFromMotorSettingsFileVersion051(fileName);
                         if (sf == null)
