@@ -1699,6 +1699,11 @@ namespace LanraRa.Controllers
             try
             {
                 this.motorSettingsController.MotorSetting.getCommissioningSettings().OldGearFactor = ((double)this.motorSettingsController.MotorSetting.getCommissioningSettings().GearNum / (double)this.motorSettingsController.MotorSetting.getCommissioningSettings().GearDenum);
+                if (double.IsInfinity(this.motorSettingsController.MotorSetting.getCommissioningSettings().OldGearFactor) ||
+                    double.IsNaN(this.motorSettingsController.MotorSetting.getCommissioningSettings().OldGearFactor))
+                {
+                    this.motorSettingsController.MotorSetting.getCommissioningSettings().OldGearFactor = 1;
+                }
             }
             catch (Exception)
             {
