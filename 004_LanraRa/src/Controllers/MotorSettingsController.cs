@@ -117,7 +117,7 @@ namespace LanraRa.Controllers
             //Motor Typ auf "Auto" einstellen, wenn "Default" in der Settings Datei steht und mindestens ein Motortype in der Motortype Datei steht
             if (motorSetting.getMotorTypeSetting().MotorType.Equals("Default") && this.motorTypeFile != null)
             {
-                motorSetting.setMotorTypeSetting(this.motorTypeFile.MotordatenListe[1]);
+                motorSetting.setMotorTypeSetting(this.motorTypeFile.MotordatenListe[0]);
             }
             motorSetting.MotorAddress = motorAddress;
             positionController.MotorAddress = motorAddress;            
@@ -1083,6 +1083,7 @@ namespace LanraRa.Controllers
             motorSetting.ExternalLimitSwitchSettings.LimitSwitchType = (LimitSwitchType)EnumPattern.Parse(typeof(LimitSwitchType), limitSwitchSettingsTo.ExternalLimitSwitchType);
             motorSetting.ExternalLimitSwitchSettings.NormalRunBehavior = (NormalRunBehaviors)EnumPattern.Parse(typeof(ExternalNormalRunBehaviors), limitSwitchSettingsTo.ExternalNormalRunBehavior);
             motorSetting.ExternalLimitSwitchSettings.ReferenceRunBehavior = (ReferenceRunBehaviors)EnumPattern.Parse(typeof(ExternalReferenceRunBehaviors), limitSwitchSettingsTo.ExternalReferenceRunBehavior);
+            motorSetting.InternalLimitSwitchSettings.LimitSwitchType = (LimitSwitchType)EnumPattern.Parse(typeof(LimitSwitchType), limitSwitchSettingsTo.InternalLimitSwitchType);
             motorSetting.InternalLimitSwitchSettings.NormalRunBehavior = (NormalRunBehaviors)EnumPattern.Parse(typeof(InternalNormalRunBehaviors), limitSwitchSettingsTo.InternalNormalRunBehavior);
             motorSetting.InternalLimitSwitchSettings.ReferenceRunBehavior = (ReferenceRunBehaviors)EnumPattern.Parse(typeof(InternalReferenceRunBehaviors), limitSwitchSettingsTo.InternalReferenceRunBehavior);
 
@@ -1588,6 +1589,17 @@ namespace LanraRa.Controllers
                 versionDate = versionDate.Remove(0, 1);                
             }
 
+            if (!oldVersion.Equals(version))
+            {
+                oldVersion = version;
+                SetMasterMode();
+                Error masterModeError = ErrorMessage;
+                ErrorMessage = Error.createError();
+                checkForAdvancedClosedLoop();
+                if (masterModeError.ErrorFlag)
+                    ErrorMessage = masterModeError;
+            }
+
             //Konfigurationsdatei auf enthaltene ControllerTypen absuchen
             if (configurationFile != null && configurationFile.ControllerExists(controllerType, schnittstelle))
             {
@@ -1601,12 +1613,6 @@ namespace LanraRa.Controllers
                 string errMessage = string.Format(Messages.errorNoConfiguration, controllerType, schnittstelle);
                 ErrorMessage = Error.createError(true, errMessage, -1, Supportlog, new System.Diagnostics.StackTrace(true));
                 ret = false;
-            }
-            if (!oldVersion.Equals(version))
-            {
-                oldVersion = version;
-                SetMasterMode();
-                checkForAdvancedClosedLoop();
             }
             this.versionRead = true;
             return ret;
@@ -2165,7 +2171,7 @@ namespace LanraRa.Controllers
                 double counterSteps = System.Math.Abs(encRotAfter - encRotBefore);
                 int tolerance = (int)(rotencInc / 100 * MAX_ENCODER_TOLERANZ_PROZENT + 1);
 
-                if (counterSteps >= encRotBefore - tolerance && counterSteps <= encRotBefore + tolerance)
+                if (counterSteps >= -tolerance && counterSteps <= tolerance)
                 {
                     ErrorMessage.setError(true, Messages.errorNoEncoderSetting, -100, Supportlog, new System.Diagnostics.StackTrace(true));
                     return ret;
