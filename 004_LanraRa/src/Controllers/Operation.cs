@@ -229,6 +229,7 @@ namespace LanraRa.Controllers
                 this.setRampType(operation.getRampType());
                 this.brakeRamp = operation.BrakeRamp;
                 this.jerk = operation.Jerk;
+                this.brakeJerk = operation.BrakeJerk;
                 gearReduction = motorSettings.DisplaySettings.GearReduction;
                 gearReductionEnable = motorSettings.DisplaySettings.GearReductionEnable;
             }
@@ -276,6 +277,7 @@ namespace LanraRa.Controllers
                 this.setRampType(operation.getRampType());
                 this.brakeRamp = operation.BrakeRamp;
                 this.jerk = operation.Jerk;
+                this.brakeJerk = operation.BrakeJerk;
             }
 
             if (motorSettings != null)
