@@ -1274,37 +1274,56 @@ namespace LanraRa.Controllers
                     if (motorCommands.ErrorMessage.ErrorFlag)
                     {
                         SetError(motorCommands, new StackTrace(true));
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
                     }
 
                     result = motorCommands.SetStartFrequency(motorAddress, 10);
                     if (SetError(motorCommands, !result, Messages.errorSetStartFrequency, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
 
                     result = motorCommands.SetRamp(motorAddress, 10000);
                     if (SetError(motorCommands, !result, Messages.errorSetRamp, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
 
                     result = motorCommands.SetMaxFrequency(motorAddress, 100);
                     if (SetError(motorCommands, !result, Messages.errorSetMaxFrequency, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
 
                     // set error to zero        
                     motorCommands.ResetPositionError(motorAddress, false, 0);
                     if (SetError(motorCommands, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
 
                     // Referenzfahrt                    
                     motorCommands.SetReferenzfahrt(motorAddress);
                     if (SetError(motorCommands, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
                     Thread.Sleep(3000);
 
                     // executes the travel profile
                     motorCommands.StartTravelProfile(motorAddress);
                     motorSettingsController.LastOperationType = new ReferenceRunInternalOperationType();
                     if (SetError(motorCommands, new StackTrace(true)))
+                    {
+                        RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
                         return;
+                    }
 
                     // wait For referenz run
                     // takes until 15 sec!
@@ -1317,7 +1336,11 @@ namespace LanraRa.Controllers
                         if (motorCommands.IsMotorReady(motorStatus))
                             break;
                         if (SetError(motorCommands, new StackTrace(true)))
-                            break;
+                        {
+                            motorCommands.StopTravelProfile(motorAddress);
+                            RestoreReferenceRunSettings(motorAddress, oldRepeat, oldNextOP, oldStepMode);
+                            return;
+                        }
                     }
                     // tets for timeout
                     if (i >= 5)
@@ -1587,6 +1610,7 @@ namespace LanraRa.Controllers
             if (motorCommands.ErrorMessage.ErrorFlag)
             {
                 SetError(motorCommands, new StackTrace(true));
+                RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                 return -1;
             }
 
@@ -1594,12 +1618,14 @@ namespace LanraRa.Controllers
             if (motorCommands.ErrorMessage.ErrorFlag)
             {
                 SetError(motorCommands, new StackTrace(true));
+                RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                 return -1;
             }
             motorCommands.StartTravelProfile(motorAddress);
             if (motorCommands.ErrorMessage.ErrorFlag)
             {
                 SetError(motorCommands, new StackTrace(true));
+                RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                 return -1;
             }
 
@@ -1620,12 +1646,14 @@ namespace LanraRa.Controllers
                 if (motorCommands.HasFollowingError(errorCode))
                 {
                     this.ErrorMessage = Command.Errors.Error.createError(true, Messages.followingError, -1, Supportlog, new StackTrace(true));                   
+                    RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                     return -1;
                 }
                 //TimeOut
                 if (timeOut > 100)
                 {
                     this.ErrorMessage = Command.Errors.Error.createError(true, Messages.errorStartTravelProfile, -1, Supportlog, new StackTrace(true));                    
+                    RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                     return -1;
                 }
                 timeOut++;
@@ -1633,7 +1661,10 @@ namespace LanraRa.Controllers
             // read out offset
             int offset = motorCommands.GetCLPosCNTOffset(motorAddress);
             if (SetError(motorCommands, new StackTrace(true)))
+            {
+                RestoreOffsetRunSettings(motorAddress, positionTypeOld, oldRepeat, oldNextOP);
                 return -1;
+            }
             // retransfer operation type for first step, reset to old PositionType
             motorCommands.SetPositionType(motorAddress, positionTypeOld);
             if (motorCommands.ErrorMessage.ErrorFlag)
@@ -1657,6 +1688,20 @@ namespace LanraRa.Controllers
                 return -1;
             }
             return offset;
+        }
+
+        private void RestoreReferenceRunSettings(int motorAddress, int oldRepeat, int oldNextOP, StepMode oldStepMode)
+        {
+            motorCommands.SetRepeat(motorAddress, oldRepeat);
+            motorCommands.SetNextOperation(motorAddress, oldNextOP);
+            motorCommands.SetStepMode(motorAddress, oldStepMode);
+        }
+
+        private void RestoreOffsetRunSettings(int motorAddress, IOperationType positionTypeOld, int oldRepeat, int oldNextOP)
+        {
+            motorCommands.SetPositionType(motorAddress, positionTypeOld);
+            motorCommands.SetRepeat(motorAddress, oldRepeat);
+            motorCommands.SetNextOperation(motorAddress, oldNextOP);
         }
 
         public bool AutotuneMode()
