@@ -304,6 +304,8 @@ namespace LanraRa.Controllers
 
             motorCommands.Supportlog = Supportlog;
             Version = GetVersion(motorAddress);
+            if (SetError((IBaseCommands)motorCommands, new StackTrace(true)))
+                return "";
             motorSettingsController.SetVersion(Version); /* set the version */                  
 
             ResetError();
@@ -468,10 +470,10 @@ namespace LanraRa.Controllers
                 }
 
                 string errorAsString;
-                if (error1 != -1)
-                    errorAsString = ByteToError(Convert.ToByte(error1));
+                if (error1 >= 0 && error1 <= 255)
+                    errorAsString = ByteToError((byte)error1);
                 else
-                    errorAsString = "-1";
+                    errorAsString = error1.ToString();
 
                 string returnString = i + ". " + Messages.ErrorText + ": " + errorAsString;
                 statusList.Add(returnString);
@@ -504,7 +506,10 @@ namespace LanraRa.Controllers
                 {
                     returnString += "Operation Typ: " + operationTypeName + "\r\n";
                 }
-                LastErrorString = ByteToError(Convert.ToByte(error1));
+                if (error1 >= 0 && error1 <= 255)
+                    LastErrorString = ByteToError((byte)error1);
+                else
+                    LastErrorString = error1.ToString();
                 returnString += "\r\n" + Messages.LastErrorText + ": " + LastErrorString;
 
             }
