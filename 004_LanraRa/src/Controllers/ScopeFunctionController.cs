@@ -36,6 +36,7 @@ namespace LanraRa.Controllers
 
         private double oldPosition = 0d;
         private int oldPositionIndex = 0;
+        private double oldSpeed = 0d;
 
         private IList graphicDescriptionListe;
         private IGraphicDescription graphicDescriptionIPos;
@@ -102,6 +103,10 @@ namespace LanraRa.Controllers
             }
             captureSize = computeCaptureSize();
             writeAllValues(motorAddress);
+            if (ErrorMessage.ErrorFlag)
+            {
+                return;
+            }
 
             scopeFunctionCommands.Supportlog = Supportlog;
             scopeFunctionCommands.StartCapture(motorAddress, scopeFunctionTo.CaptureTime,
@@ -642,6 +647,10 @@ namespace LanraRa.Controllers
         {
             double speed = 0d;
             int index = graphicDescriptionIPos.YValues.Count - 1;
+            if (index > 0 && index == oldPositionIndex)
+            {
+                return oldSpeed;
+            }
             if (index > 0 && (oldPosition < Math.Abs(graphicDescriptionIPos.YValues[graphicDescriptionIPos.YValues.Count - 1])))
             {
                 double distance = Math.Abs(graphicDescriptionIPos.YValues[index]) - oldPosition;
@@ -650,6 +659,7 @@ namespace LanraRa.Controllers
                     scopeFunctionTo.CaptureTime * 1000;
                 oldPosition = Math.Abs(graphicDescriptionIPos.YValues[index]);
                 oldPositionIndex = index;
+                oldSpeed = speed;
             }
             
             return speed;
@@ -696,8 +706,8 @@ namespace LanraRa.Controllers
                                 break;
                             }
                         }
-                        double step = Math.Abs(maxTorque - minTorque) / (maxSpeed - minSpeed) * (speed - minSpeed);
-                        torque = maxTorque + step; 
+                        double step = (maxTorque - minTorque) / (maxSpeed - minSpeed) * (speed - minSpeed);
+                        torque = minTorque + step; 
                     }
                 }
             }
