@@ -107,6 +107,7 @@ namespace LanraRa.ConvertXML
                 this.operatingMode = new LanraRa.OperatingModes.TorqueOperationMode(new LanraRa.Settings.MotorSetting());
             }
 
+            this.operations = new List<Controllers.Operation>();
             SetOperatingMode(this.operatingMode);
 
             this.commissioningSettings = new CommissioningSettings(motorSettings.getCommissioningSettings());
