@@ -142,6 +142,7 @@ namespace LanraRa.ConvertXML.OldVersion
             this.initFromFile = motorSettings.InitFromFile;
             this.internalLimitSwitchSettings = new LimitSwitchSettings(motorSettings.getInternalLimitSwitchSettings());
             this.motorAddress = motorSettings.MotorAddress;
+            operationMode = new OperationMode.PositionOperatingMode(new LanraRa.Settings.MotorSetting());
 
             // A new list is always created, so a source with no operations gives an empty
             // Operations list rather than null.
@@ -285,7 +286,10 @@ namespace LanraRa.ConvertXML.OldVersion
             {
                 this.OperatingMode = (BaseOperationMode)operationMode;
                 //delete all old operations
-                this.operations.Clear();
+                if (this.operations != null)
+                {
+                    this.operations.Clear();
+                }
                 // The new list comes from the operations held by the mode's own MotorSettings, not
                 // from this object, so the previous operations of this motor are not kept.
                 this.setOperations(operationMode.MotorSettings.getOperationsList());
@@ -302,7 +306,7 @@ namespace LanraRa.ConvertXML.OldVersion
             if(this.operations == null)
             {
                 // The parameterless and address constructors never create operations, so an object
-                // built by either of them first gets its list here.
+                // built by either of them gets its list here or in CreateOperation.
                 this.operations = new List<PositioningOperation>();
             }
 
@@ -346,6 +350,10 @@ namespace LanraRa.ConvertXML.OldVersion
             // Every new operation starts as a relative operation with a new Version051 motor
             // setting, whatever the current mode is.
             PositioningOperation operation = new PositioningOperation(new LanraRa.ConvertXML.Version051.MotorSetting(), new RelativeOperationType());
+            if (this.operations == null)
+            {
+                this.operations = new List<PositioningOperation>();
+            }
             this.operations.Add(operation);
             // The number is taken after the add, so the new operation gets the last index. For
             // example, it gets 3 when the list already held three operations.
