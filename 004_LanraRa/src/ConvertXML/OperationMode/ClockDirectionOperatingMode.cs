@@ -8,7 +8,7 @@ namespace LanraRa.ConvertXML.OperationMode
     public class ClockDirectionOperatingMode : BaseOperationMode
     {
         public ClockDirectionOperatingMode() { operationType = new ClockDirectionLeftOperationType(); }
-        public ClockDirectionOperatingMode(IMotorSetting motorSettings) : base(motorSettings) { operationType = new ClockDirectionRightOperationType(); }
+        public ClockDirectionOperatingMode(IMotorSetting motorSettings) : base(motorSettings) { operationType = new ClockDirectionLeftOperationType(); }
 
         public ClockDirectionOperatingMode(IOperation operation)
             : base(operation)
