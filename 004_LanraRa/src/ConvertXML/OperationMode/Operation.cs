@@ -106,15 +106,20 @@ namespace LanraRa.ConvertXML.OperationMode
                 this.motorSettings = new MotorSetting();
                 // Each settings part is rebuilt by passing the source's part to a constructor, so
                 // the copy holds new settings objects rather than the source's references.
+                this.motorSettings.ControllerSetting = new ControllerSetting(operation.MotorSettings.getControllerSetting());
                 this.motorSettings.CommissioningSettings = new CommissioningSettings(operation.MotorSettings.getCommissioningSettings());
                 this.motorSettings.DisplaySettings = new DisplaySetting(operation.MotorSettings.getDisplaySettings());
                 this.motorSettings.ExternalLimitSwitchSettings = new LimitSwitchSettings(operation.MotorSettings.getExternalLimitSwitchSettings());
                 this.motorSettings.InternalLimitSwitchSettings = new LimitSwitchSettings(operation.MotorSettings.getInternalLimitSwitchSettings());
+                this.motorSettings.CommunicationSettings = new CommunicationSettings(operation.MotorSettings.getCommunicationSettings());
+                this.motorSettings.ClosedLoopSetting = new ClosedLoopSetting(operation.MotorSettings.getClosedLoopSetting());
                 this.motorSettings.MotorAddress = operation.MotorSettings.MotorAddress;
                 // The same operation type instance is attached, not a new one, so the original and
                 // the copy share it.
                 setOperationType(operation.getOperationType());
                 pause = operation.Break;
+                activeFrequency = operation.ActiveFrequency;
+                speedUnit = operation.SpeedUnit;
                 changeDirection = operation.ChangeDirection;
                 direction = operation.Direction;
                 maximumFrequency = operation.MaximumFrequency;
@@ -127,10 +132,9 @@ namespace LanraRa.ConvertXML.OperationMode
                 steps = operation.Steps;
                 rampType = operation.RampType;
 
-                // Gear values are taken from the newly built display settings rather than from the
-                // source operation's own GearReduction properties.
-                gearReduction = motorSettings.DisplaySettings.GearReduction;
-                gearReductionEnable = motorSettings.DisplaySettings.GearReductionEnable;
+                // Gear values are taken from the source operation's own GearReduction properties.
+                gearReduction = operation.GearReduction;
+                gearReductionEnable = operation.GearReductionEnable;
             }
             else
             {
