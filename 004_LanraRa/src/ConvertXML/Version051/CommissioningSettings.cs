@@ -101,6 +101,7 @@ namespace LanraRa.ConvertXML.Version051 {
         public CommissioningSettings(CommissioningSettings commisionSettings) {
             this.enableAutomaticErrorCorrection = commisionSettings.EnableAutomaticErrorCorrection;
             this.currentReduction = commisionSettings.CurrentReduction;
+            this.reverseClearance = commisionSettings.ReverseClearance;
             this.enableSpeedMonitoring = commisionSettings.EnableSpeedMonitoring;
             this.errorCorrectionRecord = commisionSettings.ErrorCorrectionRecordNumber;
             this.finalySendStatus = commisionSettings.FinalySendStatus;
@@ -161,7 +162,7 @@ namespace LanraRa.ConvertXML.Version051 {
             this.PolePairs = commisionSettings.PolePairs;
             this.HallMode = commisionSettings.HallMode;
             this.ClockInterpolated = commisionSettings.ClockInterpolated;
-            this.LoadAngle = commisionSettings.LoadAngle;
+            this.LoadAngle = commisionSettings.LoadAngle == null ? null : new List<int>(commisionSettings.LoadAngle);
             this.NodeDistance = commisionSettings.NodeDistance;
             this.PosCNTOffset = commisionSettings.PosCNTOffset;
             this.CascStart = commisionSettings.CascStart;
