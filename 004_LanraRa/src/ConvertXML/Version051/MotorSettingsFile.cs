@@ -253,7 +253,7 @@ namespace LanraRa.ConvertXML.Version051
             }
             else if (Command.Constants.IntToCharByteArray.ByteArrayToInt(Command.Constants.PositionType.ExternalReferenceTravel) == operationTypeValue)
             {
-                retVal = new ClockReferenceRunInternalOperationType();
+                retVal = new ClockReferenceRunExternalOperationType();
             }
             return retVal;
         }
