@@ -2137,7 +2137,7 @@ namespace LanraRa.Impl
         {
             if (!statusByte.Equals(""))
             {
-                char[] ba = Convert.ToString(statusByte, 2).ToCharArray();
+                char[] ba = Convert.ToString(statusByte, 2).PadLeft(8, '0').ToCharArray();
                 //Position 1 und 3 von hinten muessen 0 sein
                 if (ba.Length >= 3 && ba.Length >= 1)
                 {
@@ -2168,7 +2168,7 @@ namespace LanraRa.Impl
                 int currentStatus = Convert.ToInt32(statusByte);
 
                 if (((currentStatus) >= 17)
-                    & ((currentStatus & 17) == 17))
+                    & ((currentStatus & 0xF1) == 17))
                 {
                     return true;
                 }
@@ -2193,7 +2193,7 @@ namespace LanraRa.Impl
                 int currentStatus = Convert.ToInt32(statusByte);
 
                 if (((currentStatus) >= 33)
-                    & ((currentStatus & 33) == 33))
+                    & ((currentStatus & 0xF1) == 33))
                 {
                     return true;
                 }
@@ -2243,7 +2243,7 @@ namespace LanraRa.Impl
                 int currentStatus = Convert.ToInt32(statusByte);
 
                 if (((currentStatus) >= 65)
-                    & ((currentStatus & 65) == 65))
+                    & ((currentStatus & 0xF1) == 65))
                 {
                     return true;
                 }
