@@ -136,8 +136,8 @@ namespace LanraRa.RampType
 			
 			//Steps -> Motion
 			this.accelerationMotionStartNormal = this.displaySetting.ToDistanceUnit(this.AccelerationStepsStartNormal) * movementAlgorithmus;
-			this.decelerationMotionNormalStart = (this.motion - this.DecelerationStepsStartMaximum) * movementAlgorithmus;
-			this.accelerationMotionNormalMax = this.AccelerationStepsNormalMaximum * movementAlgorithmus;
+			this.decelerationMotionNormalStart = (this.motion - this.displaySetting.ToDistanceUnit(this.DecelerationStepsStartMaximum)) * movementAlgorithmus;
+			this.accelerationMotionNormalMax = this.displaySetting.ToDistanceUnit(this.AccelerationStepsNormalMaximum) * movementAlgorithmus;
 			
 			//1) Special Case: the deceleration alone needs at least all the steps of the operation
 			if ((this.DecelerationStepsStartNormal >= this.operationSteps))
@@ -223,7 +223,7 @@ namespace LanraRa.RampType
 				this.beginnOfDecelerationPoint = this.endOfAccelerationPoint;
 				this.beginOfDecelerationTime = this.secondAccelerationTime;
 				this.accelerationMotionNormalMax = this.displaySetting.ToDistanceUnit(this.endOfAccelerationPoint * movementAlgorithmus);
-				this.decelerationMotionNormalStart = this.accelerationMotionStartNormal;
+				this.decelerationMotionNormalStart = this.accelerationMotionNormalMax;
 				this.operationTime = Math.Round(this.secondAccelerationTime + this.decelerationTime, 2);
 			}
 			//c) Normal flag position operation. Take care of the visual design. react is the originl value, smth is just for exact visual design
