@@ -84,6 +84,7 @@ namespace LanraRa.RampType
 		protected override void InitializeGraphicValues(GraphicDescription gd)
 		{
 			double movementAlgorithmus = 1.0;
+			this.specialJerkRoutineFlage = false;
 			
 			this.operationSteps = this.operation.Steps;
 			this.motion = this.displaySetting.ToDistanceUnit(this.operation.Motion);
@@ -190,6 +191,7 @@ namespace LanraRa.RampType
 				{
 					this.accelerationMotionStartNormal = this.accelerationMotionStartNormal*(-1);
 				}
+				this.decelerationMotionNormalStart = this.accelerationMotionStartNormal;
 				
 				this.decelerationMotionSteps = decSteps;
 				return;
