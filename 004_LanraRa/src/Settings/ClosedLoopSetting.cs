@@ -72,7 +72,7 @@ namespace LanraRa.Settings
                     MotorType = reader.ReadElementString();
                 }
 
-                if (reader.Name == "ClosedLoopEnable")
+                else if (reader.Name == "ClosedLoopEnable")
                 {
                     valueString = reader.ReadElementString();
                     try
@@ -84,123 +84,123 @@ namespace LanraRa.Settings
                         ClosedLoopEnable = valueString.ToLower() == "true" ? 1 : 0;
                     }
                 }
-                if (reader.Name == "PositionWindow")
+                else if (reader.Name == "PositionWindow")
                 {
                     PositionWindow = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "PositionWindowTime")
+                else if (reader.Name == "PositionWindowTime")
                 {
                     PositionWindowTime = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "FollowingErrorWindow")
+                else if (reader.Name == "FollowingErrorWindow")
                 {
                     FollowingErrorWindow = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "FollowingErrorTimeout")
+                else if (reader.Name == "FollowingErrorTimeout")
                 {
                     FollowingErrorTimeout = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "SpeedErrorWindow")
+                else if (reader.Name == "SpeedErrorWindow")
                 {
                     SpeedErrorWindow = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "SpeedErrorTimeout")
+                else if (reader.Name == "SpeedErrorTimeout")
                 {
                     SpeedErrorTimeout = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_v_Z")
+                else if (reader.Name == "KP_v_Z")
                 {
                     KP_v_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_v_N")
+                else if (reader.Name == "KP_v_N")
                 {
                     KP_v_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_v_Z")
+                else if (reader.Name == "KI_v_Z")
                 {
                     KI_v_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_v_N")
+                else if (reader.Name == "KI_v_N")
                 {
                     KI_v_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_v_Z")
+                else if (reader.Name == "KD_v_Z")
                 {
                     KD_v_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_v_N")
+                else if (reader.Name == "KD_v_N")
                 {
                     KD_v_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_s_Z")
+                else if (reader.Name == "KP_s_Z")
                 {
                     KP_s_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_s_N")
+                else if (reader.Name == "KP_s_N")
                 {
                     KP_s_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_s_Z")
+                else if (reader.Name == "KI_s_Z")
                 {
                     KI_s_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_s_N")
+                else if (reader.Name == "KI_s_N")
                 {
                     KI_s_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_s_Z")
+                else if (reader.Name == "KD_s_Z")
                 {
                     KD_s_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_s_N")
+                else if (reader.Name == "KD_s_N")
                 {
                     KD_s_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_csv_Z")
+                else if (reader.Name == "KP_csv_Z")
                 {
                     KP_csv_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_csv_N")
+                else if (reader.Name == "KP_csv_N")
                 {
                     KP_csv_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_csv_Z")
+                else if (reader.Name == "KI_csv_Z")
                 {
                     KI_csv_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_csv_N")
+                else if (reader.Name == "KI_csv_N")
                 {
                     KI_csv_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_csv_Z")
+                else if (reader.Name == "KD_csv_Z")
                 {
                     KD_csv_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_csv_N")
+                else if (reader.Name == "KD_csv_N")
                 {
                     KD_csv_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_css_Z")
+                else if (reader.Name == "KP_css_Z")
                 {
                     KP_css_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KP_css_N")
+                else if (reader.Name == "KP_css_N")
                 {
                     KP_css_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_css_Z")
+                else if (reader.Name == "KI_css_Z")
                 {
                     KI_css_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KI_css_N")
+                else if (reader.Name == "KI_css_N")
                 {
                     KI_css_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_css_Z")
+                else if (reader.Name == "KD_css_Z")
                 {
                     KD_css_Z = System.Convert.ToInt32(reader.ReadElementString());
                 }
-                if (reader.Name == "KD_css_N")
+                else if (reader.Name == "KD_css_N")
                 {
                     KD_css_N = System.Convert.ToInt32(reader.ReadElementString());
                 }
