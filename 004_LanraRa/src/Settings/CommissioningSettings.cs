@@ -119,6 +119,7 @@ namespace LanraRa.Settings
         {
             this.enableAutomaticErrorCorrection = commisionSettings.EnableAutomaticErrorCorrection;
             this.currentReduction = commisionSettings.CurrentReduction;
+            this.reverseClearance = commisionSettings.ReverseClearance;
             this.enableSpeedMonitoring = commisionSettings.EnableSpeedMonitoring;
             this.errorCorrectionRecord = commisionSettings.ErrorCorrectionRecordNumber;
             this.finalySendStatus = commisionSettings.FinalySendStatus;
@@ -205,7 +206,7 @@ namespace LanraRa.Settings
 
             this.ClockInterpolated = commisionSettings.ClockInterpolated;
 
-            this.LoadAngle = commisionSettings.LoadAngle;
+            this.LoadAngle = commisionSettings.LoadAngle == null ? null : new List<int>(commisionSettings.LoadAngle);
 
             this.NodeDistance = commisionSettings.NodeDistance;
 
