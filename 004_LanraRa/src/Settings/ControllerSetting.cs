@@ -87,6 +87,8 @@ namespace LanraRa.Settings
             PI = controllerSetting.PI;
             BLDC = controllerSetting.BLDC;
             HallInput = controllerSetting.HallInput;
+            CanBus = controllerSetting.CanBus;
+            VersionDate = controllerSetting.VersionDate;
         }
 
         #region Members from IControllerSettings
