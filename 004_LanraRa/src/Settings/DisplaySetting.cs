@@ -44,6 +44,7 @@ namespace LanraRa.Settings
             this.speedUnit = displaySettings.SpeedUnit;
             this.timeUnit = displaySettings.TimeUnit;
             this.feedRate = displaySettings.FeedRate;
+            this.feedRateEnable = displaySettings.FeedRateEnable;
             this.gearReductionEnable = displaySettings.GearReductionEnable;
             this.gearReduction = displaySettings.GearReduction;
             this.reverseClearance = displaySettings.ReverseClearance;
