@@ -68,7 +68,7 @@ namespace LanraRa.Settings
             Design = motorTypeSetting.Design;
             Polepairs = motorTypeSetting.Polepairs;
             HallMode = motorTypeSetting.HallMode;
-            LoadAngle = motorTypeSetting.LoadAngle;
+            LoadAngle = motorTypeSetting.LoadAngle == null ? null : new List<int>(motorTypeSetting.LoadAngle);
             NodeDistance = motorTypeSetting.NodeDistance;
             MaxCurrent = motorTypeSetting.MaxCurrent;
             CalibrationCurrent = motorTypeSetting.CalibrationCurrent;
