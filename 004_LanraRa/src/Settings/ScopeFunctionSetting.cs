@@ -942,7 +942,7 @@ namespace LanraRa.Settings
                 {
                     int anzahlDatenWerte = liste.Count;
                     outGraphic.YAxisInfos.Add(new GraphicInfo(0, liste[0], "0"));
-                    outGraphic.XValues.Add(1);
+                    outGraphic.XValues.Add(0);
                     outGraphic.YValues.Add(liste[0]);
                     for (int i = 1; i < anzahlDatenWerte; i++)
                     {
