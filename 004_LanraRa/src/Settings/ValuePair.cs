@@ -70,9 +70,9 @@ namespace LanraRa.Settings
                 torque = value;
 
                 // Speed must be set before Torque, because the speed at this moment becomes the
-                // key; a second torque for the same speed throws, as Dictionary.Add rejects a key
-                // already present.
-                valuePairLookup.Add(speed, torque);
+                // key; a second torque for the same speed replaces the one already recorded for
+                // that key.
+                valuePairLookup[speed] = torque;
             }
         }
 
