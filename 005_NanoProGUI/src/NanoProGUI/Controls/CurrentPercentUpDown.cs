@@ -233,7 +233,7 @@ namespace NanoProGUI.Controls
         public void SetValues()
         {
             // Checks run in order and the first failure sets Error and returns before the
-            // scrollbar is touched; Error keeps its text after a later successful call.
+            // scrollbar is touched; a later successful call clears Error.
             if (Minimum >= Maximum)
             {
                 error = "Error Minimum / Maximum";
@@ -249,6 +249,7 @@ namespace NanoProGUI.Controls
                 error = "Error StepMode";
                 return;
             }
+            error = null;
             FillBox(Minimum, Maximum);
         }
 
@@ -265,6 +266,7 @@ namespace NanoProGUI.Controls
             // Passing the event straight to vScrollCurrent_Scroll refreshes text, currents and
             // label colours; that handler reads vScrollCurrent.Value, not the event's new value.
             ScrollEventArgs scrollEvent = new ScrollEventArgs(ScrollEventType.SmallDecrement, vScrollCurrent.Value, valueDifference);
+            this.vScrollCurrent.Value = valueDifference;
             this.vScrollCurrent_Scroll(vScrollCurrent, scrollEvent);
         }
 
@@ -273,13 +275,14 @@ namespace NanoProGUI.Controls
         {
             
             int valueDifference = this.vScrollCurrent.Maximum;
-            if (vScrollCurrent.Value + newDifferenceValue > vScrollCurrent.Maximum)
+            if (vScrollCurrent.Value + newDifferenceValue < vScrollCurrent.Maximum)
             {
                 valueDifference = vScrollCurrent.Value + newDifferenceValue;
             }
 
             // Same refresh as ScrollUp, reported as a SmallIncrement.
             ScrollEventArgs scrollEvent = new ScrollEventArgs(ScrollEventType.SmallIncrement, vScrollCurrent.Value, valueDifference);
+            this.vScrollCurrent.Value = valueDifference;
             this.vScrollCurrent_Scroll(vScrollCurrent, scrollEvent);
         }
         
@@ -298,10 +301,10 @@ namespace NanoProGUI.Controls
             this.vScrollCurrent.Minimum = min;
             
             // Mirrors the percentage into a position: with Minimum 0 and Maximum 100, 70 % puts
-            // the thumb at 30. value must already lie between min and max, otherwise the position
-            // leaves the range and ScrollBar throws ArgumentOutOfRangeException. A changed
+            // the thumb at 30. value is first held between min and max so the position stays
+            // inside the range. A changed
             // position also raises ValueChanged, which repeats the steps below.
-            this.vScrollCurrent.Value = MustValue(this.value);
+            this.vScrollCurrent.Value = MustValue(Math.Max(min, Math.Min(max, this.value)));
            
 
             this.CurrentText = MustValue(this.vScrollCurrent.Value) + " %";
@@ -470,7 +473,7 @@ namespace NanoProGUI.Controls
             // Re-reads the typed percentage when the pointer enters the scrollbar; if it does not
             // parse, the thumb goes to the position that means Minimum %.
             string tempString = CurrentText.Replace("%", "");
-            int localValue = MustValue(Minimum);
+            int localValue = Minimum;
 
             try
             {
@@ -481,8 +484,8 @@ namespace NanoProGUI.Controls
                 this.vScrollCurrent.Value = MustValue(Minimum);
             }
             
-            if (vScrollCurrent.Value != localValue)
-                this.vScrollCurrent.Value = Maximum - localValue;
+            if (vScrollCurrent.Value != MustValue(localValue))
+                this.vScrollCurrent.Value = MustValue(localValue);
         }
 
         // Überpruefen, ob Stromstärke genügend ist, um Warnung auszugeben
