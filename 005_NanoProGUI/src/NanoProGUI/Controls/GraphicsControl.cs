@@ -24,6 +24,8 @@ namespace NanoProGUI.Controls
 
         IGraphicDescription graphicDescription;
 
+        private readonly List<Pen> plotPens = new List<Pen>();
+
         public void SetLanguage()
         {
             this.SuspendLayout();
@@ -48,6 +50,12 @@ namespace NanoProGUI.Controls
             }
             return tempMax;
         }
+        private Pen TrackPen(Pen pen)
+        {
+            plotPens.Add(pen);
+            return pen;
+        }
+
         private double GetMin(IList<double> list)
         {
             double tempMin = Double.MaxValue;
@@ -70,6 +78,12 @@ namespace NanoProGUI.Controls
         public void Plot(double xValue)
         {
             plotSurface2D1.Clear();
+
+            foreach (Pen pen in plotPens)
+            {
+                pen.Dispose();
+            }
+            plotPens.Clear();
 
             if (xValue != 0 && graphicDescription != null && graphicDescription.wideRamps)
             {
@@ -95,7 +109,7 @@ namespace NanoProGUI.Controls
                     #region Graph
 
                     LinePlot l1 = new LinePlot();
-                    l1.Pen = new Pen(Brushes.Red, 2.5f);
+                    l1.Pen = TrackPen(new Pen(Brushes.Red, 2.5f));
 
                     l1.AbscissaData = graphicDescription.XValues;
                     l1.OrdinateData = graphicDescription.YValues;
@@ -118,7 +132,7 @@ namespace NanoProGUI.Controls
                     {
                         IGraphicInfo xAxisInfo = graphicDescription.XAxisInfos[0];
                         LinePlot line2 = new LinePlot();
-                        line2.Pen = new Pen(Brushes.Green, 2);
+                        line2.Pen = TrackPen(new Pen(Brushes.Green, 2));
                         line2.Pen.DashPattern = new float[] { 2, 2 };
 
                         plotSurface2D1.Add(line2);
@@ -133,7 +147,7 @@ namespace NanoProGUI.Controls
                         #region verticalLines
 
                         LinePlot line3 = new LinePlot();
-                        line3.Pen = new Pen(Brushes.Blue, 2);
+                        line3.Pen = TrackPen(new Pen(Brushes.Blue, 2));
                         line3.Pen.DashPattern = new float[] { 1, 1 };
                         line3.AbscissaData = new double[] { xAxisInfo.XValue, xAxisInfo.XValue };
                         line3.OrdinateData = new double[] { xAxisInfo.YValue, 0 };
@@ -152,7 +166,7 @@ namespace NanoProGUI.Controls
                         if (xValue != 0)
                         {
                             LinePlot line = new LinePlot();
-                            line.Pen = new Pen(Brushes.Green, 2);
+                            line.Pen = TrackPen(new Pen(Brushes.Green, 2));
                             line.Pen.DashPattern = new float[] { 2, 2 };
 
                             line.AbscissaData = new double[] { xValue, xValue };
@@ -172,7 +186,7 @@ namespace NanoProGUI.Controls
                     }
                     #endregion
 
-                    if (graphicDescription.XValues[1] > 2)
+                    if (graphicDescription.XValues.Count > 1 && graphicDescription.XValues[1] > 2)
                         labelAxisX.AddLabel("1", 1);
 
                     labelAxisY.TicksBetweenText = false;
@@ -201,7 +215,8 @@ namespace NanoProGUI.Controls
                 catch (ArgumentOutOfRangeException e)
                 {
                     String err = e.Message;
-                    plotSurface2D1 = new NPlot.Windows.PlotSurface2D();
+                    plotSurface2D1.Clear();
+                    plotSurface2D1.Refresh();
                 }
             }
             else
