@@ -134,6 +134,7 @@ namespace NanoProGUI.Controls
         private Pen penLFollow ;
         private Pen penCoefficient;
         private Pen penCurrentDrain;
+        private Pen penIBus;
 
         private List<PointF> pointListeSPos ;
         private List<PointF> pointListeIPos ;
@@ -273,6 +274,7 @@ namespace NanoProGUI.Controls
             PaintEventArgs e = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
             e.Graphics.Clear(Color.White);
             this.graphicsControlScopeFunction_paint(this, e);
+            e.Graphics.Dispose();
         }
 
         public bool CaptureSPosEnabled
@@ -923,11 +925,11 @@ namespace NanoProGUI.Controls
                         }
                     }
                 }
-                if (this.graphicDescriptionListe[5] != null)
+                if (this.graphicDescriptionListe[5] != null && this.captureILnEnabled)
                 {
                     this.plotILn((IList<LanraRa.Interface.IGraphicDescription>)this.graphicDescriptionListe[5]);
                 }
-                if (this.graphicDescriptionListe[6] != null)
+                if (this.graphicDescriptionListe[6] != null && this.captureIBusEnabled)
                 {
                     this.plotIBus((LanraRa.Interface.IGraphicDescription)this.graphicDescriptionListe[6]);
                 }
@@ -998,6 +1000,7 @@ namespace NanoProGUI.Controls
             }
 
             this.graphicsControlScopeFunction_paint(this, e);
+            e.Graphics.Dispose();
         }
 
         private void plotIPos(LanraRa.Interface.IGraphicDescription graphicDescription)
@@ -1144,7 +1147,7 @@ namespace NanoProGUI.Controls
                     this.penILn.Color = this.ColorPenILn;
                 }
 
-                this.EinheitCaptureTimeFaktor = this.gridSize / (this.gridSizeHalf + this.zoomFaktor);
+                this.EinheitCaptureTimeFaktor = (double)this.gridSize / (double)(this.gridSizeHalf + this.zoomFaktor);
 
                 double offset = this.gridSize * 2;
                 this.doPlotILn(graphicDescriptionListe[0], this.pointListeILnEingang1, this.pointListeZeroILnEingang1, offset + 0 * this.gridSize);
@@ -1164,7 +1167,7 @@ namespace NanoProGUI.Controls
             {
                 if (!this.ColorPenIBus.IsEmpty)
                 {
-                    this.penPerformance.Color = this.ColorPenIBus;
+                    this.penIBus.Color = this.ColorPenIBus;
                 }
                 double factor = this.computeFactor(graphicDescription.XAxisInfos[0].YValue,0);
                 if (factor != this.oldFactorIBus)
@@ -1251,7 +1254,7 @@ namespace NanoProGUI.Controls
                 if (factor != this.oldFactorPerformance)
                 {
                     this.clear=true;
-                    this.oldFactorPerformance = factor / GraphicsControlScopeFunction.FACTOR_PERFORMANCE;
+                    this.oldFactorPerformance = factor;
                 }
                 this.EinheitPerformance = factor * this.gridSize;
 
@@ -1278,7 +1281,7 @@ namespace NanoProGUI.Controls
                 if (factor != this.oldFactorCoefficient)
                 {
                     this.clear=true;
-                    this.oldFactorCoefficient = factor / GraphicsControlScopeFunction.FACTOR_COEFFICIENT;
+                    this.oldFactorCoefficient = factor;
                 }
                 this.EinheitCoefficient = factor * this.gridSize;
 
@@ -1414,7 +1417,7 @@ namespace NanoProGUI.Controls
             }
             if (pointListeIBus.Count > 0)
             {
-                this.drawLine(e.Graphics, this.penPerformance, this.pointListeIBus);
+                this.drawLine(e.Graphics, this.penIBus, this.pointListeIBus);
                 this.drawNullLine(e.Graphics, this.penZeroPerformance, this.pointListeZeroIBus);
             }
             if (pointListeLTemp.Count > 0)
@@ -1531,7 +1534,7 @@ namespace NanoProGUI.Controls
             {
                 pointListe.Clear();
                 pointZeroListe.Clear();
-                for (int i = 0; i < graphicDescription.XValues.Count - 1; i++)
+                for (int i = 0; i < graphicDescription.XValues.Count; i++)
                 {
                     float y1 = (float)(graphicDescription.YValues[i] / factor + offset);
                     pointListe.Add(new PointF((float)(graphicDescription.XValues[i] * (this.gridSizeHalf + this.zoomFaktor)), y1));
@@ -1557,7 +1560,7 @@ namespace NanoProGUI.Controls
                 pointListe.Clear();
                 pointZeroListe.Clear();
 
-                for (int i = 0; i < graphicDescription.XValues.Count - 1; i++)
+                for (int i = 0; i < graphicDescription.XValues.Count; i++)
                 {
                     float y1 = (float)(graphicDescription.YValues[i] * (0.8 * this.gridSize) + offset);
                     pointListe.Add(new PointF((float)(graphicDescription.XValues[i] * (this.gridSizeHalf + this.zoomFaktor)), y1));
@@ -1723,7 +1726,8 @@ namespace NanoProGUI.Controls
             {
                 graphics.DrawLine(pen, pointListe[i].X - offset, pointListe[i].Y - this.yOffset, pointListe[i + 1].X - offset, pointListe[i + 1].Y - this.yOffset);
             }
-            graphics.DrawString("0", new Font("Microsoft Sans Serif", 8), Brushes.Black, 5, pointListe[0].Y - this.yOffset);
+            using (Font font = new Font("Microsoft Sans Serif", 8))
+                graphics.DrawString("0", font, Brushes.Black, 5, pointListe[0].Y - this.yOffset);
         }
 
         private void drawNullLineILn(Graphics graphics, Pen pen, IList<PointF> pointListe, int index)
@@ -1765,7 +1769,8 @@ namespace NanoProGUI.Controls
             string text = "Eingang " + index;
 
             graphics.ResetTransform();
-            graphics.DrawString(text, new Font("Microsoft Sans Serif", 8), Brushes.Black, 20, 380 - pointListe[0].Y + this.yOffset);
+            using (Font font = new Font("Microsoft Sans Serif", 8))
+                graphics.DrawString(text, font, Brushes.Black, 20, this.Size.Height - pointListe[0].Y + this.yOffset);
             graphics.Transform = new System.Drawing.Drawing2D.Matrix(1, 0, 0, -1, 0, 0);
             graphics.TranslateTransform(0.0F, this.Size.Height, System.Drawing.Drawing2D.MatrixOrder.Append);
         }
@@ -1795,12 +1800,14 @@ namespace NanoProGUI.Controls
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
                 if (e.Type == ScrollEventType.ThumbPosition)
                 {
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
                 if (e.Type == ScrollEventType.ThumbTrack)
                 {
@@ -1808,6 +1815,7 @@ namespace NanoProGUI.Controls
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
             }
 
@@ -1823,6 +1831,7 @@ namespace NanoProGUI.Controls
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
 
                 if (e.Type == ScrollEventType.ThumbPosition)
@@ -1830,6 +1839,7 @@ namespace NanoProGUI.Controls
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
 
                 if (e.Type == ScrollEventType.ThumbTrack)
@@ -1838,6 +1848,7 @@ namespace NanoProGUI.Controls
                     PaintEventArgs pe = new PaintEventArgs(Graphics.FromHwnd(this.Handle), this.ClientRectangle);
                     pe.Graphics.Clear(Color.White);
                     this.graphicsControlScopeFunction_paint(this, pe);
+                    pe.Graphics.Dispose();
                 }
             }
         }
@@ -1915,7 +1926,8 @@ namespace NanoProGUI.Controls
             this.EinheitCoefficient = scopeFunctionSetting.EinheitCoefficient;
             this.EinheitCurrentDrain = scopeFunctionSetting.EinheitCurrentDrain;
 
-            this.setZoomFaktor(scopeFunctionSetting.ZoomFaktor);
+            this.zoomFaktor = scopeFunctionSetting.ZoomFaktor;
+            this.zoomingXAchse = true;
             this.zoomFaktorIAnalog = scopeFunctionSetting.ZoomFaktorIAnalog;
             this.zoomFaktorIPos = scopeFunctionSetting.ZoomFaktorIPos;
             this.zoomFaktorIVolt = scopeFunctionSetting.ZoomFaktorIVolt;
@@ -1936,6 +1948,7 @@ namespace NanoProGUI.Controls
             this.CaptureSPosEnabled = scopeFunctionTo.CaptureSPosEnabled;
             this.CaptureIPosEnabled = scopeFunctionTo.CaptureIPosEnabled;
             this.CaptureILnEnabled = scopeFunctionTo.CaptureILnEnabled;
+            this.CaptureIBusEnabled = scopeFunctionTo.CaptureIBusEnabled;
             this.captureIAnalogEnabled = scopeFunctionTo.CaptureIAnalogEnabled;
             this.CaptureIVoltEnabled = scopeFunctionTo.CaptureIVoltEnabled;
             this.CaptureLTempEnabled = scopeFunctionTo.CaptureLTempEnabled;
@@ -1987,6 +2000,7 @@ namespace NanoProGUI.Controls
             this.penPerformance = new Pen(Color.Brown, 2.5f);
             this.penCoefficient = new Pen(Color.DarkGray, 2.5f);
             this.penCurrentDrain = new Pen(Color.SpringGreen, 2.5f);
+            this.penIBus = new Pen(Color.Brown, 2.5f);
 
             //Nulllinie
             this.penZeroILn = new Pen(Color.Black, 0.5f);
