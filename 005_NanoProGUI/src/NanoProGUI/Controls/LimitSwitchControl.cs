@@ -77,18 +77,21 @@ namespace NanoProGUI.Controls
         }
 
         /// <summary>
-        /// The flag has no field of its own; it is kept only as the visibility of lType. Setting it
+        /// The flag is kept in its own field and mirrored in the visibility of lType. Setting it
         /// hides or shows both the label and the type combo, but does not rebind the lists.
         /// </summary>
+        private bool isInternal;
+
         public bool IsInternal
         {
             get
             {
-                return !lType.Visible;
+                return isInternal;
             }
 
             set
             {
+                isInternal = value;
                 lType.Visible = !value;
                 cmbType.Visible = !value;
             }
@@ -159,12 +162,19 @@ namespace NanoProGUI.Controls
         #region Type
 
         /// <summary>
-        /// This assumes the bound DataArray can be cast to IList&lt;string&gt;. If it cannot, the
-        /// getter throws an InvalidCastException.
+        /// Returns the values (ValueMember) of the items bound to the type combo.
         /// </summary>
         public IList<string> AvailableLimitSwitchTypes
         {
-            get { return (IList<string>)cmbType.DataSource; }
+            get { return getItemValues(cmbType); }
+        }
+
+        private static IList<string> getItemValues(ComboBox combo)
+        {
+            var values = new List<string>();
+            foreach (object item in combo.Items)
+                values.Add((string)TypeDescriptor.GetProperties(item)[combo.ValueMember].GetValue(item));
+            return values;
         }
 
         public string SelectedLimitSwitchType
@@ -185,7 +195,7 @@ namespace NanoProGUI.Controls
 
         public IList<string> AvailableReferenceRunBehaviors
         {
-            get { return (IList<string>)cmbReferenceRunBehavior.DataSource; }
+            get { return getItemValues(cmbReferenceRunBehavior); }
         }
 
         public string SelectedReferenceRunBehavior
@@ -202,7 +212,7 @@ namespace NanoProGUI.Controls
 
         public IList<string> AvailableNormalRunBehaviors
         {
-            get { return (IList<string>)cmbNormalRunBehavior.DataSource; }
+            get { return getItemValues(cmbNormalRunBehavior); }
         }
 
         public string SelectedNormalRunBehavior
