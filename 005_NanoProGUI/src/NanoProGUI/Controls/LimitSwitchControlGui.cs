@@ -118,7 +118,21 @@ namespace NanoProGUI.Controls
         /// <summary>
         /// Gets the available limit switch types.
         /// </summary>
-        public System.Collections.Generic.IList<string> AvailableLimitSwitchTypes { get { return (System.Collections.Generic.IList<string>)this.cmbType.DataSource; } }
+        public System.Collections.Generic.IList<string> AvailableLimitSwitchTypes { get { return getItemValues(this.cmbType); } }
+
+        /// <summary>
+        /// Returns the value member of each item of the given list as a string.
+        /// </summary>
+        private static System.Collections.Generic.IList<string> getItemValues(ComboBox combo)
+        {
+            System.Collections.Generic.List<string> tmpValues = new System.Collections.Generic.List<string>();
+            foreach (object tmpItem in combo.Items)
+            {
+                object tmpValue = System.ComponentModel.TypeDescriptor.GetProperties(tmpItem)[combo.ValueMember].GetValue(tmpItem);
+                tmpValues.Add(Convert.ToString(tmpValue));
+            }
+            return tmpValues;
+        }
 
         /// <summary>
         /// Gets or sets the currently selected limit switch type.
@@ -134,7 +148,7 @@ namespace NanoProGUI.Controls
         /// <summary>
         /// Gets the available reference run behaviors.
         /// </summary>
-        public System.Collections.Generic.IList<string> AvailableReferenceRunBehaviors { get { return (System.Collections.Generic.IList<string>)this.cmbReferenceRunBehavior.DataSource; } }
+        public System.Collections.Generic.IList<string> AvailableReferenceRunBehaviors { get { return getItemValues(this.cmbReferenceRunBehavior); } }
 
         /// <summary>
         /// Gets or sets the currently selected reference run behavior.
@@ -149,7 +163,7 @@ namespace NanoProGUI.Controls
         /// <summary>
         /// Gets the available normal run behaviors.
         /// </summary>
-        public System.Collections.Generic.IList<string> AvailableNormalRunBehaviors { get { return (System.Collections.Generic.IList<string>)this.cmbNormalRunBehavior.DataSource; } }
+        public System.Collections.Generic.IList<string> AvailableNormalRunBehaviors { get { return getItemValues(this.cmbNormalRunBehavior); } }
 
         /// <summary>
         /// Gets or sets the currently selected normal run behaviors.
