@@ -27,7 +27,7 @@ namespace NanoProGUI.Controls
         private int value;
         /// <summary>
         /// Length of the " " + device suffix, used to strip it before parsing and to keep it out of
-        /// the selection; stays 0 until SetValue sees a non-empty device.
+        /// the selection; every SetValue sets it, to 0 without a device.
         /// </summary>
         private int devicelength = 0;
         private string error;
@@ -68,6 +68,7 @@ namespace NanoProGUI.Controls
         public void SetValue()
         {
             // Only assigns the message exposed by Error; configuration continues either way.
+            error = null;
             if (Minimum >= Maximum)
                 error = "Error Minimum / Maximum";
             else if (device == "" || device == null)
@@ -89,9 +90,9 @@ namespace NanoProGUI.Controls
 
             }
 
-            // With a stored value of 0 the scrollbar keeps its current position, and the value is
-            // then re-read from it below.
-            if (value != 0)
+            // A stored value of 0 is applied only when its mirror fits the range; otherwise the
+            // scrollbar keeps its current position, and the value is then re-read from it below.
+            if (value != 0 || (MustValue(value) >= vScroll.Minimum && MustValue(value) <= vScroll.Maximum))
             {
                 vScroll.Value = MustValue(value);
             }
@@ -103,6 +104,7 @@ namespace NanoProGUI.Controls
             }
             else
             {
+                devicelength = 0;
                 txtValue.Text = MustValue(vScroll.Value).ToString();
                 value =MustValue( vScroll.Value);
             }
@@ -116,20 +118,22 @@ namespace NanoProGUI.Controls
             // The event goes straight to the Scroll handler, which reads vScroll.Value rather than
             // the args, redisplays and raises ValueChange.
             ScrollEventArgs args = new ScrollEventArgs(ScrollEventType.SmallDecrement, vScroll.Value, ScrollValue);
+            vScroll.Value = ScrollValue;
             vScroll_Scroll(vScroll, args);
         }
         public void ScrollDown(int newDifferenceValue)
         {
-            int ScrollValue = vScroll.Maximum;
-            if (vScroll.Value + newDifferenceValue > vScroll.Maximum)
+            int ScrollValue = MustValue(Minimum);
+            if (vScroll.Value + newDifferenceValue < ScrollValue)
                 ScrollValue = vScroll.Value + newDifferenceValue;
 
             ScrollEventArgs args = new ScrollEventArgs(ScrollEventType.SmallIncrement, vScroll.Value, ScrollValue);
+            vScroll.Value = ScrollValue;
             vScroll_Scroll(vScroll, args);
         }
         /// <summary>
-        /// The Scroll event fires on user interaction, not when Value is set in code, so only this
-        /// path and ScrollUp/ScrollDown raise ValueChange.
+        /// The Scroll event fires on user interaction, not when Value is set in code, so this
+        /// path, ScrollUp/ScrollDown and a typed change raise ValueChange.
         /// </summary>
         private void vScroll_Scroll(object sender, ScrollEventArgs e)
         {
@@ -169,10 +173,12 @@ namespace NanoProGUI.Controls
                         newDevice = newDevice.Remove(newDevice.Length - devicelength, devicelength);
                         int newValue = Convert.ToInt32(newDevice);
                         // Integer division truncates toward zero, so with Interval 5 an entry of
-                        // 23 becomes 20 and -7 becomes -5; an Interval of 0 throws here and the
-                        // catch restores the previous text.
-                        newValue /= Interval;
-                        newValue *= Interval;
+                        // 23 becomes 20 and -7 becomes -5; an Interval of 0 skips the snapping.
+                        if (Interval > 0)
+                        {
+                            newValue /= Interval;
+                            newValue *= Interval;
+                        }
                         if (newValue < Minimum)
                         {
                             vScroll.Value = MustValue(Minimum);
@@ -223,25 +229,25 @@ namespace NanoProGUI.Controls
             txtValue.SelectionStart = 0;
             // Selects only the number, leaving the unit suffix unselected; with no device the
             // whole text is selected.
-            txtValue.SelectionLength = txtValue.Text.Length - devicelength;
+            txtValue.SelectionLength = Math.Max(0, txtValue.Text.Length - devicelength);
         }
 
         private void txtValue_DoubleClick(object sender, EventArgs e)
         {
             txtValue.SelectionStart = 0;
-            txtValue.SelectionLength = txtValue.Text.Length - devicelength;
+            txtValue.SelectionLength = Math.Max(0, txtValue.Text.Length - devicelength);
         }
 
         private void txtValue_MouseClick(object sender, MouseEventArgs e)
         {
             txtValue.SelectionStart = 0;
-            txtValue.SelectionLength = txtValue.Text.Length - devicelength;
+            txtValue.SelectionLength = Math.Max(0, txtValue.Text.Length - devicelength);
         }
 
         private void txtValue_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             txtValue.SelectionStart = 0;
-            txtValue.SelectionLength = txtValue.Text.Length - devicelength;
+            txtValue.SelectionLength = Math.Max(0, txtValue.Text.Length - devicelength);
         }
 
         private void UpDown_Resize(object sender, EventArgs e)
@@ -280,8 +286,11 @@ namespace NanoProGUI.Controls
                     {
                         newDevice = newDevice.Remove(newDevice.Length - devicelength, devicelength);
                         int newValue = Convert.ToInt32(newDevice);
-                        newValue /= Interval;
-                        newValue *= Interval;
+                        if (Interval > 0)
+                        {
+                            newValue /= Interval;
+                            newValue *= Interval;
+                        }
                         if (newValue < Minimum)
                         {
                             vScroll.Value = MustValue(Minimum);
@@ -320,7 +329,10 @@ namespace NanoProGUI.Controls
                     txtValue.Text = value.ToString();
                 }
             }
+            int oldValue = value;
             value = MustValue(vScroll.Value);
+            if (value != oldValue && ValueChange != null)
+                ValueChange();
         }
 
         private void vScroll_MouseEnter(object sender, EventArgs e)
@@ -341,10 +353,9 @@ namespace NanoProGUI.Controls
             {
                 try
                 {
-                    // Maximum - newValue equals the MustValue mirror only when Minimum is 0; an
-                    // out-of-range result throws and the catch rewrites the text from the stored
-                    // value.
-                    vScroll.Value = Maximum - newValue;
+                    // An out-of-range mirror throws and the catch rewrites the text from the
+                    // stored value.
+                    vScroll.Value = MustValue(newValue);
                 }
                 catch
                 {
