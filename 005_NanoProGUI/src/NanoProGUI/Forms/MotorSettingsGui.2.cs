@@ -903,6 +903,8 @@ namespace NanoProGUI.Forms
                     ggg.CopyFromScreen(waaa.X, waaa.Y +30, 0, 0, sss, System.Drawing.CopyPixelOperation.SourceCopy);
                     // Written as JPEG with the default encoder settings.
                     scopeFunctionBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    ggg.Dispose();
+                    scopeFunctionBmp.Dispose();
                 }
             }
 
@@ -941,7 +943,7 @@ namespace NanoProGUI.Forms
                 if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
                 {
                     // Non-drag events such as arrow or page clicks zoom by the thumb's movement.
-                    if (e.Type != ScrollEventType.ThumbTrack)
+                    if (e.Type != ScrollEventType.ThumbTrack && e.Type != ScrollEventType.ThumbPosition)
                     {
                         // If setZoomFaktor refuses the step, NewValue is put back so the thumb
                         // does not move past the zoom the plot accepted.
