@@ -246,6 +246,7 @@ namespace NanoProGUI.Forms
                         try
                         {
                             Image motor_image = System.Drawing.Image.FromFile(".\\Images\\" + cbMotorType.SelectedItem.ToString() + ".jpg");
+                            if (pbMotorTyp.Image != null) pbMotorTyp.Image.Dispose();
                             pbMotorTyp.Image = motor_image;
                             controller.MotorSetting.getMotorTypeSetting().ImagePath = ".\\Images\\" + cbMotorType.SelectedItem.ToString() + ".jpg";
                             pbMotorTyp.Visible = true;
@@ -471,8 +472,9 @@ namespace NanoProGUI.Forms
             if (!refreshProfiles)
             {
                 lPhaseCurrentThreshold.Visible = value;
-                Icon icon = new Icon(SystemIcons.Exclamation, 32, 32);
-                pbPhaseCurrentThreshold.Image = icon.ToBitmap();
+                if (pbPhaseCurrentThreshold.Image != null) pbPhaseCurrentThreshold.Image.Dispose();
+                using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+                    pbPhaseCurrentThreshold.Image = icon.ToBitmap();
                 pbPhaseCurrentThreshold.Visible = value;
             }
         }
@@ -482,8 +484,9 @@ namespace NanoProGUI.Forms
             if (!refreshProfiles)
             {
                 lCurrentReductionThreshold.Visible = value;
-                Icon icon = new Icon(SystemIcons.Exclamation, 32, 32);
-                pbCurrentReductionThreshold.Image = icon.ToBitmap();
+                if (pbCurrentReductionThreshold.Image != null) pbCurrentReductionThreshold.Image.Dispose();
+                using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+                    pbCurrentReductionThreshold.Image = icon.ToBitmap();
                 pbCurrentReductionThreshold.Visible = value;
             }
         }
@@ -627,6 +630,7 @@ namespace NanoProGUI.Forms
                             try
                             {
                                 Image motor_image = System.Drawing.Image.FromFile(".\\Images\\" + typString + ".jpg");
+                                if (pbMotorTyp.Image != null) pbMotorTyp.Image.Dispose();
                                 pbMotorTyp.Image = motor_image;
                                 controller.MotorSetting.getMotorTypeSetting().ImagePath = ".\\Images\\" + typString + ".jpg";
                                 pbMotorTyp.Visible = true;
@@ -699,6 +703,7 @@ namespace NanoProGUI.Forms
                         AvailableMotorBezeichnungen = controller.MotorTypeFile.GetMotorBezeichnungList(SelectedMotorType, SelectedWiring);
                         SelectedMotorID = controller.MotorTypeFile.GetMotorID(wString, SelectedWiring);
                         SelectedMotorName = wString;
+                        cbMotorName_SelectedIndexChanged(cbMotorName, EventArgs.Empty);
                         controller.MotorSetting.getCommissioningSettings().MotorID = (int)SelectedMotorID;
                         controller.MotorSetting.getCommissioningSettings().WiringType = (Wiring)SelectedWiring;
                     }
