@@ -465,7 +465,7 @@ namespace NanoProGUI.Forms
                 {
                     cbInputPollingEnable.Checked = false;
                 }
-                Error.createError(controller.ErrorMessage, new StackTrace(true));
+                Error.createError(controller.PositionController.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.PositionController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
                 return false;
