@@ -773,7 +773,7 @@ namespace NanoProGUI.Forms
                 {
                     cbOutputPollingEnable.Checked = false;
                 }
-                Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                Command.Errors.Error.createError((Command.Errors.Error)controller.PositionController.ErrorMessage, new System.Diagnostics.StackTrace(true));
                 ErrorMessage(controller.PositionController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
 
@@ -782,7 +782,7 @@ namespace NanoProGUI.Forms
 
             if (outputMask == null)
             {
-                cbInputPollingEnable.Checked = false;
+                cbOutputPollingEnable.Checked = false;
                 return false;
             }
 
