@@ -128,7 +128,10 @@ namespace NanoProGUI.GuiController
         public void setOperationTo(OperationTo operationTo)
         {
             operation.setOperationType(operationTo.OperationType);
-            positionController.PositionCounter = Convert.ToInt32(operationTo.MotionInfo);
+            if (positionController != null)
+            {
+                positionController.PositionCounter = Convert.ToInt32(operationTo.MotionInfo);
+            }
             operation.Break = operationTo.Break;
             operation.ChangeDirection = operationTo.ChangeDirection;
             operation.Direction = (Command.Constants.DirectionMode) Command.Constants.EnumPattern.Parse(typeof(Command.Constants.DirectionMode), operationTo.Direction);
