@@ -126,15 +126,17 @@ namespace NanoProGUI
         /// <returns>true, wenn ein Name gewählt wurde</returns>
         public bool GetFileNameToFirmwareChange(List<string> availableEntries, out String fileName)
         {
-            OpenFileGui fgui = new OpenFileGui();
-            fgui.AvailableEntries = availableEntries;
-            if (fgui.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            using (OpenFileGui fgui = new OpenFileGui())
             {
-                fileName = null;
-                return false;
+                fgui.AvailableEntries = availableEntries;
+                if (fgui.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                {
+                    fileName = null;
+                    return false;
+                }
+                fileName = fgui.SelectedEntry;
+                return true;
             }
-            fileName = fgui.SelectedEntry;
-            return true;
         }
 
 
@@ -751,8 +753,10 @@ namespace NanoProGUI
             {
                 this.controller.MotorSettingsGui.MotorSettingsGui_Deactivate(this, new EventArgs());
             }
-            InfoBox ib = new InfoBox();
-            ib.ShowDialog();
+            using (InfoBox ib = new InfoBox())
+            {
+                ib.ShowDialog();
+            }
         }
 
 
