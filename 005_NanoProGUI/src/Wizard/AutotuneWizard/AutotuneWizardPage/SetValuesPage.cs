@@ -445,7 +445,7 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             {
                 double value = Convert.ToDouble(this.tbAutotuneSpeed.Text);
                 value = motorSettingController.MotorSetting.getDisplaySettings().FromSpeedUnit(value);
-                if (value <= motorSettingController.OperationController.MaximumFrequency)
+                if ((value > 0) && (value <= motorSettingController.OperationController.MaximumFrequency))
                 {
                     this.Speed = value;
                     speeddefault = (int)value;
@@ -526,6 +526,10 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
 				{
 					components.Dispose();
 				}
+				if(iconBitmap != null)
+				{
+					iconBitmap.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -545,6 +549,7 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             // 
             System.Drawing.Icon extinguisherIcon = new System.Drawing.Icon(System.Drawing.SystemIcons.Error, 32, 32);
             iconBitmap = extinguisherIcon.ToBitmap();
+            extinguisherIcon.Dispose();
             this.Sidebar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Sidebar.BackgroundImage")));
             this.Sidebar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Sidebar.Size = new System.Drawing.Size(110, 293);
