@@ -96,7 +96,10 @@ namespace Wizard.CLWizard.CLWizardPage {
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint (e);
-            e.Graphics.DrawImage(new Icon(SystemIcons.Exclamation, 32, 32).ToBitmap(), new Point(100, 100));
+            using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+            using (Bitmap bitmap = icon.ToBitmap()) {
+                e.Graphics.DrawImage(bitmap, new Point(100, 100));
+            }
         }
 
         private void timerCalibration_Tick(object sender,EventArgs e){
