@@ -1,6 +1,6 @@
 /*
  * Shows a drive error during closed-loop setup. The constructor sets a fixed introduction, and
- * each activation appends the error text the controller holds at that moment and offers Back,
+ * each activation shows it followed by the error text the controller holds at that moment and offers Back,
  * Repeat and Cancel. Back leads to PhasenstromPage, and nextPage leads to CalibrationPage; both
  * first clear timerStarted flags on pages owned by the sheet. An error icon is painted to the
  * right of the sidebar.
@@ -49,6 +49,8 @@ namespace Wizard.CLWizard.CLWizardPage
             {
                 components.Dispose();
             }
+            if (disposing && iconBitmap != null)
+                iconBitmap.Dispose();
             base.Dispose(disposing);
         }
 
@@ -61,6 +63,7 @@ namespace Wizard.CLWizard.CLWizardPage
             // 
             Icon icon = new Icon(SystemIcons.Error, 32, 32);
             this.iconBitmap = icon.ToBitmap();
+            icon.Dispose();
             this.Sidebar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Sidebar.BackgroundImage")));
             this.Sidebar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Sidebar.Size = new System.Drawing.Size(110, 293);
@@ -78,7 +81,7 @@ namespace Wizard.CLWizard.CLWizardPage
             SetWizardButtons(WizardButtons.Back | WizardButtons.Repeat | WizardButtons.Cancel);
             // The error text is read when the page becomes active, so it shows whatever
             // ErrorMessage the controller holds at that point.
-            IntroductionLabel = IntroductionLabel + "\n\n               " + motorSettingController.ErrorMessage.ErrorMessage;
+            IntroductionLabel = "           "+NanoProGUI.Messages.NoCalibrationDrive + "\n\n" + "\n\n               " + motorSettingController.ErrorMessage.ErrorMessage;
             
         }
         public override string backPage()
