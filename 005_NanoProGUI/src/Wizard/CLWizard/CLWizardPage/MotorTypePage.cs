@@ -149,6 +149,8 @@ namespace Wizard.CLWizard.CLWizardPage
 
             if (this.SelectedWiring == Wiring.Serial && this.motorSettingController.MotorTypeFile.GetMotorID(this.SelectedMotorName, Wiring.Parallel) == -1)
                 this.cbWiring.Enabled = false;
+            else
+                this.cbWiring.Enabled = true;
 
             this.decodeHallMode(motorSettingController.MotorSetting.getCommissioningSettings().HallMode);
 
@@ -341,6 +343,7 @@ namespace Wizard.CLWizard.CLWizardPage
                 this.cbMotorName.DataSource = this.motorSettingController.MotorTypeFile.GetMotorBezeichnungList(cbMotorType.SelectedItem.ToString(), (Wiring)this.SelectedWiring);
                 this.SelectedMotorID = this.motorSettingController.MotorTypeFile.GetMotorID(s, this.SelectedWiring);
                 this.SelectedMotorName = s;
+                this.cbMotorName_SelectedIndexChanged(this.cbMotorName, EventArgs.Empty);
                 this.motorSettingController.MotorSetting.getCommissioningSettings().MotorID = this.SelectedMotorID;
                 this.motorSettingController.MotorSetting.getCommissioningSettings().WiringType = this.SelectedWiring;
             }
