@@ -139,8 +139,11 @@ namespace Wizard.CLWizard.CLWizardPage
 
             // Drawn at x = 120, just right of the 110-pixel-wide sidebar set in
             // InitializeComponent, on every repaint.
-            Image img = new Icon(SystemIcons.Exclamation, 32, 32).ToBitmap();
-            e.Graphics.DrawImage(img, new Point(120, 40));
+            using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+            using (Image img = icon.ToBitmap())
+            {
+                e.Graphics.DrawImage(img, new Point(120, 40));
+            }
         }
 
         private void timerTestMotor_Tick(object sender, EventArgs e)
