@@ -181,8 +181,11 @@ namespace Wizard.CLWizard.CLWizardPage
         {
             lCurrentThreshold.Visible = value;
 
-            Icon icon = new Icon(SystemIcons.Exclamation, 32, 32);
-            this.pbCurrentThreshold.Image = icon.ToBitmap();
+            if (this.pbCurrentThreshold.Image == null)
+            {
+                using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+                    this.pbCurrentThreshold.Image = icon.ToBitmap();
+            }
             
             pbCurrentThreshold.Visible = value;
         }
@@ -220,6 +223,8 @@ namespace Wizard.CLWizard.CLWizardPage
             motorSettingController.MotorSetting.getCommissioningSettings().PhaseCurrent = ccCurrent.Value;
             motorSettingController.CommissioningSetPhaseCurrent(motorSettingController.MotorSetting.getCommissioningSettings().PhaseCurrent);
             bool hasError = motorSettingController.ErrorMessage.ErrorFlag;
+            if (hasError)
+                return;
 
             UserMessagebox userMessagebox = new UserMessagebox();
             // Only OK on the rotation warning proceeds to the test page; Cancel leaves the user on
