@@ -60,8 +60,11 @@ namespace Wizard.CLWizard.CLWizardPage
         {
             base.OnPaint(e);
 
-            Bitmap bmp = new Icon(SystemIcons.Exclamation, 32, 32).ToBitmap();
-            e.Graphics.DrawImage(bmp, new Point(60, 100));
+            using (Icon icon = new Icon(SystemIcons.Exclamation, 32, 32))
+            using (Bitmap bmp = icon.ToBitmap())
+            {
+                e.Graphics.DrawImage(bmp, new Point(60, 100));
+            }
         }
 
         private void timerSearchEncoder_Tick(object sender, EventArgs e)
