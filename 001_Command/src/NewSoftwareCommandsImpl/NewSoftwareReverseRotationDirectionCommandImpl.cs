@@ -36,7 +36,10 @@ namespace Command.NewSoftwareCommandsImpl
             else if (GetResponseInt() == 0)
                 reverseDirection = false;
             else
-                throw new Exception("undefined reverseDirection");
+            {
+                ErrorMessage = Command.Errors.Error.createError(true, "undefined reverseDirection", -1);
+                readIsTrue = false;
+            }
 
 
             return readIsTrue;
