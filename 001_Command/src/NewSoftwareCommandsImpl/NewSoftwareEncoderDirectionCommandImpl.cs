@@ -46,7 +46,8 @@ namespace Command.NewSoftwareCommandsImpl
             }
             else
             {
-                throw new Exception("undefined reverseDirection");
+                this.ErrorMessage = Command.Errors.Error.createError(true, "undefined reverseDirection", -1);
+                returnValue = false;
             }
 
             return returnValue;
