@@ -53,7 +53,11 @@ namespace Command.CommandsImpl {
             this.dataPacket.Data = Command.Constants.IntToCharByteArray.Int32ToCharByteArray( base.OperationNumber );
 
             
-            return this.Execute( serialPortSettings.GetSerialPort() );
+            Boolean success = this.Execute( serialPortSettings.GetSerialPort() );
+
+            this.Break = this.GetResponseInt();
+
+            return success;
         }
 
         /// <summary>
