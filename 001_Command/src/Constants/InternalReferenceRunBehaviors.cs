@@ -72,6 +72,7 @@ namespace Command.Constants
             this.name = normalRunBehaviors.name;
             this.val = normalRunBehaviors.val;
             this.byteValue = normalRunBehaviors.byteValue;
+            this.oldByteValue = normalRunBehaviors.oldByteValue;
         }
 
         public override void WriteXml(System.Xml.XmlWriter writer)
