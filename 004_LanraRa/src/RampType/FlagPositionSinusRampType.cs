@@ -59,8 +59,8 @@ namespace LanraRa.RampType
 
             // Beschleunigungsstrecke
             accelerationMotionStartNormal = displaySetting.ToDistanceUnit(AccelerationStepsStartNormal) * factorAcceleration;
-            decelerationMotionNormalStart = (motion - DecelerationStepsStartMaximum) * factorAcceleration;
-            accelerationMotionNormalMax = AccelerationStepsNormalMaximum * factorAcceleration;
+            decelerationMotionNormalStart = (motion - displaySetting.ToDistanceUnit(DecelerationStepsStartMaximum)) * factorAcceleration;
+            accelerationMotionNormalMax = displaySetting.ToDistanceUnit(AccelerationStepsNormalMaximum) * factorAcceleration;
 
             // Wenn die Abbremsrampe der 1.Rampe existiert, und diese groeßer als die benoetigte Distanz ist
             if (DecelerationStepsStartNormal >= operationSteps)
@@ -127,7 +127,7 @@ namespace LanraRa.RampType
                 beginnOfDecelerationPoint = endOfAccelerationPoint;
                 beginOfDecelerationTime = secondAccelerationTime;
                 accelerationMotionNormalMax = displaySetting.ToDistanceUnit(endOfAccelerationPoint * factorAcceleration);
-                decelerationMotionNormalStart = accelerationMotionStartNormal;
+                decelerationMotionNormalStart = accelerationMotionNormalMax;
                 operationTime = Math.Round(secondAccelerationTime + decelerationTime, 2);
             }
             // normale Rampe
