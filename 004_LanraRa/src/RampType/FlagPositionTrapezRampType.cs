@@ -37,8 +37,8 @@ namespace LanraRa.RampType
             beginOfDecelerationTime = Math.Round(TimeFromStep((int)(operationSteps - (AccelerationStepsNormalMaximum + DecelerationStepsStartMaximum))) + AccelerationTimeNormalMaximum, 2);
             operationTime = Math.Round((TimeFromStep((int)(operationSteps - (AccelerationStepsNormalMaximum + DecelerationStepsStartMaximum))) + AccelerationTimeNormalMaximum + DecelerationTimeStartMaximum), 2);
             accelerationMotionStartNormal = displaySetting.ToDistanceUnit(AccelerationStepsStartNormal) * mikrostepFaktor;
-            decelerationMotionNormalStart = (motion - DecelerationStepsStartMaximum) * mikrostepFaktor;
-            accelerationMotionNormalMax = AccelerationStepsNormalMaximum * mikrostepFaktor;
+            decelerationMotionNormalStart = (motion - displaySetting.ToDistanceUnit(DecelerationStepsStartMaximum)) * mikrostepFaktor;
+            accelerationMotionNormalMax = displaySetting.ToDistanceUnit(AccelerationStepsNormalMaximum) * mikrostepFaktor;
 
             if (DecelerationStepsStartNormal >= operationSteps)
             {
@@ -102,7 +102,7 @@ namespace LanraRa.RampType
                 decelerationTime = DecZeit;
                 endOfAccelerationPoint = endOfAccelerationPointSteps;
                 accelerationMotionNormalMax = displaySetting.ToDistanceUnit(endOfAccelerationPoint * mikrostepFaktor);
-                decelerationMotionNormalStart = accelerationMotionStartNormal;
+                decelerationMotionNormalStart = accelerationMotionNormalMax;
                 operationTime = Math.Round(zweiteBeschleunigungsZeit + DecZeit, 2);
             }
             else
