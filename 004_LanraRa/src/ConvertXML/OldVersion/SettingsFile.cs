@@ -212,7 +212,7 @@ namespace LanraRa.ConvertXML.OldVersion
             }
             else if (IntToCharByteArray.ByteArrayToInt(PositionType.ExternalReferenceTravel) == operationTypeBit)
             {
-                newType = new ClockReferenceRunInternalOperationType();
+                newType = new ClockReferenceRunExternalOperationType();
             }
             return newType;
         }
