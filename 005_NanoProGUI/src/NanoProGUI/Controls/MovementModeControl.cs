@@ -860,7 +860,10 @@ namespace NanoProGUI.Controls
         {
             get
             {
-                return (IList<string>)this.cmbDirection.DataSource;
+                List<string> directions = new List<string>();
+                foreach (ComboDataClass item in this.cmbDirection.Items)
+                    directions.Add(item.DisplayValue);
+                return directions;
             }
             set
             {
