@@ -627,7 +627,7 @@ namespace NanoProGUI.Forms
             // Errorhandling
             if (controller.PositionController.ErrorMessage.ErrorFlag)
             {
-                Error.createError(controller.ErrorMessage, new StackTrace(true));
+                Error.createError(controller.PositionController.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.PositionController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
                 return false;
@@ -692,7 +692,7 @@ namespace NanoProGUI.Forms
                 {
                     cbPollingEnable.Checked = false;
                 }
-                Error.createError(controller.ErrorMessage, new StackTrace(true));
+                Error.createError(controller.PositionController.ErrorMessage, new StackTrace(true));
                 ErrorMessage(controller.PositionController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
                 return false;
@@ -734,7 +734,7 @@ namespace NanoProGUI.Forms
                 {
                     cbPollingEnable.Checked = false;
                 }
-                Error.createError(controller.ErrorMessage, new StackTrace(true));
+                Error.createError(((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage, new StackTrace(true));
                 ErrorMessage(((LanraRa.Base.AbstractBaseController)controller.OperationController).ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
                 return false;
