@@ -31,6 +31,8 @@ namespace Wizard.CLWizard.CLWizardPage
                 components.Dispose();
             }
 
+            if (disposing && iconBitmap != null)
+                iconBitmap.Dispose();
             base.Dispose(disposing);
         }
 
@@ -41,6 +43,7 @@ namespace Wizard.CLWizard.CLWizardPage
             this.SuspendLayout();
             Icon icon = new Icon(SystemIcons.Error, 32, 32);
             iconBitmap = icon.ToBitmap();
+            icon.Dispose();
 
             // 
             // Sidebar
