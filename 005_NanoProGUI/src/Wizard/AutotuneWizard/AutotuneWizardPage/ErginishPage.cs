@@ -62,6 +62,8 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             {
                 components.Dispose();
             }
+            if (disposing && iconBitmap != null)
+                iconBitmap.Dispose();
             base.Dispose(disposing);
         }
 
@@ -79,6 +81,7 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             // 
             Icon icon = new Icon(SystemIcons.Error, 32, 32);
             iconBitmap = icon.ToBitmap();
+            icon.Dispose();
             // 
             // Sidebar
             // 
@@ -175,6 +178,8 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             {
                 components.Dispose();
             }
+            if (disposing && iconBitmap != null)
+                iconBitmap.Dispose();
             base.Dispose(disposing);
         }
 
@@ -194,6 +199,7 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             // 
             Icon icon = new Icon(SystemIcons.Warning, 32, 32);
             iconBitmap = icon.ToBitmap();
+            icon.Dispose();
             // 
             // Sidebar
             // 
