@@ -72,12 +72,29 @@ namespace Tests
 			Answer(steps, "1Z3s?");
 			Assert.AreEqual(-1, steps.GetResponseInt());
 
+			// a reply that is no number sets the error instead of throwing
+			Answer(steps, "1Z3sabc");
+			Assert.AreEqual(0, steps.GetResponseUInt32());
+			Assert.IsTrue(steps.ErrorMessage.ErrorFlag);
+
 			// a write is answered with its echo alone
 			steps = CommandFactory.getInstance().getStepsCommand(1);
 			steps.Steps = 7;
 			steps.write(this.noDevice);
 			Answer(steps, "1s7");
 			Assert.AreEqual("0", steps.GetResponseString());
+		}
+
+		[Test]
+		public void ConstantsCompareAndResolve()
+		{
+			// a value no step mode has resolves to null, which the reads test with == null
+			StepMode none = StepMode.getStepMode(12345);
+			Assert.IsTrue(none == null);
+			Assert.IsTrue(none != 64);
+
+			// the external switch's free runs keep the external encoding
+			Assert.AreEqual(512, IntToCharByteArray.ByteArrayToInt(ExternalReferenceRunBehaviors.getReferenceRunBehaviors("FreeForwards").Behaviors));
 		}
 	}
 }

@@ -50,6 +50,21 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A fresh value box with the range 0..100 shows its value 0, not the top of the range.
+		/// </summary>
+		[Test]
+		public void ValueBoxShowsItsValue()
+		{
+			using (UpDown upDown = new UpDown())
+			{
+				upDown.Minimum = 0;
+				upDown.Maximum = 100;
+				upDown.SetValue();
+				Assert.AreEqual(0, upDown.Value);
+			}
+		}
+
+		/// <summary>
 		/// With the German culture the texts come from the German satellite resources.
 		/// </summary>
 		[Test]

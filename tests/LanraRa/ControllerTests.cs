@@ -54,6 +54,11 @@ namespace Tests
 			Assert.IsTrue(controller.SetVersion(controller.GetVersion(1)));
 			Assert.AreEqual("SMCI47-S", controller.MotorSetting.getControllerSetting().ControllerType);
 			Assert.IsTrue(controller.MotorSetting.getControllerSetting().ClosedLoop);
+
+			// a version the configuration doesn't know keeps its error after the master-mode check
+			controller = this.Controller();
+			Assert.IsFalse(controller.SetVersion("XYZ_RS485_2.6_09-12-15"));
+			Assert.IsTrue(controller.ErrorMessage.ErrorFlag);
 		}
 
 		[Test]
@@ -96,6 +101,10 @@ namespace Tests
 			{
 				Assert.AreEqual(i + 1, operations[i].NumberOfPasses);
 			}
+
+			// a copied record keeps its braking jerk
+			operations[0].BrakeJerk = 7;
+			Assert.AreEqual(7, operations[0].Copy().BrakeJerk);
 		}
 
 		[Test]
@@ -110,6 +119,20 @@ namespace Tests
 			controller.StopRecord();
 			AssertNoError(controller);
 			Assert.IsFalse(controller.IsMotorRunning(1));
+		}
+
+		[Test]
+		public void StatusByteTellsRunningAndMode()
+		{
+			IMotorCommands commands = MotorCommandFactory.getInstance().getMotorCommands(null);
+			// neither ready nor an error, as during a reference run, with and without the reference bit
+			Assert.IsTrue(commands.IsMotorRunning((byte)0));
+			Assert.IsTrue(commands.IsMotorRunning((byte)2));
+			// the high nibble is the mode number, not a set of flags
+			Assert.IsTrue(commands.IsPositionModeActive((byte)0x11));
+			Assert.IsFalse(commands.IsPositionModeActive((byte)0x31));
+			Assert.IsFalse(commands.IsSpeedModeActive((byte)0x61));
+			Assert.IsFalse(commands.IsClockDirectionModeActive((byte)0x51));
 		}
 
 		[Test]

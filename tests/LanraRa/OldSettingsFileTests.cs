@@ -79,5 +79,13 @@ namespace Tests
 			Assert.IsInstanceOf<AbsoluteOperationType>(operations[1].getOperationType());
 			Assert.IsInstanceOf<LanraRa.RampType.AbsoluteSinusRampType>(operations[1].getOperationType().RampType);
 		}
+
+		[Test]
+		public void ClosedLoopSettingWithoutTheLaterGainsOpens()
+		{
+			string xml = "<ClosedLoopSetting><MotorType>X</MotorType><ClosedLoopEnable>1</ClosedLoopEnable><KP_v_Z>3</KP_v_Z></ClosedLoopSetting>";
+			LanraRa.Settings.ClosedLoopSetting setting = (LanraRa.Settings.ClosedLoopSetting)new XmlSerializer(typeof(LanraRa.Settings.ClosedLoopSetting)).Deserialize(new StringReader(xml));
+			Assert.AreEqual(3, setting.KP_v_Z);
+		}
 	}
 }
