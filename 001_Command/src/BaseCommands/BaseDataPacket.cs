@@ -77,8 +77,8 @@ namespace Command.BaseCommands
         /// </summary>
         public void setCommand(ushort command)
         {
-            Constants.NumberToByte nodule = new Constants.NumberToByte();
-            this.command = nodule.ConvertNumber(command.ToString());
+            Constants.NumberToByte numberToByte = new Constants.NumberToByte();
+            this.command = numberToByte.ConvertNumber(command.ToString());
         }
 
 

@@ -77,8 +77,8 @@ namespace Command.Communicator
             byte[] responseBuffer = new byte[ConstantsValue.RESPONSE_BYTE_ARRAY_LENGTH];
             byte[] b = command.GetDataPacket().Command;
             int codePage = Thread.CurrentThread.CurrentCulture.TextInfo.OEMCodePage;
-            string part1 = Encoding.GetEncoding(codePage).GetString(b, 0, b.Length);
-            ushort id = Convert.ToUInt16(part1);
+            string text = Encoding.GetEncoding(codePage).GetString(b, 0, b.Length);
+            ushort id = Convert.ToUInt16(text);
             byte sub_id = command.GetDataPacket().SubCommand;
             byte type = command.GetDataPacket().CommandType;
             UInt32 data = 1;
@@ -179,9 +179,9 @@ namespace Command.Communicator
         private ushort convertToUInt16(byte [] value)
         {
             int codePage = Thread.CurrentThread.CurrentCulture.TextInfo.OEMCodePage;
-                       string part1 = Encoding.GetEncoding(codePage).GetString(value, 0, value.Length);
-            ushort part2 = Convert.ToUInt16(part1);
-            return part2;
+                       string text = Encoding.GetEncoding(codePage).GetString(value, 0, value.Length);
+            ushort number = Convert.ToUInt16(text);
+            return number;
         }
 
 
@@ -189,20 +189,20 @@ namespace Command.Communicator
         {
             byte[] b = new byte[value.Count];
             value.CopyTo(b, 0);
-            UInt32 part2 = 0;
+            UInt32 number = 0;
 
             if(b.Length == 1)
             {
-                part2 = Convert.ToUInt32(b[0]);
+                number = Convert.ToUInt32(b[0]);
             }
             else
             {
                 int codePage = Thread.CurrentThread.CurrentCulture.TextInfo.OEMCodePage;
-                string part1 = Encoding.GetEncoding(codePage).GetString(b, 0, b.Length);
-                part2 = Convert.ToUInt32(part1);
+                string text = Encoding.GetEncoding(codePage).GetString(b, 0, b.Length);
+                number = Convert.ToUInt32(text);
             }
             
-            return part2;
+            return number;
         }
 
     }

@@ -573,14 +573,14 @@ namespace LanraRa.Controllers
             Thread.Sleep(3000);
             Thread.Sleep(10000);
             int i = 0;
-            String pruf;            
+            String bootloaderVersion;            
             do
             {
-                pruf = bootloaderCommands.GetVersion(motorAddress);
+                bootloaderVersion = bootloaderCommands.GetVersion(motorAddress);
                 // The first reply that is neither empty nor the literal shown counts as the motor
                 // answering; up to 1000 queries are made back to back, and false is returned if
                 // none qualifies.
-                if (!pruf.Equals("") && !pruf.Equals("DECAFBAD"))
+                if (!bootloaderVersion.Equals("") && !bootloaderVersion.Equals("DECAFBAD"))
                 {
                     ret = true;
                     break;

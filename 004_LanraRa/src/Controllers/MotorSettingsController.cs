@@ -2231,9 +2231,9 @@ namespace LanraRa.Controllers
             IList<string> listRotationIncrements = rotationIncrements.AvailableNames();
             int returnRotationIncrement = -1;
 
-            for (int lii = 0; lii < listRotationIncrements.Count; lii++)
+            for (int i = 0; i < listRotationIncrements.Count; i++)
             {
-                double currentRotationIncrement = Convert.ToDouble((string)listRotationIncrements[lii]);
+                double currentRotationIncrement = Convert.ToDouble((string)listRotationIncrements[i]);
                 double tolerance = currentRotationIncrement / 100 * MAX_ENCODER_TOLERANZ_PROZENT + 1;
                 if (rotationIncrement >= (currentRotationIncrement - tolerance) && rotationIncrement <= (currentRotationIncrement + tolerance))
                 {

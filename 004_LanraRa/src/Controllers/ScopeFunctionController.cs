@@ -737,18 +737,18 @@ namespace LanraRa.Controllers
             double r25 = 100000d;//Widerstand im Ruhezustand
             double koef = 4250d; // Koeffizient des NTC
             double rt = value / adc * r2 / (1-(value / adc)); //Widerstand bei gemessenen Wert
-            double temp1 = Math.Log(rt / r25);
-            double temp2=0d;
-            if (Double.IsNaN(temp1))
+            double logResistanceRatio = Math.Log(rt / r25);
+            double kelvin=0d;
+            if (Double.IsNaN(logResistanceRatio))
             {
-                temp2 = (koef * t2) / (koef);
+                kelvin = (koef * t2) / (koef);
             }
             else
             {
-                temp2 = (koef * t2) / (koef + (Math.Log(rt / r25)) * t2);
+                kelvin = (koef * t2) / (koef + (Math.Log(rt / r25)) * t2);
             }
             
-		    double  temp = temp2 - 273;
+		    double  temp = kelvin - 273;
 		    return temp;
         }
 

@@ -176,19 +176,19 @@ namespace LanraRa.RampType
 						advBrakeOutA = (-1) * advBrakeInA;
 					}
 					
-					double approxiSteps = 0;
-					double ttt =0;
+					double maxSpeed = 0;
+					double accelSteps =0;
 					double accelerationTime = 0;
 					double decelerationTime = 0;
 					
 					
 					if (this.internalRampType == 1)
 					{
-						this.calculateMaximumSymmetricSpeedWithoutStartSpeed (advBrakeInA, advBrakeOutA, differenzDeceleration, out approxiSteps, out accelerationTime, out decelerationTime, out ttt);
+						this.calculateMaximumSymmetricSpeedWithoutStartSpeed (advBrakeInA, advBrakeOutA, differenzDeceleration, out maxSpeed, out accelerationTime, out decelerationTime, out accelSteps);
 					}
 					else
 					{
-						this.calculateMaximumSymmetricSpeedWithStartSpeed (advBrakeInA, this.startFrequency, advBrakeOutA, differenzDeceleration, out approxiSteps, out accelerationTime, out decelerationTime, out ttt);
+						this.calculateMaximumSymmetricSpeedWithStartSpeed (advBrakeInA, this.startFrequency, advBrakeOutA, differenzDeceleration, out maxSpeed, out accelerationTime, out decelerationTime, out accelSteps);
 					}
 					
 					this.operationTime = this.DecelerationTimeStartNormal + accelerationTime + decelerationTime;

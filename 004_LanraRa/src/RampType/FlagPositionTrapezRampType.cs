@@ -65,12 +65,12 @@ namespace LanraRa.RampType
                     {
                         bremsBeschleunigung = -1 * beschleunigung;
                     }
-                    double dummyAccTime = 0;
-                    double dummyDecTime = 0;
-                    double beginOfDec = 0;
-                    double maxFreq = 0;
-                    calculateMaximumSymmetricSpeedWithStartSpeed(beschleunigung, startFrequency, bremsBeschleunigung, delta, out dummyAccTime, out beginOfDec, out dummyDecTime, out maxFreq);
-                    operationTime = DecelerationTimeStartNormal + beginOfDec + dummyDecTime;
+                    double maxSpeed = 0;
+                    double decelTime = 0;
+                    double accelTime = 0;
+                    double accelSteps = 0;
+                    calculateMaximumSymmetricSpeedWithStartSpeed(beschleunigung, startFrequency, bremsBeschleunigung, delta, out maxSpeed, out accelTime, out decelTime, out accelSteps);
+                    operationTime = DecelerationTimeStartNormal + accelTime + decelTime;
                 }
             }
             else if (AccelerationStepsNormalMaximum + DecelerationStepsStartMaximum > operationSteps)

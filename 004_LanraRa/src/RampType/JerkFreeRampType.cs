@@ -669,14 +669,14 @@ namespace LanraRa.RampType
 			List<int> testAccelerationValueListe = null;
 			List<int> testDecelerationValueListe = null;
 			
-			double test1 = 0;
-			double test2 = 0;
+			double accelerationSteps = 0;
+			double decelerationSteps = 0;
 			
 			int stop = 0;
 			
 			double y = targetSpeed;
-			double yTest = y;
-			double n1 = 0;
+			double upperSpeed = y;
+			double lowerSpeed = 0;
 			
 			
 			for (stop=0; stop<30; stop++)
@@ -704,19 +704,19 @@ namespace LanraRa.RampType
 						testDecelerationValueListe = this.computeJerkFreeValue(y, startSpeed, this.operation.Jerk, this.rampHertz);
 					}
 				}
-				test1 = y / 2000 * ((testAccelerationValueListe.Count-1) * this.clockFactor);
-				test2 = y / 2000 * ((testDecelerationValueListe.Count-1) * this.clockFactor);
+				accelerationSteps = y / 2000 * ((testAccelerationValueListe.Count-1) * this.clockFactor);
+				decelerationSteps = y / 2000 * ((testDecelerationValueListe.Count-1) * this.clockFactor);
 				
-				if (Convert.ToInt32(test1 + test2)>Convert.ToInt32(this.operationSteps))
+				if (Convert.ToInt32(accelerationSteps + decelerationSteps)>Convert.ToInt32(this.operationSteps))
 				{
-					yTest = y;
-					y = y - (y - n1) / 2;
+					upperSpeed = y;
+					y = y - (y - lowerSpeed) / 2;
 					
 				}
-				else if (Convert.ToInt32(test1 + test2)<Convert.ToInt32(this.operationSteps))
+				else if (Convert.ToInt32(accelerationSteps + decelerationSteps)<Convert.ToInt32(this.operationSteps))
 				{
-					n1 = y;
-					y = y + (yTest - y) / 2;
+					lowerSpeed = y;
+					y = y + (upperSpeed - y) / 2;
 				}
 				else
 				{

@@ -663,7 +663,7 @@ namespace NanoProGUI.Controls
             AvailableOperationTypes = this.motorSettingsGui.MotorSettingsController.getOperationTO().AvailableOperationTypes;
             cmbOperationType.Refresh();
 
-            int indesA = cbRampTypes.SelectedIndex;
+            int rampTypeIndex = cbRampTypes.SelectedIndex;
 
             AvailableRampTypes = this.motorSettingsGui.MotorSettingsController.getOperationTO().AvailableRampTypes;
 
@@ -676,7 +676,7 @@ namespace NanoProGUI.Controls
                 cbRampTypes_SelectedIndexChanged(this, new EventArgs());
             }
             else
-                cbRampTypes.SelectedIndex = indesA;
+                cbRampTypes.SelectedIndex = rampTypeIndex;
 
             cbRampTypes.Refresh();
 
@@ -1539,17 +1539,17 @@ namespace NanoProGUI.Controls
 
             this.RampTypesEnabled = operationTo.RampTypeEnabled;
             this.RampTypeDisplayMember = operationTo.RampTypeDisplayMember;
-            int indesA = this.cbRampTypes.SelectedIndex;
+            int rampTypeIndex = this.cbRampTypes.SelectedIndex;
             this.AvailableRampTypes = operationTo.AvailableRampTypes;
-            if (cbRampTypes.Items.Count > indesA)
-                this.cbRampTypes.SelectedIndex = indesA;
+            if (cbRampTypes.Items.Count > rampTypeIndex)
+                this.cbRampTypes.SelectedIndex = rampTypeIndex;
 
             this.SelectedRampTypes = operationTo.RampType;
 
-            int indexO = this.cmbOperationType.SelectedIndex;
+            int operationTypeIndex = this.cmbOperationType.SelectedIndex;
             this.AvailableOperationTypes = operationTo.AvailableOperationTypes;
-            if (cmbOperationType.Items.Count > indexO)
-                this.cmbOperationType.SelectedIndex = indexO;
+            if (cmbOperationType.Items.Count > operationTypeIndex)
+                this.cmbOperationType.SelectedIndex = operationTypeIndex;
 
         }
 
@@ -1786,7 +1786,7 @@ namespace NanoProGUI.Controls
                     if (this.operationController != null)
                     {
                         this.operationController.Operation.setRampType(this.SelectedRampTypes);
-                        List<int> traText = new List<int>();
+                        List<int> affectedRecordNumbers = new List<int>();
                         // die Rampenart gilt für den ganzen Motor, jeder Satz bekommt aber die Rampe seines eigenen Typs
                         RampTypeValue rampKind = RampTypeValue.getRampType(IntToCharByteArray.ByteArrayToInt(this.SelectedRampTypes.RampType));
 
@@ -1796,23 +1796,23 @@ namespace NanoProGUI.Controls
                             if (SelectedRampTypes is TrapezRampType)
                             {
                                 if (motorSettingsGui.Operations[i].StartVelocity >= motorSettingsGui.Operations[i].NormalVelocity)
-                                    traText.Add(i + 1);
+                                    affectedRecordNumbers.Add(i + 1);
                             }
                         }
                         motorSettingsGui.RefreshProfiles();
-                        if (traText.Count != 0)
+                        if (affectedRecordNumbers.Count != 0)
                         {
-                            string oT = "";
-                            for (int i = 0; i < traText.Count; i++)
+                            string recordList = "";
+                            for (int i = 0; i < affectedRecordNumbers.Count; i++)
                             {
-                                if (i != traText.Count - 1)
+                                if (i != affectedRecordNumbers.Count - 1)
                                 {
-                                    oT += traText[i] + ", ";
+                                    recordList += affectedRecordNumbers[i] + ", ";
                                 }
                                 else
-                                    oT += traText[i];
+                                    recordList += affectedRecordNumbers[i];
                             }
-                            InformationMessage(string.Format(Messages.RampTypeChangedCheck, oT), Messages.infoText);
+                            InformationMessage(string.Format(Messages.RampTypeChangedCheck, recordList), Messages.infoText);
                         }
                     }
                 }

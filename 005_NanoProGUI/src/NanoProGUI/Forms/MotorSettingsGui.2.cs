@@ -894,16 +894,16 @@ namespace NanoProGUI.Forms
                     // The bitmap is 5 pixels narrower and 40 pixels shorter than the tab control's
                     // client area; an 800x600 client area gives 795x560.
                     scopeFunctionBmp = new Bitmap(tabControl1.ClientRectangle.Width - 5, tabControl1.ClientRectangle.Height - 40, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                    Graphics ggg = Graphics.FromImage(scopeFunctionBmp);
-                    Size sss = new Size(tabControl1.Size.Width - 5, tabControl1.Size.Height - 40);
-                    Point waaa = tabControl1.PointToScreen(new Point(0, 0));
+                    Graphics screenGraphics = Graphics.FromImage(scopeFunctionBmp);
+                    Size captureSize = new Size(tabControl1.Size.Width - 5, tabControl1.Size.Height - 40);
+                    Point screenOrigin = tabControl1.PointToScreen(new Point(0, 0));
                     // Copies from 30 pixels below the tab control's top-left screen corner into
                     // the bitmap's origin, with a size taken from tabControl1.Size reduced by the
                     // same 5 and 40.
-                    ggg.CopyFromScreen(waaa.X, waaa.Y +30, 0, 0, sss, System.Drawing.CopyPixelOperation.SourceCopy);
+                    screenGraphics.CopyFromScreen(screenOrigin.X, screenOrigin.Y +30, 0, 0, captureSize, System.Drawing.CopyPixelOperation.SourceCopy);
                     // Written as JPEG with the default encoder settings.
                     scopeFunctionBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    ggg.Dispose();
+                    screenGraphics.Dispose();
                     scopeFunctionBmp.Dispose();
                 }
             }

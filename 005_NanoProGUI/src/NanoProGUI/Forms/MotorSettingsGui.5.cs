@@ -63,81 +63,81 @@ namespace NanoProGUI.Forms {
             InitializeComponent();
 
             scopeFunctionGuiController = new ScopeFunctionGuiController();
-            ComboDataClass returnDynEnum = new ComboDataClass(typeof(StepMode));
+            ComboDataClass stepModeData = new ComboDataClass(typeof(StepMode));
             this.cbStepMode.DisplayMember = "DisplayName";
             this.cbStepMode.ValueMember = "DisplayValue";
-            this.cbStepMode.DataSource = returnDynEnum.DataArray;
+            this.cbStepMode.DataSource = stepModeData.DataArray;
 
-            ComboDataClass returnDynEnum2 = new ComboDataClass(typeof(StepAngle));
+            ComboDataClass stepAngleData = new ComboDataClass(typeof(StepAngle));
             this.cbStepAngle.DisplayMember = "DisplayName";
             this.cbStepAngle.ValueMember = "DisplayValue";
-            this.cbStepAngle.DataSource = returnDynEnum2.DataArray;
+            this.cbStepAngle.DataSource = stepAngleData.DataArray;
 
-            ComboDataClass returnDynEnum3 = new ComboDataClass(typeof(RotationDirectionMode));
+            ComboDataClass rotationDirectionModeData = new ComboDataClass(typeof(RotationDirectionMode));
             this.cbEncoderMode.DisplayMember = "DisplayName";
             this.cbEncoderMode.ValueMember = "DisplayValue";
-            this.cbEncoderMode.DataSource = returnDynEnum3.DataArray;
+            this.cbEncoderMode.DataSource = rotationDirectionModeData.DataArray;
 
-            ComboDataClass returnDynEnum4 = new ComboDataClass(typeof(SERBaudrate));
+            ComboDataClass baudrateData = new ComboDataClass(typeof(SERBaudrate));
             this.cbSERBaudrate.DisplayMember = "DisplayName";
             this.cbSERBaudrate.ValueMember = "DisplayValue";
-            this.cbSERBaudrate.DataSource = returnDynEnum4.DataArray;
+            this.cbSERBaudrate.DataSource = baudrateData.DataArray;
 
             this.cbMotorBaudrate.DisplayMember = "DisplayName";
             this.cbMotorBaudrate.ValueMember = "DisplayValue";
-            this.cbMotorBaudrate.DataSource = returnDynEnum4.DataArray;
+            this.cbMotorBaudrate.DataSource = baudrateData.DataArray;
 
-            ComboDataClass returnDynEnum5 = new ComboDataClass(typeof(SpeedmodeControlType));
+            ComboDataClass speedmodeControlTypeData = new ComboDataClass(typeof(SpeedmodeControlType));
             this.cbSpeedmodeControlType.DisplayMember = "DisplayName";
             this.cbSpeedmodeControlType.ValueMember = "DisplayValue";
-            this.cbSpeedmodeControlType.DataSource = returnDynEnum5.DataArray;
+            this.cbSpeedmodeControlType.DataSource = speedmodeControlTypeData.DataArray;
 
-            ComboDataClass returnDynEnum6 = new ComboDataClass(typeof(MotorDesign));
+            ComboDataClass motorDesignData = new ComboDataClass(typeof(MotorDesign));
             this.cbMotorDesign.DisplayMember = "DisplayName";
             this.cbMotorDesign.ValueMember = "DisplayValue";
-            this.cbMotorDesign.DataSource = returnDynEnum6.DataArray;
+            this.cbMotorDesign.DataSource = motorDesignData.DataArray;
 
             if (controller == null || controller.hasAdvancedClosedLoop) {
-                ComboDataClass returnDynEnum7 = new ComboDataClass(typeof(CLEnableAdvanced));
+                ComboDataClass closedLoopEnableData = new ComboDataClass(typeof(CLEnableAdvanced));
                 this.cbCLEnable.DisplayMember = "DisplayName";
                 this.cbCLEnable.ValueMember = "DisplayValue";
-                this.cbCLEnable.DataSource = returnDynEnum7.DataArray;
+                this.cbCLEnable.DataSource = closedLoopEnableData.DataArray;
             }
             else {
-                ComboDataClass returnDynEnum7 = new ComboDataClass(typeof(CLEnable));
+                ComboDataClass closedLoopEnableData = new ComboDataClass(typeof(CLEnable));
                 this.cbCLEnable.DisplayMember = "DisplayName";
                 this.cbCLEnable.ValueMember = "DisplayValue";
-                this.cbCLEnable.DataSource = returnDynEnum7.DataArray;
+                this.cbCLEnable.DataSource = closedLoopEnableData.DataArray;
             }
 
-            ComboDataClass returnDynEnum8 = new ComboDataClass(typeof(Wiring));
+            ComboDataClass wiringData = new ComboDataClass(typeof(Wiring));
             this.cbWiring.DisplayMember = "DisplayName";
             this.cbWiring.ValueMember = "DisplayValue";
-            this.cbWiring.DataSource = returnDynEnum8.DataArray;
+            this.cbWiring.DataSource = wiringData.DataArray;
 
-            ComboDataClass returnDynEnum9 = new ComboDataClass(typeof(EncoderType));
+            ComboDataClass encoderTypeData = new ComboDataClass(typeof(EncoderType));
             this.cbEncoderType.DisplayMember = "DisplayName";
             this.cbEncoderType.ValueMember = "DisplayValue";
-            this.cbEncoderType.DataSource = returnDynEnum9.DataArray;
+            this.cbEncoderType.DataSource = encoderTypeData.DataArray;
 
             cmbCommunicationPort.DataSource = SerialPort.GetPortNames();
 
-            ComboDataClass returnDynEnum10 = new ComboDataClass(typeof(DistanceUnit));
+            ComboDataClass distanceUnitData = new ComboDataClass(typeof(DistanceUnit));
             this.cbDistanceUnit.DisplayMember = "DisplayName";
             this.cbDistanceUnit.ValueMember = "DisplayValue";
-            this.cbDistanceUnit.DataSource = returnDynEnum10.DataArray;
-            ComboDataClass returnDynEnum11 = new ComboDataClass(typeof(SpeedUnit));
+            this.cbDistanceUnit.DataSource = distanceUnitData.DataArray;
+            ComboDataClass speedUnitData = new ComboDataClass(typeof(SpeedUnit));
             this.cbSpeedUnit.DisplayMember = "DisplayName";
             this.cbSpeedUnit.ValueMember = "DisplayValue";
-            this.cbSpeedUnit.DataSource = returnDynEnum11.DataArray;
+            this.cbSpeedUnit.DataSource = speedUnitData.DataArray;
             this.cbCounterReadingUnit.DisplayMember = "DisplayName";
             this.cbCounterReadingUnit.ValueMember = "DisplayValue";
-            this.cbCounterReadingUnit.DataSource = returnDynEnum10.DataArray;
+            this.cbCounterReadingUnit.DataSource = distanceUnitData.DataArray;
 
-            ComboDataClass returnDynEnum12 = new ComboDataClass(typeof(RotationIncrementType));
+            ComboDataClass rotationIncrementTypeData = new ComboDataClass(typeof(RotationIncrementType));
             this.cbRotationIncrement.DisplayMember = "DisplayName";
             this.cbRotationIncrement.ValueMember = "DisplayValue";
-            this.cbRotationIncrement.DataSource = returnDynEnum12.DataArray;
+            this.cbRotationIncrement.DataSource = rotationIncrementTypeData.DataArray;
 
             this.cbMotorAddress.DataSource = MotorFactory.GetAvailableMotorAddresses();
             // Color
@@ -155,80 +155,80 @@ namespace NanoProGUI.Forms {
             // CheckBox Starttravelprofil
             this.cbStartTravelprofile.Checked = true;
 
-            ComboDataClass returnDynEnum13 = new ComboDataClass(typeof(Voltage));
+            ComboDataClass voltageData = new ComboDataClass(typeof(Voltage));
             this.cmbVoltage.DisplayMember = "DisplayName";
             this.cmbVoltage.ValueMember = "DisplayValue";
-            this.cmbVoltage.DataSource = returnDynEnum13.DataArray;
+            this.cmbVoltage.DataSource = voltageData.DataArray;
             this.cmbVoltage.SelectedValue = Voltage.Voltage48.ToString();                        
 
             // Dyncombo für Input
-            ComboDataClass returnDynInput = new ComboDataClass(typeof(InputSelection), 11);
+            ComboDataClass inputSelectionData = new ComboDataClass(typeof(InputSelection), 11);
             this.cmbInput1.DisplayMember = "DisplayName";
             this.cmbInput1.ValueMember = "DisplayValue";
-            this.cmbInput1.DataSource = returnDynInput.DataArray;
+            this.cmbInput1.DataSource = inputSelectionData.DataArray;
 
             this.cmbInput2.DisplayMember = "DisplayName";
             this.cmbInput2.ValueMember = "DisplayValue";
-            this.cmbInput2.DataSource = returnDynInput.DataArray;
+            this.cmbInput2.DataSource = inputSelectionData.DataArray;
 
             this.cmbInput3.DisplayMember = "DisplayName";
             this.cmbInput3.ValueMember = "DisplayValue";
-            this.cmbInput3.DataSource = returnDynInput.DataArray;
+            this.cmbInput3.DataSource = inputSelectionData.DataArray;
 
             this.cmbInput4.DisplayMember = "DisplayName";
             this.cmbInput4.ValueMember = "DisplayValue";
-            this.cmbInput4.DataSource = returnDynInput.DataArray;
+            this.cmbInput4.DataSource = inputSelectionData.DataArray;
 
             this.cmbInput5.DisplayMember = "DisplayName";
             this.cmbInput5.ValueMember = "DisplayValue";
-            this.cmbInput5.DataSource = returnDynInput.DataArray;
+            this.cmbInput5.DataSource = inputSelectionData.DataArray;
 
-            ComboDataClass returnDynInput1 = new ComboDataClass(typeof(InputSelection));
+            ComboDataClass allInputSelectionData = new ComboDataClass(typeof(InputSelection));
             this.cmbInput6.DisplayMember = "DisplayName";
             this.cmbInput6.ValueMember = "DisplayValue";
-            this.cmbInput6.DataSource = returnDynInput1.DataArray;
+            this.cmbInput6.DataSource = allInputSelectionData.DataArray;
 
             this.cmbInput7.DisplayMember = "DisplayName";
             this.cmbInput7.ValueMember = "DisplayValue";
-            this.cmbInput7.DataSource = returnDynInput.DataArray;
+            this.cmbInput7.DataSource = inputSelectionData.DataArray;
 
             this.cmbInput8.DisplayMember = "DisplayName";
             this.cmbInput8.ValueMember = "DisplayValue";
-            this.cmbInput8.DataSource = returnDynInput.DataArray;
+            this.cmbInput8.DataSource = inputSelectionData.DataArray;
 
             // Dyncombo für Output
-            ComboDataClass returnDynOutput = new ComboDataClass(typeof(OutputSelection));
+            ComboDataClass outputSelectionData = new ComboDataClass(typeof(OutputSelection));
             this.cmbOutput1.DisplayMember = "DisplayName";
             this.cmbOutput1.ValueMember = "DisplayValue";
-            this.cmbOutput1.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput1.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput2.DisplayMember = "DisplayName";
             this.cmbOutput2.ValueMember = "DisplayValue";
-            this.cmbOutput2.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput2.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput3.DisplayMember = "DisplayName";
             this.cmbOutput3.ValueMember = "DisplayValue";
-            this.cmbOutput3.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput3.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput4.DisplayMember = "DisplayName";
             this.cmbOutput4.ValueMember = "DisplayValue";
-            this.cmbOutput4.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput4.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput5.DisplayMember = "DisplayName";
             this.cmbOutput5.ValueMember = "DisplayValue";
-            this.cmbOutput5.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput5.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput6.DisplayMember = "DisplayName";
             this.cmbOutput6.ValueMember = "DisplayValue";
-            this.cmbOutput6.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput6.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput7.DisplayMember = "DisplayName";
             this.cmbOutput7.ValueMember = "DisplayValue";
-            this.cmbOutput7.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput7.DataSource = outputSelectionData.DataArray;
 
             this.cmbOutput8.DisplayMember = "DisplayName";
             this.cmbOutput8.ValueMember = "DisplayValue";
-            this.cmbOutput8.DataSource = returnDynOutput.DataArray;
+            this.cmbOutput8.DataSource = outputSelectionData.DataArray;
 
             InitInputOutputList();
 

@@ -547,9 +547,9 @@ namespace Wizard.AutotuneWizard.AutotuneWizardPage
             // 
             // Sidebar
             // 
-            System.Drawing.Icon extinguisherIcon = new System.Drawing.Icon(System.Drawing.SystemIcons.Error, 32, 32);
-            iconBitmap = extinguisherIcon.ToBitmap();
-            extinguisherIcon.Dispose();
+            System.Drawing.Icon icon = new System.Drawing.Icon(System.Drawing.SystemIcons.Error, 32, 32);
+            iconBitmap = icon.ToBitmap();
+            icon.Dispose();
             this.Sidebar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Sidebar.BackgroundImage")));
             this.Sidebar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Sidebar.Size = new System.Drawing.Size(110, 293);

@@ -79,16 +79,16 @@ namespace Wizard.CLWizard.CLWizardPage
             this.tbPolePairs.Text = this.motorSettingController.MotorSetting.getCommissioningSettings().PolePairs.ToString();
 
             // MotorDesign ComboBox
-            ComboDataClass mdDas = new ComboDataClass(typeof(MotorDesign));
+            ComboDataClass motorDesignData = new ComboDataClass(typeof(MotorDesign));
             this.cbMotorDesign.DisplayMember = "DisplayName";
             this.cbMotorDesign.ValueMember = "DisplayValue";
-            this.cbMotorDesign.DataSource = mdDas.DataArray;
+            this.cbMotorDesign.DataSource = motorDesignData.DataArray;
 
             // Wiring ComboBox
-            ComboDataClass wiringDas = new ComboDataClass(typeof(Wiring));
+            ComboDataClass wiringData = new ComboDataClass(typeof(Wiring));
             this.cbWiring.DisplayMember = "DisplayName";
             this.cbWiring.ValueMember = "DisplayValue";
-            this.cbWiring.DataSource = wiringDas.DataArray;
+            this.cbWiring.DataSource = wiringData.DataArray;
 
 
             if (!motorSettingController.MotorSetting.getControllerSetting().BLDC)
