@@ -18,7 +18,7 @@ namespace Command.CaptureCommandsImpl {
 
 
         /// <summary>
-        /// Capture/Afollow/AllenBradley 
+        /// Captured following error 
         /// </summary>
         public int CaptureValue
         {

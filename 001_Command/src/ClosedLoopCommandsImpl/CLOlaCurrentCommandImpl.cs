@@ -1,6 +1,6 @@
 namespace Command.ClosedLoopCommandsImpl {
     /// <summary>
-    /// Wizard Clpen loop output stage max current command
+    /// Wizard closed loop output stage max current command
     /// </summary>
     public class CLOlaCurrentCommandImpl : BaseCommands.ClosedLoopSoftwareCommand, Interface.ICLOlaCurrentCommand {
         private int current;

@@ -786,7 +786,7 @@ namespace LanraRa.Controllers
         }
 
         /// <summary>
-        /// Berechnet die TreiberPhasenCondition Graphikelemente einzeln
+        /// Berechnet die Graphikelemente der Digitaleingänge einzeln
         /// </summary>
         /// <param name="value">gemessener ushort-Wert</param>
         private void computeGraphicDescriptionILn(ushort value)

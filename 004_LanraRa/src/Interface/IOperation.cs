@@ -48,7 +48,7 @@ namespace LanraRa.Interface
         double ActiveFrequency { get; set; }
         #endregion
 
-        #region .......Dreishinn......
+        #region .......Drehsinn......
         Command.Constants.DirectionMode Direction
         {
             get;

@@ -57,9 +57,9 @@ namespace LanraRa.Interface
         /// <param name="direction">Value of direction change.</param>
         bool SetChangeDirection(bool direction);
         /// <summary>
-        /// Set the CSPDMech of the operation
+        /// Set the maximum velocity of the operation
         /// </summary>
-        /// <param name="maximumVelocity">Value of CSPDMech.</param>
+        /// <param name="maximumVelocity">Value of the maximum velocity.</param>
         bool SetMaximumVelocity(string maximumVelocity);
         /// <summary>
         /// Set the motion of the Operation

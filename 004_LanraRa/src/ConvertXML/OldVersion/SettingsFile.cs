@@ -128,7 +128,7 @@ namespace LanraRa.ConvertXML.OldVersion
         #endregion Methods
 
 
-        #region MethodsConvertXage
+        #region MethodsConvertXML
 
 
         public MotorSettingsFile getMotorSettingsFile()
@@ -294,6 +294,6 @@ namespace LanraRa.ConvertXML.OldVersion
             }
             return newSetting;
         }
-        #endregion MethodsConvertXage
+        #endregion MethodsConvertXML
     }
 }

@@ -8,7 +8,7 @@ using Command;
 namespace LanraRa.ConvertXML.OperationMode
 {
     /// <summary>		
-    /// Its OperationMode Powertrain
+    /// Its OperationMode torque
     /// </summary>		
     public class TorqueOperationMode : BaseOperationMode
     {
