@@ -55,7 +55,7 @@ namespace Command.BaseCommands
 			{
 				com.BeginCommunication();
 				// Only a return of exactly 1 counts as success; any other value yields false.
-				if (com.ExecuteRead(this) == 1)
+				if (com.ExecuteRead(this) == CommunicatorState.SUCCESSFUL)
 				{
 					ErrorMessage = com.ErrorMessage;
 					return true;
@@ -85,7 +85,7 @@ namespace Command.BaseCommands
 			try
 			{
 				com.BeginCommunication();
-				if (com.ExecuteWrite(this) == 1)
+				if (com.ExecuteWrite(this) == CommunicatorState.SUCCESSFUL)
 				{
 					ErrorMessage = com.ErrorMessage;
 					return true;

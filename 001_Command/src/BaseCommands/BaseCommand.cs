@@ -97,7 +97,7 @@ namespace Command.BaseCommands {
             serialCommunicator.WriteSendlog = Supportlog;
             try {
                 serialCommunicator.BeginCommunication();
-                if (serialCommunicator.ExecuteCommand(this) == 1){
+                if (serialCommunicator.ExecuteCommand(this) == CommunicatorState.SUCCESSFUL){
                     ErrorMessage = new Error(serialCommunicator.ErrorMessage,new StackTrace(true));
                     return true;
                 }

@@ -23,7 +23,7 @@ namespace Command.CanOpenCommandsImpl
             try
             {
                 communicator.BeginCommunication();
-                if (communicator.ExecuteInit(this) != 1)
+                if (communicator.ExecuteInit(this) != CommunicatorState.SUCCESSFUL)
                 {
                     this.ErrorMessage = communicator.ErrorMessage;
                     return false;

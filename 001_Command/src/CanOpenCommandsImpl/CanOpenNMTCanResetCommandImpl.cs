@@ -28,7 +28,7 @@ namespace Command.CanOpenCommandsImpl
             try
             {
                 communicator.BeginCommunication();
-                if (communicator.ExecuteNMT(this) != 1)
+                if (communicator.ExecuteNMT(this) != CommunicatorState.SUCCESSFUL)
                 {
                     this.ErrorMessage = communicator.ErrorMessage;
                     return false;

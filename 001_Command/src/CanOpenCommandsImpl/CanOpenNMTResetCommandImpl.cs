@@ -20,7 +20,7 @@ namespace Command.CanOpenCommandsImpl
             CanOpenCommunicator serCom = (CanOpenCommunicator)createSerialCommunicator(serialPortSettings.GetSerialPort());
             try{
                 serCom.BeginCommunication();
-                if (1 != serCom.ExecuteNMT(this))
+                if (CommunicatorState.SUCCESSFUL != serCom.ExecuteNMT(this))
                 {
                     this.ErrorMessage = serCom.ErrorMessage;
                     return false;

@@ -27,14 +27,14 @@ namespace Command.CommandsImpl
         }
 
 
-        public bool IsMotorReady { get { return (MotorStatus & 0x01) == 0x01; } }
-        public bool IsAtReferencePosition { get { return (MotorStatus & 0x02) == 0x02; } }
-        public bool HasPositionError { get { return (MotorStatus & 0x04) == 0x04; } }
-        public bool HasEndedTravelProfileAndStartInputStillActive { get { return (MotorStatus & 0x08) == 0x08; } }
-        public bool IsPositionModeActive { get { return (MotorStatus & 0x10) == 0x10; } }
-        public bool IsSpeedModeActive { get { return (MotorStatus & 0x20) == 0x20; } }
-        public bool IsFlagPositionModeActive { get { return (MotorStatus & 0x40) == 0x40; } }
-        public bool IsClockDirectionModeActive { get { return (MotorStatus & 0x80) == 0x80; } }
+        public bool IsMotorReady { get { return (MotorStatus & Constants.StatusBit.motorReadyBit) == Constants.StatusBit.motorReadyBit; } }
+        public bool IsAtReferencePosition { get { return (MotorStatus & Constants.StatusBit.referencePositionBit) == Constants.StatusBit.referencePositionBit; } }
+        public bool HasPositionError { get { return (MotorStatus & Constants.StatusBit.positionErrorBit) == Constants.StatusBit.positionErrorBit; } }
+        public bool HasEndedTravelProfileAndStartInputStillActive { get { return (MotorStatus & Constants.StatusBit.endedTravelProfileBit) == Constants.StatusBit.endedTravelProfileBit; } }
+        public bool IsPositionModeActive { get { return (MotorStatus & Constants.StatusBit.positionModeBit) == Constants.StatusBit.positionModeBit; } }
+        public bool IsSpeedModeActive { get { return (MotorStatus & Constants.StatusBit.speedModeBit) == Constants.StatusBit.speedModeBit; } }
+        public bool IsFlagPositionModeActive { get { return (MotorStatus & Constants.StatusBit.flagPositionModeBit) == Constants.StatusBit.flagPositionModeBit; } }
+        public bool IsClockDirectionModeActive { get { return (MotorStatus & Constants.StatusBit.clockDirectionModeBit) == Constants.StatusBit.clockDirectionModeBit; } }
 
         protected override DataPacket createDatePacket()
         {

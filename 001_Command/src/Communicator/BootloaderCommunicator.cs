@@ -58,7 +58,7 @@ namespace Command.Communicator
 	        int len = 0;
 	        for (; len < received.Length; ++len)
 	        {
-		        if (received[len] == 13)
+		        if (received[len] == BaseCommands.BaseDataPacket.stopByte)
 		        {
 			        break;
 		        }

@@ -94,7 +94,7 @@ namespace Command.Communicator
                     int lenght = 0;
                     for (; lenght < responseBuffer.Length; lenght++)
                     {
-                        if (responseBuffer[lenght] == 13) break; //CR is a End-Char
+                        if (responseBuffer[lenght] == BaseCommands.BaseDataPacket.stopByte) break; //CR is a End-Char
                     }
                     byte[] temp = new byte[(lenght+1)];
                     for (int i = 0; i < (lenght); i++)

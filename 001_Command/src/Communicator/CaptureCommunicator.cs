@@ -45,12 +45,12 @@ namespace Command.Communicator
             int errorcode=-1;
             errorcode = Communicator.StartCapture(Port, WriteTimeout, ReadTimeout, motorAdresse, captTime, captSize,startMotor,UseCRC);
             
-           if (UseCRC && errorcode == -19)
+           if (UseCRC && errorcode == Errors.ErrorCode.ERROR_NO_CRC)
             {
                 UseCRC = false;
                 errorcode = Communicator.StartCapture(Port, WriteTimeout, ReadTimeout, motorAdresse, captTime, captSize,startMotor,UseCRC);
             }
-            else if (!UseCRC && errorcode == (-20))
+            else if (!UseCRC && errorcode == Errors.ErrorCode.ERROR_WRONG_CRC)
             {
                 UseCRC = true;
                 errorcode = Communicator.StartCapture(Port, WriteTimeout, ReadTimeout, motorAdresse, captTime, captSize,startMotor,UseCRC);
@@ -75,12 +75,12 @@ namespace Command.Communicator
             int errorcode=-1; 
             errorcode = Communicator.StopCapture(Port, WriteTimeout, ReadTimeout, motorAdresse,UseCRC);
 
-            if (UseCRC && errorcode == -19)
+            if (UseCRC && errorcode == Errors.ErrorCode.ERROR_NO_CRC)
             {
                 UseCRC = false;
                 errorcode = Communicator.StopCapture(Port, WriteTimeout, ReadTimeout, motorAdresse, UseCRC);
             }
-            else if (!UseCRC && errorcode == (-20))
+            else if (!UseCRC && errorcode == Errors.ErrorCode.ERROR_WRONG_CRC)
             {
                 UseCRC = true;
                 errorcode = Communicator.StopCapture(Port, WriteTimeout, ReadTimeout, motorAdresse, UseCRC);

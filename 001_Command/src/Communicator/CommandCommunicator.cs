@@ -43,12 +43,12 @@ namespace Command.Communicator
 	        {
 		        errorCode = Communicator.SendAndReceiveBaudrate(Port, WriteTimeout, ReadTimeout, send, received, BaudRate, true, UseCRC);
 		        
-		        if (UseCRC && errorCode == -19)
+		        if (UseCRC && errorCode == ErrorCode.ERROR_NO_CRC)
                 {
 			        UseCRC = false;
 			        errorCode = Communicator.SendAndReceiveBaudrate(Port,WriteTimeout, ReadTimeout, send, received, BaudRate, true, UseCRC);
 		        }
-		        else if (!UseCRC && errorCode == -20)
+		        else if (!UseCRC && errorCode == ErrorCode.ERROR_WRONG_CRC)
 		        {
 			        UseCRC = true;
 			        errorCode = Communicator.SendAndReceiveBaudrate(Port, WriteTimeout, ReadTimeout, send, received, BaudRate, true, UseCRC);
@@ -96,12 +96,12 @@ namespace Command.Communicator
 	        {
                 errorCode = Communicator.SendAndReceiveBinary(Port, WriteTimeout, ReadTimeout, send, 1, received, BaudRate, true, UseCRC);
 		        
-		        if (UseCRC && errorCode == -19)
+		        if (UseCRC && errorCode == ErrorCode.ERROR_NO_CRC)
 		        {
 			        UseCRC = false;
 			        errorCode = Communicator.SendAndReceiveBinary(Port,WriteTimeout, ReadTimeout, send, 1, received, BaudRate, true, UseCRC);
 		        }
-		        else if (!UseCRC && errorCode == -20)
+		        else if (!UseCRC && errorCode == ErrorCode.ERROR_WRONG_CRC)
 		        {
 			        UseCRC = true;
 			        errorCode = Communicator.SendAndReceiveBinary(Port,WriteTimeout, ReadTimeout, send, 1, received, BaudRate, true, UseCRC);
@@ -125,7 +125,7 @@ namespace Command.Communicator
 	        int len = 0;
 	        for (; len < received.Length; ++len)
 	        {
-		        if (received[len] == 13)
+		        if (received[len] == BaseDataPacket.stopByte)
 		        {
 			        break;
 		        }
@@ -205,7 +205,7 @@ namespace Command.Communicator
 	        int lenOfResponse = 0;
 	        for (; lenOfResponse < response.Length; lenOfResponse++)
 	        {
-		        if (response[lenOfResponse] == 13)
+		        if (response[lenOfResponse] == BaseDataPacket.stopByte)
 		        {
 			        break;
 		        }

@@ -94,10 +94,10 @@ namespace LanraRa.Base
 			#region State to Stop every time
 			if ((AccelerationStepsStartNormal + DecelerationStepsStartNormal) > operationSteps)
 			{
-				double acceleration = ((3000 / Math.Sqrt(operation.Ramp)) - 11.7) * 1000;
+				double acceleration = ((Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(operation.Ramp)) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
 				double decceleration = 0;
 				if (operation.BrakeRamp != 0)
-					decceleration = (-1) * ((3000 / Math.Sqrt(operation.BrakeRamp)) - 11.7) * 1000;
+					decceleration = (-1) * ((Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(operation.BrakeRamp)) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
 				else
 					decceleration = (-1) * acceleration;
 
@@ -265,7 +265,7 @@ namespace LanraRa.Base
 		#region IRampType Member		
 		public virtual double convertRampFromMotorValue(double ramp)
 		{
-			double value = Math.Round(3000 / Math.Sqrt(ramp) - 11.7, 2);
+			double value = Math.Round(Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(ramp) - Constants.ConstantsDefines.RAMP_OFFSET, 2);
 			if (value > 4230.95)
 				value = 4230.95;
 
@@ -274,7 +274,7 @@ namespace LanraRa.Base
 
 		public virtual double convertRampToMotorValue(double ramp)
 		{
-			return Math.Pow((3000 / (ramp + 11.7)), 2);
+			return Math.Pow((Constants.ConstantsDefines.RAMP_CONSTANT / (ramp + Constants.ConstantsDefines.RAMP_OFFSET)), 2);
 		}
 
 		public virtual double AccelerationStepsStartNormal
@@ -403,7 +403,7 @@ namespace LanraRa.Base
                 start = (int)endFrequency;
                 end = (int)startFrequency;
             }
-            double acceleration = (((3000 / Math.Sqrt(ramp)) - 11.7) * 1000);	// this factor is set in hertz/s
+            double acceleration = (((Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(ramp)) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);	// this factor is set in hertz/s
 
             steps = (Math.Pow(end, 2) - Math.Pow(start, 2)) / (2 * acceleration);
             steps = Math.Round(steps, 0);
@@ -416,7 +416,7 @@ namespace LanraRa.Base
             double acceleration;
             double time;
 
-            acceleration = (3000 / Math.Sqrt(ramp)) - 11.7;	// this factor is set in hertz/ms
+            acceleration = (Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(ramp)) - Constants.ConstantsDefines.RAMP_OFFSET;	// this factor is set in hertz/ms
 
             if (startFrequency < endFrequency)
             {

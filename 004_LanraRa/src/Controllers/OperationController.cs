@@ -271,7 +271,7 @@ namespace LanraRa.Controllers
 
                 maximumVelocity = motorSettingsController.MotorSetting.getDisplaySettings().FromSpeedUnit(maximumVelocity);
 
-                if (maximumVelocity >= 1 && maximumVelocity <= MaximumFrequency)
+                if (maximumVelocity >= Constants.ConstantsDefines.MINIMUM_FREQUENCY && maximumVelocity <= MaximumFrequency)
                 {
                     operation.MaximumVelocity = maximumVelocity;
                     return true;
@@ -304,7 +304,7 @@ namespace LanraRa.Controllers
                 double motion = Convert.ToDouble(strMotion);
                 motion = Math.Round(motorSettingsController.MotorSetting.getDisplaySettings().FromDistanceUnit(motion),2);
 
-                if (motion >= -100000000 && motion <= 100000000)
+                if (motion >= Constants.ConstantsDefines.MINIMUM_MOTION && motion <= Constants.ConstantsDefines.MAXIMUM_MOTION)
                 {
                     operation.Motion = motion;
                     // updates the motions in the list!
@@ -390,7 +390,7 @@ namespace LanraRa.Controllers
             {
                 int numberOfPasses = Convert.ToInt32(stNumberOfPasses);
 
-                if (numberOfPasses >= 0 && numberOfPasses <= 254)
+                if (numberOfPasses >= Constants.ConstantsDefines.MINIMUM_PASSES && numberOfPasses <= Constants.ConstantsDefines.MAXIMUM_PASSES)
                 {
                     operation.NumberOfPasses = numberOfPasses;
                     return true;
@@ -421,7 +421,7 @@ namespace LanraRa.Controllers
             try
             {
                 int breakvalue = Convert.ToInt32(strBreakvalue);
-                if (breakvalue >= 0 && breakvalue <= 65535)
+                if (breakvalue >= Constants.ConstantsDefines.MINIMUM_BREAK && breakvalue <= Constants.ConstantsDefines.MAXIMUM_BREAK)
                 {
                     operation.Break = breakvalue;
                     return true;
@@ -453,7 +453,7 @@ namespace LanraRa.Controllers
             try
             {
                 double ramp = Convert.ToDouble(strRamp);
-                if (ramp >= 1 && ramp <= 3000)
+                if (ramp >= Constants.ConstantsDefines.MINIMUM_RAMP && ramp <= 3000)
                 {
                     int rampValue = Convert.ToInt32((operation.getRampType().convertRampToMotorValue(ramp)));
                     if (rampValue < 1 || rampValue > 65535)
@@ -489,7 +489,7 @@ namespace LanraRa.Controllers
             try
             {
                 int jerk = Convert.ToInt32(strJerk);
-                if (jerk >= 1 && jerk <= 100000000)
+                if (jerk >= Constants.ConstantsDefines.MINIMUM_JERK && jerk <= Constants.ConstantsDefines.MAXIMUM_JERK)
                 {
                     operation.Jerk = jerk;
                     return true;
@@ -528,7 +528,7 @@ namespace LanraRa.Controllers
                 }
                 else
                 {
-                    if (brakeRamp >= 1 && brakeRamp <= 3000)
+                    if (brakeRamp >= Constants.ConstantsDefines.MINIMUM_RAMP && brakeRamp <= 3000)
                     {
                         int rampValue = Convert.ToInt32((operation.getRampType().convertRampToMotorValue(brakeRamp)));
                         if (rampValue < 1 || rampValue > 65535)
@@ -564,7 +564,7 @@ namespace LanraRa.Controllers
             try
             {
                 int brakeJerk = Convert.ToInt32(strBrakeJerk);
-                if (brakeJerk >= 0 && brakeJerk <= 100000000)
+                if (brakeJerk >= Constants.ConstantsDefines.MINIMUM_BRAKEJERK && brakeJerk <= Constants.ConstantsDefines.MAXIMUM_BRAKEJERK)
                 {
                     operation.BrakeJerk = brakeJerk;
                     return true;
@@ -641,7 +641,7 @@ namespace LanraRa.Controllers
     
                 startVelocity = motorSettingsController.MotorSetting.getDisplaySettings().FromSpeedUnit(startVelocity);
 
-                if (startVelocity >= 1 && startVelocity < MaximumFrequency && startVelocity < operation.NormalVelocity)
+                if (startVelocity >= Constants.ConstantsDefines.MINIMUM_FREQUENCY && startVelocity < MaximumFrequency && startVelocity < operation.NormalVelocity)
                 {
                     operation.StartVelocity = startVelocity;
                     return true;

@@ -77,11 +77,11 @@ namespace LanraRa.RampType
 			
 			if(this.operation.BrakeRamp==0)
 			{
-				rampValue = Math.Round((3000/Math.Sqrt(this.operation.Ramp) - 11.7), 2);
+				rampValue = Math.Round((Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET), 2);
 			}
 			else
 			{
-				rampValue = Math.Round(((3000/Math.Sqrt(this.operation.Ramp) - 11.7) + (3000/Math.Sqrt(this.operation.BrakeRamp) - 11.7))/2, 2);
+				rampValue = Math.Round(((Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) + (Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET))/2, 2);
 			}
 			
 			//If the jerk value is smaller than 10 times bigger than the ramp value, use the jerkfree algorithmen
@@ -165,11 +165,11 @@ namespace LanraRa.RampType
 				else
 				{
 					//Brake failure: Conversion From LanraRa for Advanced Ramps
-					double advBrakeInA = (3000/Math.Sqrt(this.operation.Ramp) - 11.7) * 1000;
+					double advBrakeInA = (Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
 					double advBrakeOutA = 0 ;
 					if(this.operation.BrakeRamp!=0)
 					{
-						advBrakeOutA = (-1) *((3000/Math.Sqrt(this.operation.BrakeRamp) - 11.7) * 1000);
+						advBrakeOutA = (-1) *((Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
 					}
 					else
 					{
@@ -200,11 +200,11 @@ namespace LanraRa.RampType
 			{
 				
 				//Brake failure: Conversion From LanraRa for Advanced Ramps
-				double advBrakeInA = (3000/Math.Sqrt(this.operation.Ramp) - 11.7) * 1000;
+				double advBrakeInA = (Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
 				double advBrakeOutA = 0 ;
 				if(this.operation.BrakeRamp!=0)
 				{
-					advBrakeOutA = (-1) *((3000/Math.Sqrt(this.operation.BrakeRamp) - 11.7) * 1000);
+					advBrakeOutA = (-1) *((Constants.ConstantsDefines.RAMP_CONSTANT/Math.Sqrt(this.operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
 				}
 				else
 				{

@@ -81,12 +81,12 @@ namespace LanraRa.RampType
                 }
                 else
                 {
-                    double operationAcceleration = (3000 / Math.Sqrt((double)operation.Ramp) - 11.7) * 1000;
+                    double operationAcceleration = (Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt((double)operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
                     double operationDeceleration = 0;
                     // Wenn die BremsRampe nicht 0 ist.
                     if (operation.BrakeRamp != 0)
                     {
-                        operationDeceleration = -1 * ((3000 / Math.Sqrt((double)operation.BrakeRamp) - 11.7) * 1000);
+                        operationDeceleration = -1 * ((Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt((double)operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
                     }
                     else
                     {
@@ -109,12 +109,12 @@ namespace LanraRa.RampType
             // Wenn die beiden Rampen ueberschritten werden folgt eine Rampe
             else if (AccelerationStepsNormalMaximum + DecelerationStepsStartMaximum > operationSteps)
             {
-                double operationAcceleration = (3000 / Math.Sqrt((double)operation.Ramp) - 11.7) * 1000;
+                double operationAcceleration = (Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt((double)operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
                 double operationDeceleration = 0;
                 // Wenn die BremsRampe nicht 0 ist.
                 if (operation.BrakeRamp != 0)
                 {
-                    operationDeceleration = -1 * ((3000 / Math.Sqrt((double)operation.BrakeRamp) - 11.7) * 1000);
+                    operationDeceleration = -1 * ((Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt((double)operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
                 }
                 else
                 {

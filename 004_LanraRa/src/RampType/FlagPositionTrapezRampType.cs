@@ -55,11 +55,11 @@ namespace LanraRa.RampType
                 }
                 else
                 {
-                    double beschleunigung = (3000 / System.Math.Sqrt(operation.Ramp) - 11.7) * 1000;
+                    double beschleunigung = (Constants.ConstantsDefines.RAMP_CONSTANT / System.Math.Sqrt(operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
                     double bremsBeschleunigung = 0;
                     if (operation.BrakeRamp != 0)
                     {
-                        bremsBeschleunigung = -1 * ((3000 / System.Math.Sqrt(operation.BrakeRamp) - 11.7) * 1000);
+                        bremsBeschleunigung = -1 * ((Constants.ConstantsDefines.RAMP_CONSTANT / System.Math.Sqrt(operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
                     }
                     else
                     {
@@ -75,12 +75,12 @@ namespace LanraRa.RampType
             }
             else if (AccelerationStepsNormalMaximum + DecelerationStepsStartMaximum > operationSteps)
             {
-                double beschleunigung = (3000 / System.Math.Sqrt(operation.Ramp) - 11.7) * 1000;
+                double beschleunigung = (Constants.ConstantsDefines.RAMP_CONSTANT / System.Math.Sqrt(operation.Ramp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000;
                 double bremsBeschleunigung = 0;
 
                 if (operation.BrakeRamp != 0)
                 {
-                    bremsBeschleunigung = -1 * ((3000 / System.Math.Sqrt(operation.BrakeRamp) - 11.7) * 1000);
+                    bremsBeschleunigung = -1 * ((Constants.ConstantsDefines.RAMP_CONSTANT / System.Math.Sqrt(operation.BrakeRamp) - Constants.ConstantsDefines.RAMP_OFFSET) * 1000);
                 }
                 else
                 {

@@ -418,7 +418,7 @@ namespace NanoProGUI.Forms
                 TrapezRampType type = new TrapezRampType();
                 double value = Double.Parse(tbQuickStoppRamp.Text);
                 int convertedRampes = Convert.ToInt32(type.convertRampToMotorValue(value));
-                if (convertedRampes >= 0 && convertedRampes <= 8000)
+                if (convertedRampes >= LanraRa.Constants.ConstantsDefines.MINIMUM_QUICKSTOPRAMP && convertedRampes <= LanraRa.Constants.ConstantsDefines.MAXIMUM_QUICKSTOPRAMP)
                 {
                     tbQuickStoppRamp.Text = type.convertRampFromMotorValue(convertedRampes).ToString();
                     MotorSettingsController.MotorSetting.getCommissioningSettings().QuickStoppRamp = convertedRampes;

@@ -109,8 +109,8 @@ namespace NanoProGUI.GuiController
                 operationTo.NextOperation = operation.NextOperationName;
                 operationTo.NormalVelocity = operation.NormalVelocity;
                 operationTo.NumberOfPasses = operation.NumberOfPasses;
-                operationTo.Ramp = Math.Round(3000 / Math.Sqrt(operation.Ramp) - 11.7, 2);
-                operationTo.BrakeRamp = Math.Round(3000 / Math.Sqrt(operation.BrakeRamp) - 11.7, 2);
+                operationTo.Ramp = Math.Round(LanraRa.Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(operation.Ramp) - LanraRa.Constants.ConstantsDefines.RAMP_OFFSET, 2);
+                operationTo.BrakeRamp = Math.Round(LanraRa.Constants.ConstantsDefines.RAMP_CONSTANT / Math.Sqrt(operation.BrakeRamp) - LanraRa.Constants.ConstantsDefines.RAMP_OFFSET, 2);
                 operationTo.RampType = (IRampType)operation.RampType;
                 operationTo.StartVelocity = operation.StartVelocity;
                 operationTo.ActiveFrequency = operation.ActiveFrequency;
@@ -140,8 +140,8 @@ namespace NanoProGUI.GuiController
             operation.NextOperationName = operationTo.NextOperation;
             operation.NormalVelocity = operationTo.NormalVelocity;
             operation.NumberOfPasses = operationTo.NumberOfPasses;
-            operation.Ramp = (int)Math.Pow(3000 / (operationTo.Ramp + 11.7), 2);
-            operation.BrakeRamp = (int)Math.Pow(3000 / (operationTo.BrakeRamp + 11.7), 2);
+            operation.Ramp = (int)Math.Pow(LanraRa.Constants.ConstantsDefines.RAMP_CONSTANT / (operationTo.Ramp + LanraRa.Constants.ConstantsDefines.RAMP_OFFSET), 2);
+            operation.BrakeRamp = (int)Math.Pow(LanraRa.Constants.ConstantsDefines.RAMP_CONSTANT / (operationTo.BrakeRamp + LanraRa.Constants.ConstantsDefines.RAMP_OFFSET), 2);
             operation.setRampType(operationTo.RampType);
             operation.StartVelocity = operationTo.StartVelocity;
             operation.ActiveFrequency = operationTo.ActiveFrequency;
@@ -373,7 +373,7 @@ namespace NanoProGUI.GuiController
 
                 if ((d_Ramp > 0) && (d_Ramp <= 3000))
                 {
-                    int s_Ramp = Convert.ToInt32(Math.Pow((double)(3000 / (11.7 + d_Ramp)), 2));
+                    int s_Ramp = Convert.ToInt32(Math.Pow((double)(LanraRa.Constants.ConstantsDefines.RAMP_CONSTANT / (LanraRa.Constants.ConstantsDefines.RAMP_OFFSET + d_Ramp)), 2));
 
                     if ((s_Ramp > 0) && (s_Ramp < 65535))
                     {
