@@ -13,14 +13,14 @@ namespace Command.CanOpenCommandsImpl
 
         public override bool read(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.controlWord);
+            this.dataPacket.setCommand(CanOpenCommand.controlWord);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;
             return this.executeRead(serialPortSettings);
         }
 
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.controlWord);
+            this.dataPacket.setCommand(CanOpenCommand.controlWord);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;
             return this.executeWrite(serialPortSettings);
         }

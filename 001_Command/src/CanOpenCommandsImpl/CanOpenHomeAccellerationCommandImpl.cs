@@ -14,14 +14,14 @@ namespace Command.CanOpenCommandsImpl
 
         public override bool read(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.HomeAcceleration);
+            this.dataPacket.setCommand(CanOpenCommand.HomeAcceleration);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS32;
             return this.executeRead(serialPortSettings);
         }
 
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.HomeAcceleration);
+            this.dataPacket.setCommand(CanOpenCommand.HomeAcceleration);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS32;
             return this.executeWrite(serialPortSettings);
         }

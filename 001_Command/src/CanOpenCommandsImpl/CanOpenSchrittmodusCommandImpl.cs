@@ -14,14 +14,14 @@ namespace Command.CanOpenCommandsImpl
 
         public override bool read(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.SchrittmodusReadWrite);
+            this.dataPacket.setCommand(CanOpenCommand.SchrittmodusReadWrite);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS8;
             return this.executeRead(serialPortSettings);
         }
 
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.SchrittmodusReadWrite);
+            this.dataPacket.setCommand(CanOpenCommand.SchrittmodusReadWrite);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberS8;
             return this.executeWrite(serialPortSettings);
         }

@@ -18,7 +18,7 @@ namespace Command.CanOpenCommandsImpl
     
         public override bool read(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.statusWord);
+            this.dataPacket.setCommand(CanOpenCommand.statusWord);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;
             bool quit = false;
             quit = this.executeRead(serialPortSettings);

@@ -14,14 +14,14 @@ namespace Command.CanOpenCommandsImpl
 
         public override bool read(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.VelocityDemand);
+            this.dataPacket.setCommand(CanOpenCommand.VelocityDemand);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;            
             return this.executeRead(serialPortSettings);
         }
 
         public override bool write(ISerialPortSetting serialPortSettings)
         {
-            this.dataPacket.setCommand((ushort)CanOpenCommand.VelocityDemand);
+            this.dataPacket.setCommand(CanOpenCommand.VelocityDemand);
             this.dataPacket.CommandType = (byte)TypeCommandValue.sendNumberU16;
             return this.executeWrite(serialPortSettings);
         }

@@ -570,18 +570,18 @@ namespace NanoProGUI.Forms {
                 if ((Int32.Parse(this.tbPolePairs.Text) > 0) && (Int32.Parse(this.tbPolePairs.Text) <= Byte.MaxValue)) {
                     this.MotorSettingsController.MotorSetting.getCommissioningSettings().PolePairs = this.PolePairs;
                     this.MotorSettingsController.MotorSetting.getDisplaySettings().PolePairs = this.PolePairs;
-                    this.HighlightError((Control)sender, e.Cancel = false);
+                    this.HighlightError(sender, e.Cancel = false);
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -610,22 +610,22 @@ namespace NanoProGUI.Forms {
                     int possibleResolution = (int)(25000 / gearRatio);
                     if (possibleResolution >= 2) {
                         this.MotorSettingsController.MotorSetting.getCommissioningSettings().FeedConstNum = this.FeedConstNum;
-                        this.HighlightError((Control)sender, e.Cancel = false);
+                        this.HighlightError(sender, e.Cancel = false);
                     }
                     else {
-                        this.HighlightError((Control)sender, e.Cancel = true);
+                        this.HighlightError(sender, e.Cancel = true);
                     }
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -654,22 +654,22 @@ namespace NanoProGUI.Forms {
                     int possibleResolution = (int)(25000 / gearRatio);
                     if (possibleResolution >= 2) {
                         this.MotorSettingsController.MotorSetting.getCommissioningSettings().FeedConstDenum = this.FeedConstDenum;
-                        this.HighlightError((Control)sender, e.Cancel = false);
+                        this.HighlightError(sender, e.Cancel = false);
                     }
                     else {
-                        this.HighlightError((Control)sender, e.Cancel = true);
+                        this.HighlightError(sender, e.Cancel = true);
                     }
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -678,18 +678,18 @@ namespace NanoProGUI.Forms {
             try {
                 if ((Int32.Parse(this.tbGearNum.Text) > 0) && (Int32.Parse(this.tbGearNum.Text) <= Byte.MaxValue)) {
                     this.MotorSettingsController.MotorSetting.getCommissioningSettings().GearNum = this.GearNum;
-                    this.HighlightError((Control)sender, e.Cancel = false);
+                    this.HighlightError(sender, e.Cancel = false);
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -698,18 +698,18 @@ namespace NanoProGUI.Forms {
             try {
                 if ((Int32.Parse(this.tbGearDenum.Text) > 0) && (Int32.Parse(this.tbGearDenum.Text) <= Byte.MaxValue)) {
                     this.MotorSettingsController.MotorSetting.getCommissioningSettings().GearDenum = this.GearDenum;
-                    this.HighlightError((Control)sender, e.Cancel = false);
+                    this.HighlightError(sender, e.Cancel = false);
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -718,18 +718,18 @@ namespace NanoProGUI.Forms {
             try {
                 if ((Int32.Parse(this.tbCurrentTime.Text) >= 0) && (Int32.Parse(this.tbCurrentTime.Text) <= UInt16.MaxValue)) {
                     this.MotorSettingsController.MotorSetting.getCommissioningSettings().CurrentTime = this.CurrentTime;
-                    this.HighlightError((Control)sender, e.Cancel = false);
+                    this.HighlightError(sender, e.Cancel = false);
                 }
                 else {
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException) {
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }

@@ -298,11 +298,11 @@ namespace NanoProGUI.Forms
             try
             {
                 MotorSettingsController.MotorSetting.getDisplaySettings().FeedRate = FeedRate;
-                HighlightError((Control)sender, e.Cancel = false);
+                HighlightError(sender, e.Cancel = false);
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -312,7 +312,7 @@ namespace NanoProGUI.Forms
             try
             {
                 MotorSettingsController.MotorSetting.getDisplaySettings().GearReduction = GearReduction;
-                HighlightError((Control)sender, e.Cancel = false);
+                HighlightError(sender, e.Cancel = false);
                 for (int i = 0; i < Operations.Count; i++)
                 {
                     Operations[i].GearReduction = GearReduction;
@@ -320,7 +320,7 @@ namespace NanoProGUI.Forms
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }

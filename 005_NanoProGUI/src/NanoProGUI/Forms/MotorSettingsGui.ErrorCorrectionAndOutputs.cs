@@ -158,7 +158,7 @@ namespace NanoProGUI.Forms
                 SelectedSwingOutTime = (SelectedSwingOutTime / 10) * 10;
 
             MotorSettingsController.MotorSetting.getCommissioningSettings().SwingOutTimeValue = SelectedSwingOutTime;
-            HighlightError((Control)sender, e.Cancel = false);
+            HighlightError(sender, e.Cancel = false);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace NanoProGUI.Forms
         private void udToleranceWidth_Validating(object sender, CancelEventArgs e)
         {
             MotorSettingsController.MotorSetting.getCommissioningSettings().ToleranceWidthValue = SelectedToleranceWidth;
-            HighlightError((Control)sender, e.Cancel = false);
+            HighlightError(sender, e.Cancel = false);
         }
 
         /// <summary>

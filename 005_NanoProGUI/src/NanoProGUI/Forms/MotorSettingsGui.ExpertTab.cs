@@ -284,22 +284,22 @@ namespace NanoProGUI.Forms
                     MotorSettingsController.MotorSetting.getCommissioningSettings().PLow = PLow;
 
                    
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -319,22 +319,22 @@ namespace NanoProGUI.Forms
                 {              
                     MotorSettingsController.MotorSetting.getCommissioningSettings().PHigh = PHigh;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -354,22 +354,22 @@ namespace NanoProGUI.Forms
                 {                    
                     MotorSettingsController.MotorSetting.getCommissioningSettings().PScale = PScale;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -389,22 +389,22 @@ namespace NanoProGUI.Forms
                 {          
                     MotorSettingsController.MotorSetting.getCommissioningSettings().ILow = ILow;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -425,22 +425,22 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().IHigh = IHigh;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -460,22 +460,22 @@ namespace NanoProGUI.Forms
                 {                
                     MotorSettingsController.MotorSetting.getCommissioningSettings().IScale = IScale;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -553,22 +553,22 @@ namespace NanoProGUI.Forms
                     
                     MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -591,22 +591,22 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -626,22 +626,22 @@ namespace NanoProGUI.Forms
                 {                    
                    MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -662,22 +662,22 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -697,22 +697,22 @@ namespace NanoProGUI.Forms
                 {
                     MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -732,22 +732,22 @@ namespace NanoProGUI.Forms
                 {                   
                     MotorSettingsController.MotorSetting.getCommissioningSettings().HallMode = encodeHallMode();
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
@@ -768,20 +768,20 @@ namespace NanoProGUI.Forms
                 if ((tmpint >= -32768) && (tmpint <= 32767))
                 {                                       
                     MotorSettingsController.MotorSetting.getCommissioningSettings().AnalogOffset = tmpint;
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -800,20 +800,20 @@ namespace NanoProGUI.Forms
                 if ((tmpint >= 0) && (tmpint <= 65535))
                 {                   
                     MotorSettingsController.MotorSetting.getCommissioningSettings().AnalogAmplitude = tmpint;
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -840,20 +840,20 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().PosCNTOffset = tmpint;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -878,20 +878,20 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().ClockInterpolated = tmpint;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -916,20 +916,20 @@ namespace NanoProGUI.Forms
                     
                     MotorSettingsController.MotorSetting.getCommissioningSettings().NodeDistance = tmpint;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -953,20 +953,20 @@ namespace NanoProGUI.Forms
                 {
                     MotorSettingsController.MotorSetting.getCommissioningSettings().CascStart = tmpint;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -990,20 +990,20 @@ namespace NanoProGUI.Forms
                 {                    
                     MotorSettingsController.MotorSetting.getCommissioningSettings().CascStop = tmpint;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1028,20 +1028,20 @@ namespace NanoProGUI.Forms
                     
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1065,20 +1065,20 @@ namespace NanoProGUI.Forms
                 {                   
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1102,20 +1102,20 @@ namespace NanoProGUI.Forms
                 {                    
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1139,20 +1139,20 @@ namespace NanoProGUI.Forms
                 {                    
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1177,20 +1177,20 @@ namespace NanoProGUI.Forms
 
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1214,20 +1214,20 @@ namespace NanoProGUI.Forms
                 {                    
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 
@@ -1251,20 +1251,20 @@ namespace NanoProGUI.Forms
                 {                   
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LoadAngle = LoadAngle;
 
-                    HighlightError(sender as Control, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError(sender as Control, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
             catch (OverflowException)
             {
-                HighlightError(sender as Control, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
             }
         }
 

@@ -264,7 +264,7 @@ namespace NanoProGUI.Forms
                 String regex = "^[+-]?[0-9]{0,2}[" + decimalSeperator + "]?[0-9]?$";
                 if (!System.Text.RegularExpressions.Regex.IsMatch(tbLowerBarriere.Text, regex))
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                     return;
                 }
                 if (Convert.ToDouble(tbLowerBarriere.Text) >= -10.0 && Convert.ToDouble(tbLowerBarriere.Text) <= 10.0)
@@ -272,21 +272,21 @@ namespace NanoProGUI.Forms
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().LowerBarrier = this.LowerBarrier;
 
-                    HighlightError((Control)sender, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -298,28 +298,28 @@ namespace NanoProGUI.Forms
                 String regex = "^[+-]?[0-9]{0,2}[" + decimalSeperator + "]?[0-9]?$";
                 if (!System.Text.RegularExpressions.Regex.IsMatch(tbUpperBarriere.Text, regex))
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                     return;
                 }
                 if (Convert.ToDouble(tbUpperBarriere.Text) >= -10.0 && Convert.ToDouble(tbUpperBarriere.Text) <= 10.0)
                 {
                     MotorSettingsController.MotorSetting.getCommissioningSettings().UpperBarrier = this.UpperBarrier;
-                    HighlightError((Control)sender, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
 
                 }
                 else
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -331,21 +331,21 @@ namespace NanoProGUI.Forms
                 {
                     MotorSettingsController.MotorSetting.getCommissioningSettings().Play = this.Play;
 
-                    HighlightError((Control)sender, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -370,21 +370,21 @@ namespace NanoProGUI.Forms
                     lHysteresis.Text = Hysteresis.ToString();
 
                     MotorSettingsController.MotorSetting.getCommissioningSettings().Filter = this.Filter;
-                    HighlightError((Control)sender, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }
@@ -434,21 +434,21 @@ namespace NanoProGUI.Forms
                 if (Int32.Parse(tbDebounceTime.Text) >= 0 && Int32.Parse(tbDebounceTime.Text) <= 250)
                 {
                     MotorSettingsController.MotorSetting.getCommissioningSettings().DebounceTime = this.DebounceTime;
-                    HighlightError((Control)sender, e.Cancel = false);
+                    HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
-                    HighlightError((Control)sender, e.Cancel = true);
+                    HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
-                HighlightError((Control)sender, e.Cancel = true);
+                HighlightError(sender, e.Cancel = true);
                 RefreshProfiles();
             }
         }

@@ -65,27 +65,27 @@ namespace NanoProGUI.Forms
                     this.scopeFunctionGuiController.CaptureTime = this.SampleRate;
                     // The assignment inside the call both clears e.Cancel, letting focus leave the
                     // box, and passes false on to HighlightError.
-                    this.HighlightError((Control)sender, e.Cancel = false);
+                    this.HighlightError(sender, e.Cancel = false);
                 }
                 else
                 {
                     // Setting e.Cancel keeps focus in the text box until a value in range is
                     // entered.
-                    this.HighlightError((Control)sender, e.Cancel = true);
+                    this.HighlightError(sender, e.Cancel = true);
                 }
             }
             catch (FormatException)
             {
                 // Text that is not a number is rejected like an out-of-range value, and
                 // RefreshProfiles is called in addition.
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
             catch (OverflowException)
             {
                 // A number too large for int lands here instead of reaching the range check.
-                this.HighlightError((Control)sender, e.Cancel = true);
+                this.HighlightError(sender, e.Cancel = true);
 
                 RefreshProfiles();
             }
