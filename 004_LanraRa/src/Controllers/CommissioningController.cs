@@ -1338,7 +1338,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input1SelectionValue = readValue;
 
             // validate, set Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[0] == true)
@@ -1359,7 +1359,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input2SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[1] == true)
@@ -1380,7 +1380,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input3SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[2] == true)
@@ -1401,7 +1401,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input4SelectionValue = readValue;
 
             // validate, set Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[3] == true)
@@ -1422,7 +1422,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input5SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[4] == true)
@@ -1443,7 +1443,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input6SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[5] == true)
@@ -1464,7 +1464,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input7SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[6] == true)
@@ -1485,7 +1485,7 @@ namespace LanraRa.Controllers
             this.motorSettingsController.MotorSetting.getCommissioningSettings().Input8SelectionValue = readValue;
 
             // Validierung, Setzen der Settings
-            if ((InputSelection)readValue == InputSelection.ExtRef)
+            if (readValue == InputSelection.ExtRef)
             {
                 // if condition is not fulfilled, set default valued
                 if (this.motorSettingsController.MotorSetting.getCommissioningSettings().InputMaskEdge[7] == true)

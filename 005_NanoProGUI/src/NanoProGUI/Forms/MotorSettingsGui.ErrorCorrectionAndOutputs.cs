@@ -102,7 +102,7 @@ namespace NanoProGUI.Forms
                 }
                 else
                 {
-                    return (string)"00";
+                    return "00";
                 }
 
             }
@@ -118,7 +118,7 @@ namespace NanoProGUI.Forms
             controller.GetVersion(controller.MotorSetting.MotorAddress);
             if (controller.ErrorMessage.ErrorFlag)
             {
-                Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 return;
             }
@@ -132,7 +132,7 @@ namespace NanoProGUI.Forms
             {
                 if (controller.ErrorMessage.ErrorFlag)
                 {
-                    Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                    Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                     ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 }
                 setCommissioningToForErrorcorection(controller.getCommissioningTo());
@@ -594,7 +594,7 @@ namespace NanoProGUI.Forms
 
             controller.GetVersion(controller.MotorSetting.MotorAddress);
             if (controller.ErrorMessage.ErrorFlag) {
-                Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                 ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 return;
             }
@@ -606,7 +606,7 @@ namespace NanoProGUI.Forms
             controller.Supportlog = ParentGui.Supportlog;
             if (!controller.LimitSwitchSettingSaveToMotor(getLimitSwitchSettingsTo())) {
                 if (controller.ErrorMessage.ErrorFlag) {
-                    Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                    Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                     ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 }
                 setCommissioningTo(controller.getCommissioningTo());
@@ -617,7 +617,7 @@ namespace NanoProGUI.Forms
 
             if (!controller.CommissioningSaveToMotorIO(getCommissioningTo())) {
                 if (controller.ErrorMessage.ErrorFlag) {
-                    Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                    Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                     ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 }
                 setCommissioningTo(controller.getCommissioningTo());
@@ -773,7 +773,7 @@ namespace NanoProGUI.Forms
                 {
                     cbOutputPollingEnable.Checked = false;
                 }
-                Command.Errors.Error.createError((Command.Errors.Error)controller.PositionController.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                Command.Errors.Error.createError(controller.PositionController.ErrorMessage, new System.Diagnostics.StackTrace(true));
                 ErrorMessage(controller.PositionController.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 readyForCommunication = false;
 
@@ -854,7 +854,7 @@ namespace NanoProGUI.Forms
 
                 if (controller.ErrorMessage.ErrorFlag) {
                     cbOutputPollingEnable.Checked = false;
-                    Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                    Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                     ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                     return;
                 }
@@ -1094,7 +1094,7 @@ namespace NanoProGUI.Forms
         private void saveToIOs() {
             if (!controller.CommissioningSaveOutputs(getCommissioningTo())) {
                 if (controller.ErrorMessage.ErrorFlag) {
-                    Command.Errors.Error.createError((Command.Errors.Error)controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
+                    Command.Errors.Error.createError(controller.ErrorMessage, new System.Diagnostics.StackTrace(true));
                     ErrorMessage(controller.ErrorMessage.ErrorMessage, Messages.ErrorText);
                 }
                 setCommissioningTo(controller.getCommissioningTo());
