@@ -180,8 +180,7 @@ namespace Command.Communicator
         {
             int codePage = Thread.CurrentThread.CurrentCulture.TextInfo.OEMCodePage;
                        string text = Encoding.GetEncoding(codePage).GetString(value, 0, value.Length);
-            ushort number = Convert.ToUInt16(text);
-            return number;
+            return Convert.ToUInt16(text);
         }
 
 

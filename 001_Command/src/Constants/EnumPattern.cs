@@ -198,8 +198,7 @@ namespace Command.Constants
             }
             
             
-            FieldInfo[] flds = t.GetFields(BindingFlags.Static | BindingFlags.Public);
-            return flds;
+            return t.GetFields(BindingFlags.Static | BindingFlags.Public);
         }
 
         public static bool IsDefined(Type t, String s) 

@@ -262,8 +262,7 @@ namespace Command.Errors
 		public Error getError() {
 			// The copy goes through Error(Error, StackTrace) without a trace, so it has no stack
 			// frame or serial port.
-			Error error = new Error(this,null);
-			return error;
+			return new Error(this,null);
 		}
 		#endregion
 

@@ -748,8 +748,7 @@ namespace LanraRa.Controllers
                 kelvin = (koef * t2) / (koef + (Math.Log(rt / r25)) * t2);
             }
             
-		    double  temp = kelvin - 273;
-		    return temp;
+		    return kelvin - 273;
         }
 
         /// <summary>

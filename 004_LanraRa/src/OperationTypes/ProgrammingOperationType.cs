@@ -26,8 +26,7 @@ namespace LanraRa.OperationTypes
 
         public override byte[] OperationType()
         {
-            byte[] value = new byte[1];
-            return value;
+            return new byte[1];
         }
 
         public override GraphicDescription GetGraphicDescription(IOperation operation, IDisplaySetting displaySetting)
