@@ -25,7 +25,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6099);
+			dataPacket.setCommand(Constants.CanOpenCommand.HomeSpeeds);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
 			return executeRead(serialPortSettings);
 		}
@@ -37,7 +37,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6099);
+			dataPacket.setCommand(Constants.CanOpenCommand.HomeSpeeds);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
 			return executeWrite(serialPortSettings);
 		}

@@ -25,7 +25,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6061);
+			dataPacket.setCommand(Constants.CanOpenCommand.ModusOfOperationDisplay);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned8;
 			return executeRead(serialPortSettings);
 		}

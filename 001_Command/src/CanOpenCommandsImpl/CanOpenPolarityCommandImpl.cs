@@ -25,7 +25,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x607E);
+			dataPacket.setCommand(Constants.CanOpenCommand.Polarity);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned8;
 			return executeRead(serialPortSettings);
 		}
@@ -37,7 +37,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x607E);
+			dataPacket.setCommand(Constants.CanOpenCommand.Polarity);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned8;
 			return executeWrite(serialPortSettings);
 		}

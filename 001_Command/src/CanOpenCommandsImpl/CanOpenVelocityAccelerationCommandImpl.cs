@@ -26,7 +26,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6048);
+			dataPacket.setCommand(Constants.CanOpenCommand.VelocityAcceleration);
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
 				return false;
@@ -46,7 +46,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6048);
+			dataPacket.setCommand(Constants.CanOpenCommand.VelocityAcceleration);
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
 				return false;

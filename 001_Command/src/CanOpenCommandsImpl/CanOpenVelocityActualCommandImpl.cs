@@ -25,7 +25,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6044);
+			dataPacket.setCommand(Constants.CanOpenCommand.ActualVelocity);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned16;
 			return executeRead(serialPortSettings);
 		}

@@ -26,7 +26,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6046);
+			dataPacket.setCommand(Constants.CanOpenCommand.MinMaxVelocity);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
@@ -42,7 +42,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x6046);
+			dataPacket.setCommand(Constants.CanOpenCommand.MinMaxVelocity);
 			dataPacket.CommandType = DataPaket.DataPacket.CommandTypes.unsigned32;
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);

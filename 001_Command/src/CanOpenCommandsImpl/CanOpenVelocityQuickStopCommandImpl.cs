@@ -26,7 +26,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool read(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x604A);
+			dataPacket.setCommand(Constants.CanOpenCommand.VelocityQuickStop);
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
 				return false;
@@ -42,7 +42,7 @@ namespace Command.CanOpenCommandsImpl
 		public override bool write(ISerialPortSetting serialPortSettings)
 		{
 			//AutoSet
-			dataPacket.setCommand(0x604A);
+			dataPacket.setCommand(Constants.CanOpenCommand.VelocityQuickStop);
 			if (dataPacket.SubCommand == 0) {
 				ErrorMessage.setError (true, "Es wurde kein Sub-Index angegeben.", -1);
 				return false;
