@@ -13,7 +13,7 @@ namespace Command.Constants
         {
             get {
                 IList<int> sets = new List<int>();
-            for (int i = 1; i <= 254; i++)
+            for (int i = BaseCommands.BaseDataPacket.minimalMotorAddress; i <= BaseCommands.BaseDataPacket.maximalMotorAddress; i++)
             {
                 sets.Add(i);
             }

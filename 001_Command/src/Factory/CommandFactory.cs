@@ -27,7 +27,7 @@ namespace Command.Factory
         /// </summary>
         public static int MaximalMotorAddress
         {
-            get { return 254; }
+            get { return BaseCommands.BaseDataPacket.maximalMotorAddress; }
         }
 
 
