@@ -470,10 +470,7 @@ namespace LanraRa.Controllers
                 }
 
                 string errorAsString;
-                if (error1 >= 0 && error1 <= 255)
-                    errorAsString = ByteToError((byte)error1);
-                else
-                    errorAsString = error1.ToString();
+                errorAsString = ErrorToString(error1);
 
                 string returnString = i + ". " + Messages.ErrorText + ": " + errorAsString;
                 statusList.Add(returnString);
@@ -506,10 +503,7 @@ namespace LanraRa.Controllers
                 {
                     returnString += "Operation Typ: " + operationTypeName + "\r\n";
                 }
-                if (error1 >= 0 && error1 <= 255)
-                    LastErrorString = ByteToError((byte)error1);
-                else
-                    LastErrorString = error1.ToString();
+                LastErrorString = ErrorToString(error1);
                 returnString += "\r\n" + Messages.LastErrorText + ": " + LastErrorString;
 
             }
@@ -519,6 +513,16 @@ namespace LanraRa.Controllers
             }
 
             return returnString;
+        }
+
+        /// <summary>
+        /// The text of an error number; one outside a byte (-1 when the read failed) is shown as its number.
+        /// </summary>
+        private string ErrorToString(int error)
+        {
+            if (error >= 0 && error <= 255)
+                return ByteToError((byte)error);
+            return error.ToString();
         }
 
         private string ByteToError(byte value)
