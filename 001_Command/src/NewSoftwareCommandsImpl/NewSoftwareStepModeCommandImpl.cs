@@ -95,7 +95,7 @@ namespace Command.NewSoftwareCommandsImpl
             }
             else
             {
-                this.ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedStepMode, -145);
+                this.ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedStepMode, Command.Errors.ErrorCode.ERROR_STEP_MODE);
                 return false;
             }
 

@@ -241,7 +241,7 @@ namespace Command.NewSoftwareCommandsImpl {
             }
             else
             {
-                ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedDirection, -142);
+                ErrorMessage = Command.Errors.Error.createError(true, Messages.errorUndefinedDirection, Command.Errors.ErrorCode.ERROR_DIRECTION);
                 success = false;
             }
 			return success;
