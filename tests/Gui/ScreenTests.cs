@@ -65,6 +65,41 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The peak current (effective current times the half-step coefficient 1.29) passes the threshold while the
+		/// effective current stays below it: the warning is raised.
+		/// </summary>
+		[Test]
+		public void CurrentBoxWarnsWhenThePeakCurrentPassesTheThreshold()
+		{
+			using (CurrentPercentUpDown currentBox = new CurrentPercentUpDown())
+			{
+				bool warning = false;
+				currentBox.ExcedThreshold += exceeded => warning = exceeded;
+				currentBox.Maximum = 150;
+				currentBox.Current = 1.0;
+				currentBox.StepModeAsString = "HalfStep";
+				currentBox.Value = 80;
+				currentBox.Threshold = 1.0;
+				currentBox.SetValues();
+				Assert.AreEqual(0.8, currentBox.CurrentEffective);
+				Assert.IsTrue(warning);
+			}
+		}
+
+		/// <summary>
+		/// With closed loop enabled the travel-record velocities can still be set.
+		/// </summary>
+		[Test]
+		public void RecordVelocityIsSetWithClosedLoopEnabled()
+		{
+			IMotorSetting setting = MotorFactory.createMotorInstance(1).MotorSetting;
+			setting.getClosedLoopSetting().ClosedLoopEnable = 1;
+			NanoProGUI.GuiController.OperationGuiController operationGuiController = new NanoProGUI.GuiController.OperationGuiController(setting);
+			operationGuiController.Operation = setting.getOperationsList()[0];
+			Assert.IsTrue(operationGuiController.SetNormalVelocity("500"));
+		}
+
+		/// <summary>
 		/// With the German culture the texts come from the German satellite resources.
 		/// </summary>
 		[Test]

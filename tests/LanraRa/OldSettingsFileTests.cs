@@ -81,6 +81,36 @@ namespace Tests
 		}
 
 		[Test]
+		public void RecordWithATypeItsModeDoesNotListOpensAndSaves()
+		{
+			// position mode, but record 1 holds a flag-position type; it keeps the new record's type
+			LanraRa.ConvertXML.OldVersion.SettingsFile older = new LanraRa.ConvertXML.OldVersion.SettingsFile();
+			LanraRa.ConvertXML.OldVersion.MotorSetting olderMotor = new LanraRa.ConvertXML.OldVersion.MotorSetting(1);
+			olderMotor.Operations = new List<OldOperation>();
+			LanraRa.ConvertXML.Version051.MotorSettingsFile old = new LanraRa.ConvertXML.Version051.MotorSettingsFile();
+			LanraRa.ConvertXML.Version051.MotorSetting motor = new LanraRa.ConvertXML.Version051.MotorSetting(1);
+			motor.OperatingMode = new LanraRa.ConvertXML.OperationMode.PositionOperatingMode();
+			for (int i = 0; i < 32; i++)
+			{
+				OldOperation operation = new OldOperation(motor, i == 1 ? (LanraRa.Interface.IOperationType)new FlagPositionOperationType() : new AbsoluteOperationType());
+				operation.RampType = RampTypeValue.TrapezRamp;
+				operation.Steps = 100 + i;
+				motor.Operations.Add(operation);
+				olderMotor.Operations.Add(operation);
+			}
+			old.MotorSettings.Add(motor);
+			older.MotorSettings.Add(olderMotor);
+
+			foreach (object format in new object[] { old, older })
+			{
+				MotorSettingsFile file = SettingsFileHibernator.LoadFrom(Write(format));
+				Assert.IsInstanceOf<RelativeOperationType>(file[1].OperationsList[1].getOperationType());
+				// File ▸ Save writes it, and it opens again
+				Assert.AreEqual(101, SettingsFileHibernator.LoadFrom(Write(file))[1].OperationsList[1].Steps);
+			}
+		}
+
+		[Test]
 		public void ClosedLoopSettingWithoutTheLaterGainsOpens()
 		{
 			string xml = "<ClosedLoopSetting><MotorType>X</MotorType><ClosedLoopEnable>1</ClosedLoopEnable><KP_v_Z>3</KP_v_Z></ClosedLoopSetting>";

@@ -532,7 +532,6 @@ namespace LanraRa.Controllers
         {
             bool ret = false;
             DateTime startDateTime = DateTime.Now;
-            int startTime = startDateTime.Second;
             while (!ret)
             {
                 bootloaderCommands.Supportlog = Supportlog;
@@ -547,10 +546,9 @@ namespace LanraRa.Controllers
                     }
 
                     DateTime endTime = DateTime.Now;
-                    // Only the Second fields (0–59) of the clock are compared. Example: start at
-                    // second 10, now at second 16 gives 6 > 5, so an error is raised; the -55
-                    // bound covers readings taken after the minute rolls over.
-                    if (endTime.Second - startTime > 5 || endTime.Second - startTime < -55) //-55 Sekunden weil start bei 55 ist
+                    // The time since the first try is measured, so a start near the end of a
+                    // minute also gives up after 5 seconds.
+                    if ((endTime - startDateTime).TotalSeconds > 5)
                     {
                         ErrorMessage = Error.createError(true, Messages.errorBootloaderAnswer, -200, Supportlog, new StackTrace(true));
                         return false;

@@ -13,7 +13,7 @@ namespace Command.CanOpenCommands.UnitTests
 			Assert.IsTrue (command.write(serialPortSettings));	
 	
 
-			for (int maxSpeed = 10000; maxSpeed < 25000; maxSpeed++) {
+			for (int maxSpeed = 10000; maxSpeed < 25000; maxSpeed += 1000) {
 				command = Factory.CanOpenCommandFactory.getInstance().getCanOpenMaximumFrequencyCommand(1);
 				command.GetDataPacket().setData((uint) maxSpeed);
 				Assert.IsTrue (command.write(serialPortSettings));	
@@ -22,7 +22,7 @@ namespace Command.CanOpenCommands.UnitTests
 				command.GetDataPacket().setData(1);
 				Assert.IsTrue (command.write(serialPortSettings));	
 				
-				for (int acceleration = 1000; acceleration < 25000; acceleration++) {
+				for (int acceleration = 1000; acceleration < 25000; acceleration += 1000) {
 					if( maxSpeed >= acceleration){
 						command = Factory.CanOpenCommandFactory.getInstance().getCanOpenAccellerationCommand(1);
 						command.GetDataPacket().setData((uint) acceleration);

@@ -278,7 +278,7 @@ namespace LanraRa.ConvertXML.OldVersion
                     // der alte Betriebsmodus lässt sich im neuen Format nicht speichern, wie beim 0.51-Format bekommt jeder Satz den neuen
                     ((IOperation)newSetting.OperationsList[i]).setOperationMode(new LanraRa.OperatingModes.OperationMode());
                     IOperationType operationType = convertOperationModeToType(oldSetting.OperatingMode, oldSetting.Operations[i].OperationType, oldSetting.Operations[i].RampType);
-                    ((IOperation)newSetting.OperationsList[i]).setOperationType(operationType);
+                    ((IOperation)newSetting.OperationsList[i]).setOperationType(operationType ?? newSetting.OperationsList[i].getOperationType());
 
                 }
 

@@ -294,7 +294,8 @@ namespace LanraRa.ConvertXML.Version051
             {
                 retVal = new TorqueOperationType();
             }
-            retVal.RampType = convertRampType(retVal, rampType);
+            if (retVal != null)
+                retVal.RampType = convertRampType(retVal, rampType);
             return retVal;
         }
 
@@ -344,7 +345,7 @@ namespace LanraRa.ConvertXML.Version051
                     motorSetting.OperationsList[i] = convertOperation(motorSetting.OperationsList[i], oldSetting.Operations[i]);                       
                     ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationMode(new OperatingModes.OperationMode());
                     LanraRa.Interface.IOperationType operationType = convertOperationModeToType(oldSetting.OperatingMode, oldSetting.Operations[i].OperationType, oldSetting.Operations[i].RampType);                    
-                    ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationType(operationType);                    
+                    ((LanraRa.Interface.IOperation)motorSetting.OperationsList[i]).setOperationType(operationType ?? motorSetting.OperationsList[i].getOperationType());                    
                 }                                                                
                 
                 motorSetting.CommunicationSettings.setSerialPortSetting(SerialPortSettings);

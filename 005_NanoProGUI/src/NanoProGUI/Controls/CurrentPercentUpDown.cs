@@ -491,10 +491,9 @@ namespace NanoProGUI.Controls
         // Überpruefen, ob Stromstärke genügend ist, um Warnung auszugeben
         private void checkThreshold(double value, Label control)
         {
-            // Both labels are coloured by currentEffective alone, so the peak label turns red with
-            // the effective current; the passed value is only displayed. ExcedThreshold fires on
-            // every call, twice per recompute.
-            if (currentEffective >= Threshold)
+            // Each label is coloured by its own current. ExcedThreshold fires on every call, twice
+            // per recompute, and the peak current, never below the effective one, comes last.
+            if (value >= Threshold)
             {
                 control.ForeColor = Color.Red;
                 control.Text = value.ToString();

@@ -38,7 +38,7 @@ namespace NanoProGUI.GuiController
             {
                 if (motorSettings.getClosedLoopSetting().ClosedLoopEnable != 0)
                 {
-                    return MINIMUM_FREQUENCY;
+                    return MAXIMUM_FREQUENCY_;
                 }
                 else
                 {
